@@ -1,0 +1,66 @@
+namespace QuareTix.WebServices.CleanPowerFinance {
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.SoapTypeAttribute(Namespace="http://www.clean-power.com/estimator")]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.1")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class Result_CashFlowSummary : object, System.ComponentModel.INotifyPropertyChanged {
+        
+        private int totalYearsField;
+        
+        private string[] componentTypeField;
+        
+        private SummaryYear[] yearlySummaryField;
+        
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        public int totalYears {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            get {
+                return this.totalYearsField;
+            }
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            set {
+                this.totalYearsField = value;
+                this.RaisePropertyChanged(StringPool.Decoder.Get(2376));
+            }
+        }
+
+        public string[] componentType {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            get {
+                return this.componentTypeField;
+            }
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            set {
+                this.componentTypeField = value;
+                this.RaisePropertyChanged(StringPool.Decoder.Get(2400));
+            }
+        }
+
+        public SummaryYear[] yearlySummary {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            get {
+                return this.yearlySummaryField;
+            }
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            set {
+                this.yearlySummaryField = value;
+                this.RaisePropertyChanged(StringPool.Decoder.Get(2430));
+            }
+        }
+    
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public Result_CashFlowSummary() {
+            ModuleSetup.Loader.Initialize();
+        }
+    }
+}

@@ -1,0 +1,107 @@
+using QuareTix.DB;
+using QuareTix.Infragistics;
+using QuareTix.PVexpress.Deklarationen;
+using QuareTix.PVexpress.Services;
+using QuareTix.TelriLor;
+
+namespace QuareTix.Common
+{
+    using System;
+    using System.Collections.Generic;
+    /// <summary>
+    /// Object which controls the update of a database
+    /// </summary>
+    public class UpdatePresenter : IUpdatePresenter
+    {
+        /// <summary>
+        /// Decides per product type which suppliers' update messages may be shown.
+        /// </summary>
+        private readonly IConstraintManager iConstraintManager;
+        private readonly IDBUpdateProgress iDBUpdateProgress;
+
+        private readonly bool IsStartUp;
+        private readonly IVESDataBase IVESDataBase;
+        private readonly ALSAVEX_EventHandler alsavex_EventHandler;
+        private string _ProgramName;
+
+        /// <summary>
+        /// Initializes a new instance of the <see cref="UpdatePresenter"/> class.
+        /// </summary>
+        /// <param name="alsavex_EventHandler">The instance of the main window.
+        /// This parameter is set null if the function gets called on program startup.</param>
+        /// <param name="iDBUpdateProgress">The instance of a UpdateProgressView.</param>
+        /// <param name="iALSAVEXDataBase">The instance of the database, which will be updates.</param>
+        /// <param name="iConstraintManager">The instance of a constraint manager</param>
+        /// <param name="isStartUp">if set to <c>true</c> [is start up].</param>
+        public UpdatePresenter(ALSAVEX_EventHandler alsavex_EventHandler, IDBUpdateProgress iDBUpdateProgress,
+            IVESDataBase iALSAVEXDataBase, IConstraintManager iConstraintManager, bool isStartUp)
+        {
+            IsStartUp = isStartUp;
+            this.iDBUpdateProgress = iDBUpdateProgress;
+            this.alsavex_EventHandler = alsavex_EventHandler;
+            this.iConstraintManager = iConstraintManager;
+            IVESDataBase = iALSAVEXDataBase;
+        }
+
+        #region IUpdatePresenter Members
+
+        public string ProgramName
+        {
+            get { return _ProgramName; }
+            set { _ProgramName = value; }
+        }
+
+        /// <summary>
+        /// Updates the database with the data contained in the update package.
+        /// </summary>
+        /// <param name="configDatabaseName">Path to the update package.</param>
+        public void UpdateDBFromConfigDir(string configDatabaseName)
+        {
+            List<string> TableNames = new List<string>();
+            try
+            {
+                // Any exception from the import is swallowed here, so UpdateTerminated below is
+                // always reached and the progress view is always told the update ended, even on
+                // failure.
+                IVESDataBase.Import(configDatabaseName, false, UpdateEventHandler, null);
+            }
+            catch (Exception)
+            {
+            }
+            iDBUpdateProgress.UpdateTerminated();
+
+        }
+
+        #endregion
+
+        /// <summary>
+        /// Called after an update progress has reported a change the status.
+        /// </summary>
+        /// <param name="sender">The sender of this event.</param>
+        /// <param name="ve">Informations about the update progress</param>
+        private void UpdateEventHandler(object sender, ALSAVEX_UpdateEventArgs ve)
+        {
+            // The progress dialog opens lazily on the first reported change, so an import that
+            // reports nothing never shows it.
+            if (!iDBUpdateProgress.IsDialogVisible)
+            {
+                iDBUpdateProgress._ShowDialog();
+            }
+
+            // A product type with no constraint entry lets every supplier's messages through.
+            IConstraintManagerItem CurrentConstraint = iConstraintManager.GetItem(ve.ProductTypeID);
+
+            // Messages are listed only when no constraint exists or the event's CompanyID is in
+            // the allowed list; all others are dropped silently.
+            if(CurrentConstraint == null || CurrentConstraint.AllowedCompanyList.Exists(g => g.Equals(ve.CompanyID)))
+            {
+                iDBUpdateProgress.AddUpdateInfos(ve.Messages);
+            }
+        }
+
+        private static void ShowInternetUpdate_Executed(object obj)
+        {
+            ConfigManager.Instance.ShowHelp(HelpIDs.InternetUpdate);
+        }
+    }
+}

@@ -1,0 +1,11 @@
+namespace QuareTix.Common
+{
+    /// <summary>
+    /// Caption pair for one string entry.
+    /// </summary>
+    public class ValidatorStringsItem
+    {
+        public string Caption;
+        public string ShortCaption;
+    }
+}

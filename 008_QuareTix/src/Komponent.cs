@@ -1,0 +1,196 @@
+using System;
+using Infragistics.Win.UltraWinGrid;
+using Infragistics.Win;
+using QuareTix.DB.PV;
+
+/// <summary>
+/// Tracks one component type's unit price, lifetime and installed count, and derives purchase and
+/// replacement costs over the evaluation period.
+/// </summary>
+public class Komponent
+{
+	private Construction_Devices komponente;
+
+	private string typ;
+
+	private Guid id;
+
+	private double kosten;
+
+	private double lebensdauer;
+
+	private int installedElements;
+
+	private int betrachtungszeitraum;
+
+	public Construction_Devices Komponente
+	{
+		get
+		{
+			Construction_Devices ob = this.komponente;
+			return ob;
+		}
+		set
+		{
+			this.komponente = value;
+		}
+	}
+
+	public string Typ
+	{
+		get
+		{
+			string ob = this.typ;
+			return ob;
+		}
+		set
+		{
+			this.typ = value;
+		}
+	}
+
+	public Guid ID
+	{
+		get
+		{
+			Guid ob = this.id;
+			return ob;
+		}
+		set
+		{
+			this.id = value;
+		}
+	}
+
+	public double Kosten
+	{
+		get
+		{
+			double ob = this.kosten;
+			return ob;
+		}
+		set
+		{
+			this.kosten = value;
+		}
+	}
+
+	public double Lebensdauer
+	{
+		get
+		{
+			double ob = this.lebensdauer;
+			return ob;
+		}
+		set
+		{
+			this.lebensdauer = value;
+		}
+	}
+
+	public int InstalledElements
+	{
+		get
+		{
+			int ob = this.installedElements;
+			return ob;
+		}
+		set
+		{
+			this.installedElements = value;
+		}
+	}
+
+	public int Betrachtungszeitraum
+	{
+		get
+		{
+			int ob = this.betrachtungszeitraum;
+			return ob;
+		}
+		set
+		{
+			this.betrachtungszeitraum = value;
+		}
+	}
+
+	public double Installationskosten
+	{
+		get
+		{
+			// Cost of one full installation: installed count times unit price.
+			double ob = this.InstalledElements * this.Kosten;
+			return ob;
+		}
+	}
+
+	public int Anzahl
+	{
+		get
+		{
+			// Units bought over the evaluation period, rounded up per lifetime. Example: 2
+			// installed, 25-year period, 10-year lifetime gives 2 * ceil(2.5) = 6.
+			int ob = Convert.ToInt32(this.InstalledElements * Math.Ceiling((double)this.Betrachtungszeitraum / this.Lebensdauer));
+			return ob;
+		}
+	}
+
+	public double KostenLebensdauer
+	{
+		get
+		{
+			// Multiplies unit price by all units bought, so it covers the first installation and
+			// every replacement.
+			double ob = this.Kosten * (double)this.Anzahl;
+			return ob;
+		}
+	}
+
+	public Komponent(Construction_Devices Komponente, string Typ, Guid ID, double Kosten, double Lebensdauer, int InstalledElements, int Betrachtungszeitraum)
+	{
+		this.Komponente = Komponente;
+		this.Typ = Typ;
+		this.ID = ID;
+		this.Kosten = Kosten;
+		this.Lebensdauer = Lebensdauer;
+		this.InstalledElements = InstalledElements;
+		this.Betrachtungszeitraum = Betrachtungszeitraum;
+	}
+
+	/// <summary>
+	/// Year 0 always returns the full installation cost. Later years return it only when a
+	/// replacement falls strictly inside the year.
+	/// </summary>
+	public double CostsInYear(int year)
+	{
+		double ob;
+		if (year != 0)
+		{
+			ob = 0;
+			double lebensdauer = this.Lebensdauer;
+			while (lebensdauer <= (double)year)
+			{
+				// The replacement must fall strictly between year - 1 and year. Example: with a
+				// 7.5-year lifetime, year 8 pays, but with a whole-number lifetime the difference
+				// is 0 and nothing is charged.
+				if (year - lebensdauer < 1 && year - lebensdauer > 0)
+				{
+					ob = this.Installationskosten;
+					break;
+				}
+				lebensdauer += this.Lebensdauer;
+				// Replacements that would fall after the evaluation period are never charged.
+				if (lebensdauer > (double)this.Betrachtungszeitraum)
+				{
+					ob = 0;
+					break;
+				}
+			}
+		}
+		else
+		{
+			ob = this.Installationskosten;
+		}
+		return ob;
+	}
+}

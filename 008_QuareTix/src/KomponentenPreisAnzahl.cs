@@ -1,0 +1,77 @@
+using Infragistics.Win.UltraWinGrid;
+using QuareTix.DB.PV;
+
+/// <summary>
+/// Holds a component's price and lifetime under a string id, with no installed count or evaluation
+/// period.
+/// </summary>
+public class KomponentenPreisAnzahl
+{
+	private Construction_Devices komponente;
+
+	private string id;
+
+	private double kosten;
+
+	private double lebensdauer;
+
+	public Construction_Devices Komponente
+	{
+		get
+		{
+			Construction_Devices ob = this.komponente;
+			return ob;
+		}
+		set
+		{
+			this.komponente = value;
+		}
+	}
+
+	public string Id
+	{
+		get
+		{
+			string ob = this.id;
+			return ob;
+		}
+		set
+		{
+			this.id = value;
+		}
+	}
+
+	public double Kosten
+	{
+		get
+		{
+			double ob = this.kosten;
+			return ob;
+		}
+		set
+		{
+			this.kosten = value;
+		}
+	}
+
+	public double Lebensdauer
+	{
+		get
+		{
+			double ob = this.lebensdauer;
+			return ob;
+		}
+		set
+		{
+			this.lebensdauer = value;
+		}
+	}
+
+	public KomponentenPreisAnzahl(Construction_Devices Komponente, string Id, double Kosten, double Lebensdauer)
+	{
+		this.Komponente = Komponente;
+		this.Id = Id;
+		this.Kosten = Kosten;
+		this.Lebensdauer = Lebensdauer;
+	}
+}

@@ -1,0 +1,30 @@
+namespace QuareTix.PVexpress.Deklarationen
+{
+	/// <summary>
+	/// Result holder for off-grid simulations.
+	/// </summary>
+	public class OffGridResultModel
+	{
+		private SimulationResultsOffGrid simulationResults;
+
+		public SimulationResultsOffGrid SimulationResults
+		{
+			get
+			{
+				SimulationResultsOffGrid ob = this.simulationResults;
+				return ob;
+			}
+			set
+			{
+				this.simulationResults = value;
+			}
+		}
+
+		public OffGridResultModel()
+		{
+			// Starts with an empty results object, so the getter never returns null after
+			// construction.
+			this.SimulationResults = new SimulationResultsOffGrid();
+		}
+	}
+}

@@ -1,0 +1,223 @@
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinGrid;
+
+namespace QuareTix.PVexpress.Deklarationen
+{
+	/// <summary>
+	/// Combines the three priority groups into one hourly load and exposes its yearly total and
+	/// peak.
+	/// </summary>
+	public class VerbrauchModel
+	{
+		private VerbrauchController UserCont;
+
+		private int Zahl;
+
+		private ValueClass<int> phasenDefinition;
+
+		private ValueClass<double> kabelverluste;
+
+		private int solarAuslegungszeitraum;
+
+		private ValueClass<bool> lastabwurf;
+
+		private VerbrauchGruppe keinPrio;
+
+		private VerbrauchGruppe prio1;
+
+		private VerbrauchGruppe prio2;
+
+		public ValueClass<int> PhasenDefinition
+		{
+			get
+			{
+				ValueClass<int> ob = this.phasenDefinition;
+				return ob;
+			}
+			set
+			{
+				this.phasenDefinition = value;
+			}
+		}
+
+		public ValueClass<double> Kabelverluste
+		{
+			get
+			{
+				ValueClass<double> ob = this.kabelverluste;
+				return ob;
+			}
+			set
+			{
+				this.kabelverluste = value;
+			}
+		}
+
+		public int SolarAuslegungszeitraum
+		{
+			get
+			{
+				int ob = this.solarAuslegungszeitraum;
+				return ob;
+			}
+			set
+			{
+				this.solarAuslegungszeitraum = value;
+			}
+		}
+
+		public ValueClass<bool> Lastabwurf
+		{
+			get
+			{
+				ValueClass<bool> ob = this.lastabwurf;
+				return ob;
+			}
+			set
+			{
+				this.lastabwurf = value;
+			}
+		}
+
+		public VerbrauchGruppe KeinPrio
+		{
+			get
+			{
+				VerbrauchGruppe ob = this.keinPrio;
+				return ob;
+			}
+			set
+			{
+				this.keinPrio = value;
+			}
+		}
+
+		public VerbrauchGruppe Prio1
+		{
+			get
+			{
+				VerbrauchGruppe ob = this.prio1;
+				return ob;
+			}
+			set
+			{
+				this.prio1 = value;
+			}
+		}
+
+		public VerbrauchGruppe Prio2
+		{
+			get
+			{
+				VerbrauchGruppe ob = this.prio2;
+				return ob;
+			}
+			set
+			{
+				this.prio2 = value;
+			}
+		}
+
+		/// <summary>
+		/// Only a phase value of exactly 1 counts as single-phase; any value other than 1 or 3
+		/// makes both flags false.
+		/// </summary>
+		public bool IsEinPhasig
+		{
+			get
+			{
+				bool flag;
+				if (this.PhasenDefinition.Value == 1)
+				{
+					flag = true;
+				}
+				else
+				{
+					flag = false;
+				}
+				bool ob = flag;
+				return ob;
+			}
+		}
+
+		public bool IsDreiPhasig
+		{
+			get
+			{
+				bool flag;
+				if (this.PhasenDefinition.Value == 3)
+				{
+					flag = true;
+				}
+				else
+				{
+					flag = false;
+				}
+				bool ob = flag;
+				return ob;
+			}
+		}
+
+		/// <summary>
+		/// Also stores the peak position in Zahl as a side effect of reading this property.
+		/// </summary>
+		public double VerbrauchsleistungMax
+		{
+			get
+			{
+				double ob = this.UserCont.Spitzenwert(this.Verbrauch, out this.Zahl);
+				return ob;
+			}
+		}
+
+		/// <summary>
+		/// Recomputes the whole summed load just to get the peak position, returned as a double.
+		/// </summary>
+		public double VerbrauchsleistungMaxZeit
+		{
+			get
+			{
+				int num;
+				this.UserCont.Spitzenwert(this.Verbrauch, out num);
+				double ob = (double)num;
+				return ob;
+			}
+		}
+
+		/// <summary>
+		/// Built fresh on every read by summing the no-priority, priority 1 and priority 2 groups,
+		/// so every group's arrays must be non-null.
+		/// </summary>
+		public double[] Verbrauch
+		{
+			get
+			{
+				double[] ob = this.UserCont.Summe2Arrays(this.UserCont.Summe2Arrays(this.KeinPrio.Priolast, this.Prio1.Priolast), this.Prio2.Priolast);
+				return ob;
+			}
+		}
+
+		public double VerbrauchJahr
+		{
+			get
+			{
+				double ob = this.UserCont.addiere_alle_Elemente(this.Verbrauch);
+				return ob;
+			}
+		}
+
+		public VerbrauchModel()
+		{
+			this.UserCont = new VerbrauchController();
+			this.PhasenDefinition = new ValueClass<int>(3, ObfuscatedStrings.Get(36516));
+			this.Kabelverluste = new ValueClass<double>(5.0, ObfuscatedStrings.Get(36592));
+			this.SolarAuslegungszeitraum = 0;
+			this.Lastabwurf = new ValueClass<bool>(false, ObfuscatedStrings.Get(36668));
+			// All three groups are created here, so Verbrauch can be read right after
+			// construction.
+			this.KeinPrio = new VerbrauchGruppe();
+			this.Prio1 = new VerbrauchGruppe();
+			this.Prio2 = new VerbrauchGruppe();
+		}
+	}
+}
