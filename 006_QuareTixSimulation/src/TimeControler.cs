@@ -5,12 +5,9 @@ using System.Linq;
 using System.Text;
 using System.Xml.Linq;
 
-using QuareTix.Simulation.XmlTags;
 using QuareTix.Simulation.ObjectInterface;
-using QuareTix.Simulation.Error;
 
 using log4net;
-using QuareTix.Simulation.Progress;
 
 namespace QuareTix.Simulation {
 	/// <summary>

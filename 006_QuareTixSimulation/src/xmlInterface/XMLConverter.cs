@@ -3,8 +3,6 @@ using System.Xml;
 using System.Collections.Generic;
 
 using QuareTix.Simulation;
-using QuareTix.Simulation.Utils;
-using QuareTix.Simulation.InitSim;
 using QuareTix.Simulation.ProgressWindow;
 using QuareTix.Simulation.ObjectInterface;
 

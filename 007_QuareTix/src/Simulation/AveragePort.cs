@@ -14,6 +14,14 @@ namespace QuareTix.Simulation
     /// </summary>
     public class AveragePort : Port
     {
+        /// <summary>
+        /// Without a context type: no unit and no initial value (UnspecificContext).
+        /// </summary>
+        public AveragePort(Component c, string n, SimulationInfo i)
+            : this(c, n, i, QuareTix.SimulationLibrary.UnspecificContext.Instance)
+        {
+        }
+
         public AveragePort(Component c, string n, SimulationInfo i, ContextType contendType)
             : base(c, n, i)
         {

@@ -37,6 +37,14 @@ namespace QuareTix.Simulation
         private DataLogger<double> dataLogger;
 		
         /// <summary>
+        /// Without a context type: no unit and no initial value (UnspecificContext).
+        /// </summary>
+        public IterationPort(Component c, string n, SimulationInfo i)
+            : this(c, n, i, QuareTix.SimulationLibrary.UnspecificContext.Instance)
+        {
+        }
+
+        /// <summary>
         /// Constructor for the Port.
         /// </summary>
         /// <param name="c">Pointer to the component the port is associated with.</param>

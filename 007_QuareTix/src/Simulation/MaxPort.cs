@@ -47,6 +47,14 @@ namespace QuareTix.Simulation
 #region constructors
 
         /// <summary>
+        /// Without a context type: no unit and no initial value (UnspecificContext).
+        /// </summary>
+        public MaxPort(Component c, string n, SimulationInfo i)
+            : this(c, n, i, QuareTix.SimulationLibrary.UnspecificContext.Instance)
+        {
+        }
+
+        /// <summary>
         /// Constructor.
         /// </summary>
         /// <param name="c">The parent component.</param>

@@ -11,6 +11,14 @@ namespace QuareTix.Simulation
     /// </summary>
     public class Parameter<T> : QuareTix.Simulation.Parameter
     {
+        /// <summary>
+        /// Without a context type: no unit and no initial value (UnspecificContext).
+        /// </summary>
+        public Parameter(Component c, string n)
+            : this(c, n, QuareTix.SimulationLibrary.UnspecificContext.Instance)
+        {
+        }
+
         public Parameter(Component c, string n, ContextType contendType)
             : base(c, n)
         {
@@ -25,6 +33,14 @@ namespace QuareTix.Simulation
             {
                 value = default(T);
             }
+        }
+
+        /// <summary>
+        /// Without a context type: no unit and no initial value (UnspecificContext).
+        /// </summary>
+        public Parameter(SubComponent c, string n)
+            : this(c, n, QuareTix.SimulationLibrary.UnspecificContext.Instance)
+        {
         }
 
         /// <summary>

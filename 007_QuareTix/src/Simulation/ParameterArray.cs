@@ -11,6 +11,14 @@ namespace QuareTix.Simulation
         private T[] value;
 
         /// <summary>
+        /// Without a context type: no unit and no initial value (UnspecificContext).
+        /// </summary>
+        public ParameterArray(Component c, string n)
+            : this(c, n, QuareTix.SimulationLibrary.UnspecificContext.Instance)
+        {
+        }
+
+        /// <summary>
         /// Constructor.
         /// </summary>
         /// <param name="c">The defining Component.</param>
@@ -23,6 +31,14 @@ namespace QuareTix.Simulation
             // Replaced at once by SetContextType, so a new array never stays empty.
             this.value = new T[0];
             this.SetContextType(contendType);
+        }
+
+        /// <summary>
+        /// Without a context type: no unit and no initial value (UnspecificContext).
+        /// </summary>
+        public ParameterArray(SubComponent c, string n)
+            : this(c, n, QuareTix.SimulationLibrary.UnspecificContext.Instance)
+        {
         }
 
       [DebuggerHidden]

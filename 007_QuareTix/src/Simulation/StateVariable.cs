@@ -33,6 +33,14 @@ namespace QuareTix.Simulation
         #region contructors
 
         /// <summary>
+        /// Without a context type: no unit and no initial value (UnspecificContext).
+        /// </summary>
+        public StateVariable(Component c, string n, SimulationInfo i)
+            : this(c, n, i, QuareTix.SimulationLibrary.UnspecificContext.Instance)
+        {
+        }
+
+        /// <summary>
         /// Constructor.
         /// </summary>
         /// <param name="c">The owning Component.</param>

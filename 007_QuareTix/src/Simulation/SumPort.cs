@@ -22,6 +22,14 @@ namespace QuareTix.Simulation
         #endregion
 
         #region Konstruktoren
+        /// <summary>
+        /// Without a context type: no unit and no initial value (UnspecificContext).
+        /// </summary>
+        public SumPort(Component c, string n, SimulationInfo i)
+            : this(c, n, i, QuareTix.SimulationLibrary.UnspecificContext.Instance)
+        {
+        }
+
         public SumPort(Component c, string n, SimulationInfo i, ContextType contendType)
             : base(c, n, i)
         {

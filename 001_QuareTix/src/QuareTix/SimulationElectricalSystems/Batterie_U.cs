@@ -3,7 +3,6 @@ using System.Linq;
 using QuareTix.Simulation;
 using QuareTix.SimulationLibrary;
 using QuareTix.Simulation.MathHelpers;
-using QuareTix.Simulation.PropertyHelpers;
 
 namespace QuareTix.SimulationElectricalSystems
 {

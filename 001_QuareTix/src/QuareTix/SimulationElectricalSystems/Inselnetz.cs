@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 
 using QuareTix.Simulation;
-using QuareTix.Simulation.Math;
 using QuareTix.Simulation.ObjectInterface;
 using QuareTix.SimulationLibrary;
 
@@ -425,12 +424,12 @@ namespace QuareTix.SimulationElectricalSystems
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override SimulationStatus SimulateTimeStep(ref double? requestedStepSize, ref double? requestedNextStepSize)
         {
-            SimulationStatus returnValue = SimulationStatus.OK;
+            SimulationStatus returnValue = SimulationStatus.NotReady;
             // Messages are cleared on every pass, so only a message set in the last pass stays
             // visible.
             Meldungen.Value = "";
             // Each time step runs as three passes: voltages are set, inputs are read and setpoints
-            // sent, then cluster results are collected. RestartStep moves to the next pass, and
+            // sent, then cluster results are collected. RepeatStep moves to the next pass, and
             // Converged resets loop to 0.
             switch (loop)
             {
@@ -447,12 +446,12 @@ namespace QuareTix.SimulationElectricalSystems
                     #endregion
 
                     loop++;
-                    returnValue = SimulationStatus.RestartStep;
+                    returnValue = SimulationStatus.RepeatStep;
                     break;
 
                 case 1:
                     #region Eingaenge lesen
-                    // Returning OK without advancing loop keeps the component in the same pass
+                    // Returning NotReady without advancing loop keeps the component in the same pass
                     // until every input port has a new value.
                     if (!InIpv_soll.NewValueAvailable || !InIver0_soll.NewValueAvailable
                             || !InIver1_soll.NewValueAvailable || !InIver2_soll.NewValueAvailable)
@@ -535,7 +534,7 @@ namespace QuareTix.SimulationElectricalSystems
                     #endregion
 
                     loop++;
-                    returnValue = SimulationStatus.RestartStep;
+                    returnValue = SimulationStatus.RepeatStep;
                     break;
 
                 case 2:

@@ -123,7 +123,7 @@ namespace QuareTix.SimulationElectricalSystems
 
         private double CalculateTDyn(out bool requested)
         {
-            double h, T1, y;
+            double h = 0, T1 = 0, y;
             double tol = 0.1;
 
             ThermischeVorberechnungen();
@@ -131,16 +131,16 @@ namespace QuareTix.SimulationElectricalSystems
             Thermie = new DiffEquation(ThermischeBilanzDelegate);
                 // When one step does not converge, it subdivides with the returned step h and then
                 // finishes the remainder, so the total covers exactly StepSize.
-                if (!Thermie.RungeKutta(T, info.StepSize, out h, tol, out T1))	//Wenn die Rechnung nicht konvergiert wird die Schrittweite soweit verringert, dass eine Berechnung konvergiert
+                if (!Thermie.RungeKutta(T, info.StepSize, ref h, tol, ref T1))	//Wenn die Rechnung nicht konvergiert wird die Schrittweite soweit verringert, dass eine Berechnung konvergiert
                 {
                     T1 = T;
                     for (y = 0; y + h < info.StepSize; )
                     {
                         y += h;
-                        Thermie.RungeKutta(T1, h, out h, tol, out T1);
+                        Thermie.RungeKutta(T1, h, ref h, tol, ref T1);
                     }
                     h = info.StepSize - y;
-                    Thermie.RungeKutta(T1, h, out h, tol, out T1);
+                    Thermie.RungeKutta(T1, h, ref h, tol, ref T1);
                 }
                 // A change of more than 5 K in one step flags a request for a smaller step to the
                 // caller.

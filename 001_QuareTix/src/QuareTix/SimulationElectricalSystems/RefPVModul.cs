@@ -1,6 +1,5 @@
 using System;
 using QuareTix.Simulation;
-using QuareTix.Simulation.Math;
 using QuareTix.SimulationLibrary;
 using System.Runtime.CompilerServices;
 using QuareTix.Simulation.ObjectInterface;

@@ -1,0 +1,106 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using QuareTix.Simulation;
+using QuareTix.Simulation.ObjectInterface;
+using Xunit;
+
+namespace QuareTix.Tests.Simulation
+{
+    public class SimulationTests
+    {
+        const string Library = "QuareTix.SimulationElectricalSystems";
+
+        class Par : IParameter
+        {
+            public Par(string name, string value) { Name = name; ValueString = value; }
+            public string Name { get; }
+            public string ValueString { get; }
+            public ContextType Context => null;
+        }
+
+        class Comp : IComponent
+        {
+            public Comp(string name, string type, params Par[] parameters)
+            {
+                Name = name; Type = type; ParameterInterfaces = parameters.ToList<IParameter>();
+            }
+            public string Name { get; }
+            public string Type { get; }
+            public string Library => SimulationTests.Library;
+            public List<IParameter> ParameterInterfaces { get; }
+            public List<IPort> PortInterfaces { get; } = new List<IPort>();
+            public List<IStateVariable> StateVariableInterfaces { get; } = new List<IStateVariable>();
+            public List<ISubComponent> PartInterfaces { get; } = new List<ISubComponent>();
+        }
+
+        class Con : IConnection
+        {
+            public Con(string c1, string p1, string c2, string p2)
+            {
+                Components = new List<string> { c1, c2 }; Ports = new List<string> { p1, p2 };
+            }
+            public string InitialValue => null;
+            public List<string> Components { get; }
+            public List<string> Ports { get; }
+        }
+
+        class PlantDesc : IPlant
+        {
+            public List<IComponent> ComponentInterfaces { get; } = new List<IComponent>();
+            public List<IConnection> ConnectionInterfaces { get; } = new List<IConnection>();
+        }
+
+        class Infos : ISimulationInfos
+        {
+            public double startTime => 0;
+            public double stopTime => 86400;
+            public double logInterval => 3600;
+            public double? minimalTimeStep => 60;
+            public Dictionary<string, string> Options { get; } = new Dictionary<string, string>();
+        }
+
+        // A grid with 5 % losses feeding a consumer that draws 100 W until noon and 300 W after.
+        static PlantDesc GridWithConsumer(string consumerType)
+        {
+            PlantDesc plant = new PlantDesc();
+            plant.ComponentInterfaces.Add(new Comp("Netz", "Netz", new Par("Unetz", "230"), new Par("Gesamtverluste", "0.05")));
+            plant.ComponentInterfaces.Add(new Comp("Last", consumerType, new Par("zeitReihe", "0;43200"), new Par("verbrauch", "100;300")));
+            plant.ConnectionInterfaces.Add(new Con("Netz", "OutUnetz", "Last", "InU"));
+            plant.ConnectionInterfaces.Add(new Con("Last", "OutI", "Netz", "InInetz"));
+            return plant;
+        }
+
+        [Fact]
+        public void GridWithConsumerSimulatesADay()
+        {
+            SimulationFrameworkManager manager = new SimulationFrameworkManager();
+            manager.LoadSystem(GridWithConsumer("VerbraucherZeitreiheP"), new Infos());
+            manager.SetLogging("Netz", "E");
+            manager.SetLogging("Last", "E");
+            manager.StartSimulation();
+
+            double[] time, netz, last;
+            string unit;
+            manager.ReturnResultTime(out time);
+            manager.ReturnResult("Netz", "E", out netz, out unit);
+            manager.ReturnResult("Last", "E", out last, out unit);
+
+            // hourly logs from 1 h to 24 h
+            Assert.Equal(Enumerable.Range(1, 24).Select(h => h * 3600.0), time);
+            // 12 h at 100 W and 12 h at 300 W, in Ws; the grid sees 95 % of it
+            Assert.Equal(100 * 3600.0, last[0], 6);
+            Assert.Equal(300 * 3600.0, last[23], 6);
+            Assert.Equal((100 + 300) * 12 * 3600.0, last.Sum(), 3);
+            Assert.Equal(0.95 * (100 + 300) * 12 * 3600.0, netz.Sum(), 3);
+        }
+
+        [Fact]
+        public void UnknownComponentTypeFailsToLoad()
+        {
+            SimulationFrameworkManager manager = new SimulationFrameworkManager();
+            Exception e = Assert.Throws<Exception>(() => manager.LoadSystem(GridWithConsumer("Gibtsnicht"), new Infos()));
+            Assert.Equal("Can't load plant", e.Message);
+        }
+    }
+}
