@@ -3,7 +3,7 @@ using System.Linq;
 using System.Resources;
 using QuareTix.PVSOL.Properties;
 using QuareTix.Interfaces;
-using QuareTix.Common.ExtensionMethods;
+using QuareTix.Common;
 
 namespace QuareTix.PVSOL
 {

@@ -5,6 +5,7 @@ namespace QuareTix.PVSOL
     using System.Reflection;
     using System.Runtime.CompilerServices;
     using QuareTix.PVSOL.Properties;
+    using QuareTix.Interfaces;
 
     /// <summary>
     /// Supplies field descriptions and units for one product entity, read from attributes on its

@@ -82,7 +82,7 @@ namespace QuareTix.PVSOL
             if (pvModule.MPP_Current < pvModule.ShortCircuitCurrent/2 ||
                 pvModule.MPP_Current > pvModule.ShortCircuitCurrent)
             {
-                missioncritical = String.Format(Errorstrings.UeberprufenMinMax, errorstrings.GetDescription("MPPCurrent"),
+                missioncritical = String.Format(Errorstrings.UeberprufenMinMax, errorstrings.GetDescription("MPP_Current"),
                                                 String.Format("{0}", pvModule.MPP_Current),
                                                 errorstrings.GetUnit("MPP_Current"),
                                                 String.Format("{0}", pvModule.ShortCircuitCurrent/2),
@@ -98,7 +98,7 @@ namespace QuareTix.PVSOL
             if (pvModule.MPP_Voltage < pvModule.OpenCircuitVoltage/2 ||
                 pvModule.MPP_Voltage > pvModule.OpenCircuitVoltage*0.99)
             {
-                missioncritical = String.Format(Errorstrings.UeberprufenMinMax, errorstrings.GetDescription("MPPVoltage"),
+                missioncritical = String.Format(Errorstrings.UeberprufenMinMax, errorstrings.GetDescription("MPP_Voltage"),
                                                 String.Format("{0}", pvModule.MPP_Voltage),
                                                 errorstrings.GetUnit("MPP_Voltage"),
                                                 String.Format("{0}", pvModule.OpenCircuitVoltage*0.5),

@@ -6,6 +6,7 @@ namespace QuareTix.PVSOL
     using System.Linq;
     using System.Runtime.Serialization;
     using QuareTix.TelriLor;
+    using QuareTix.Common;
 
     #region Serialisierung
 
