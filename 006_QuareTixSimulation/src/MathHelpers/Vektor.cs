@@ -9,8 +9,6 @@ namespace QuareTix.Simulation.MathHelpers
         private double[] x;
         private double[] y;
         private double stepSize;
-        // index of the profile value last used, so a run through time does not search from the start
-        private int lastIndex;
 
         public Vektor(double[] x, double[] y, double zeitEinheit, double stepSize)
         {
@@ -37,7 +35,7 @@ namespace QuareTix.Simulation.MathHelpers
         /// </summary>
         public double CalculateY(double time, double stepSize)
         {
-            return Interpolation.NoInterpolation(x, y, lastIndex, out lastIndex, time, stepSize);
+            return Interpolation.NoInterpolation(x, y, time, stepSize, double.MaxValue);
         }
 
         /// <summary>

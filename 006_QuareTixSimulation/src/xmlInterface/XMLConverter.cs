@@ -64,23 +64,23 @@ namespace QuareTix.Simulation.xmlInterface
                 logAllFields = Convert.ToBoolean(logOptions.Attributes["logAllFields"].InnerText);
             }
             
-            SimulationInfo simInfo = new SimulationInfo(logAlltime, logAllFields);
+            SimulationInfo simInfo = new SimulationInfo(logAllFields, logAlltime);
             
             
             // InvariantCulture makes '.' the decimal separator whatever the machine locale is, so
             // "0.5" always parses as one half.
-            double startTime = Convert.ToDouble(simInfos.SelectNodes("OutputData/StartTime")[0].InnerText, System.Globalization.CultureInfo.InvariantCulture);
-            double stopTime = Convert.ToDouble(simInfos.SelectNodes("OutputData/StopTime")[0].InnerText, System.Globalization.CultureInfo.InvariantCulture);
-            double logStep = Convert.ToDouble(simInfos.SelectNodes("OutputData/LogStep")[0].InnerText, System.Globalization.CultureInfo.InvariantCulture);
+            double startTime = Convert.ToDouble(simInfos.SelectNodes("StartTime")[0].InnerText, System.Globalization.CultureInfo.InvariantCulture);
+            double stopTime = Convert.ToDouble(simInfos.SelectNodes("StopTime")[0].InnerText, System.Globalization.CultureInfo.InvariantCulture);
+            double logStep = Convert.ToDouble(simInfos.SelectNodes("LogStep")[0].InnerText, System.Globalization.CultureInfo.InvariantCulture);
             
 
             // MinStep is optional. Without it, the three-argument constructor is used and the step
             // size is left to TimeControler.
             TimeControler Tcontroler = null;
             // If the time step is defined in the xml-file
-            if (simInfos.SelectNodes("SolverOptions/MinStep").Count != 0)
+            if (simInfos.SelectNodes("MinStep").Count != 0)
             {
-                double Timestep = Convert.ToDouble(simInfos.SelectNodes("SolverOptions/MinStep")[0].InnerText, System.Globalization.CultureInfo.InvariantCulture);
+                double Timestep = Convert.ToDouble(simInfos.SelectNodes("MinStep")[0].InnerText, System.Globalization.CultureInfo.InvariantCulture);
                 Tcontroler = new TimeControler(startTime, stopTime, logStep, Timestep);
             }
             else

@@ -94,15 +94,14 @@ namespace QuareTix.Simulation
             StringBuilder sb = new StringBuilder("");
             for (int i = 0; i < this.value.Length; i++)
             {
-                // Written with " ;-; " between elements, so this output cannot be read back by
-                // SetValueFromString, which splits on ';'.
-                sb.Append(Convert.ToString(value[i], CultureInfo.InvariantCulture) + " ;-; ");
+                // Written with ';' between elements, the form SetValueFromString reads back.
+                sb.Append(Convert.ToString(value[i], CultureInfo.InvariantCulture) + ";");
             }
 
             // An empty array leaves the builder empty, so there is nothing to trim.
             if (sb.Length > 0)
             {
-                sb.Remove(sb.Length - 2, 2);
+                sb.Remove(sb.Length - 1, 1);
             }
             
             return sb.ToString();

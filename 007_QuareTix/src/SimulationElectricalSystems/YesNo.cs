@@ -26,8 +26,8 @@ namespace QuareTix.SimulationElectricalSystems
             this.unit = "";
             this.minValue = "";
             this.maxValue = "";
-            // Defaults to "1", so unconnected yes/no values start as yes.
-            this.initialValue = "1";
+            // Defaults to "true", so unconnected yes/no values start as yes.
+            this.initialValue = "true";
         }
         #endregion constructors
 

@@ -14,7 +14,7 @@ namespace QuareTix.SimulationLibrary
     {
         public Example(String name, SimulationInfo info) : base(name, info)
         {
-            boolParameter = new Parameter<bool>(this, "bool", ExampleContext.Instance);
+            boolParameter = new Parameter<bool>(this, "bool");
             arrayOfDoubles = new ParameterArray<double>(this, "arrayOfDoubles");
             timeArrayOfDoubles = new ParameterArray<double>(this, "timeArrayOfDoubles");
             intState = new StateVariable<int>(this, "intState", info);

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using QuareTix.Simulation;
 using QuareTix.Simulation.ObjectInterface;
+using QuareTix.Simulation.ProgressWindow;
 using Xunit;
 
 namespace QuareTix.Tests.Simulation
@@ -17,6 +18,16 @@ namespace QuareTix.Tests.Simulation
             public string Name { get; }
             public string ValueString { get; }
             public ContextType Context => null;
+        }
+
+        class Part : ISubComponent
+        {
+            public Part(string name, string type) { Name = name; Type = type; }
+            public string Name { get; }
+            public string Type { get; }
+            public List<IParameter> ParameterInterfaces { get; } = new List<IParameter>();
+            public List<IPort> PortInterfaces { get; } = new List<IPort>();
+            public List<IStateVariable> StateVariableInterfaces { get; } = new List<IStateVariable>();
         }
 
         class Comp : IComponent
@@ -60,40 +71,108 @@ namespace QuareTix.Tests.Simulation
             public Dictionary<string, string> Options { get; } = new Dictionary<string, string>();
         }
 
-        // A grid with 5 % losses feeding a consumer that draws 100 W until noon and 300 W after.
+        // A grid with 5 % losses, through a distributor line to a consumer that draws 100 W until
+        // noon and 300 W after.
         static PlantDesc GridWithConsumer(string consumerType)
         {
             PlantDesc plant = new PlantDesc();
+            Comp verteiler = new Comp("Verteiler", "Verteiler");
+            verteiler.PartInterfaces.Add(new Part("Linie", "Leitung"));
             plant.ComponentInterfaces.Add(new Comp("Netz", "Netz", new Par("Unetz", "230"), new Par("Gesamtverluste", "0.05")));
+            plant.ComponentInterfaces.Add(verteiler);
             plant.ComponentInterfaces.Add(new Comp("Last", consumerType, new Par("zeitReihe", "0;43200"), new Par("verbrauch", "100;300")));
-            plant.ConnectionInterfaces.Add(new Con("Netz", "OutUnetz", "Last", "InU"));
-            plant.ConnectionInterfaces.Add(new Con("Last", "OutI", "Netz", "InInetz"));
+            plant.ConnectionInterfaces.Add(new Con("Netz", "OutUnetz", "Verteiler", "InU0"));
+            plant.ConnectionInterfaces.Add(new Con("Verteiler", "OutI0", "Netz", "InInetz"));
+            plant.ConnectionInterfaces.Add(new Con("Verteiler", "Linie_OutU", "Last", "InU"));
+            plant.ConnectionInterfaces.Add(new Con("Last", "OutI", "Verteiler", "Linie_InI"));
             return plant;
+        }
+
+        static SimulationFrameworkManager LoadGridWithConsumer()
+        {
+            SimulationFrameworkManager manager = new SimulationFrameworkManager();
+            manager.LoadSystem(GridWithConsumer("VerbraucherZeitreiheP"), new Infos());
+            manager.SetLogging("Netz", "E");
+            manager.SetLogging("Verteiler", "E");
+            manager.SetLogging("Last", "E");
+            return manager;
+        }
+
+        static double GridEnergy(SimulationFrameworkManager manager)
+        {
+            double[] netz;
+            string unit;
+            manager.ReturnResult("Netz", "E", out netz, out unit);
+            return netz.Sum();
         }
 
         [Fact]
         public void GridWithConsumerSimulatesADay()
         {
-            SimulationFrameworkManager manager = new SimulationFrameworkManager();
-            manager.LoadSystem(GridWithConsumer("VerbraucherZeitreiheP"), new Infos());
-            manager.SetLogging("Netz", "E");
-            manager.SetLogging("Last", "E");
+            SimulationFrameworkManager manager = LoadGridWithConsumer();
             manager.StartSimulation();
 
-            double[] time, netz, last;
+            double[] time, verteiler, last;
             string unit;
             manager.ReturnResultTime(out time);
-            manager.ReturnResult("Netz", "E", out netz, out unit);
+            manager.ReturnResult("Verteiler", "E", out verteiler, out unit);
             manager.ReturnResult("Last", "E", out last, out unit);
 
             // hourly logs from 1 h to 24 h
             Assert.Equal(Enumerable.Range(1, 24).Select(h => h * 3600.0), time);
-            // 12 h at 100 W and 12 h at 300 W, in Ws; the grid sees 95 % of it
+            // 12 h at 100 W and 12 h at 300 W, in Ws; the distributor counts kWh, the grid sees 95 %
             Assert.Equal(100 * 3600.0, last[0], 6);
             Assert.Equal(300 * 3600.0, last[23], 6);
             Assert.Equal((100 + 300) * 12 * 3600.0, last.Sum(), 3);
-            Assert.Equal(0.95 * (100 + 300) * 12 * 3600.0, netz.Sum(), 3);
+            Assert.Equal(4.8, verteiler.Sum(), 9);
+            Assert.Equal(0.95 * (100 + 300) * 12 * 3600.0, GridEnergy(manager), 3);
         }
+
+        [Fact]
+        public void ProgressWindowRunsTheSimulation()
+        {
+            SimulationFrameworkManager manager = LoadGridWithConsumer();
+            SimulationRunningPresenter presenter = new SimulationRunningPresenter(manager);
+            using (SimulationRunningWindow window = new SimulationRunningWindow())
+            {
+                presenter.View = window;
+                window.Presenter = presenter;
+                window.ShowPauseButton = false;
+                Assert.Equal(System.Windows.Forms.DialogResult.OK, window.ShowDialog());
+            }
+            Assert.Equal(0.95 * (100 + 300) * 12 * 3600.0, GridEnergy(manager), 3);
+        }
+
+        // The plant written as XML loads again (checked against DesignSchema.xsd) and gives the same result.
+        [Fact]
+        public void PlantXmlLoadsBack()
+        {
+            System.Xml.XmlDocument xml = LoadGridWithConsumer().GetXML();
+            SimulationFrameworkManager manager = new SimulationFrameworkManager();
+            ExceptionHandling.CurrentPolicy = ExceptionPolicy.Debug;
+            try
+            {
+                manager.LoadSystem(xml);
+            }
+            finally
+            {
+                ExceptionHandling.CurrentPolicy = ExceptionPolicy.Release;
+            }
+            manager.StartSimulation();
+            Assert.Equal(0.95 * (100 + 300) * 12 * 3600.0, GridEnergy(manager), 3);
+        }
+
+        // The plant builders look the component classes up here, by type name.
+        [Fact]
+        public void ComponentsInfoListsTheComponentClasses()
+        {
+            var components = SimulationFrameworkManager.ComponentsInfo(typeof(QuareTix.SimulationElectricalSystems.Netz).Assembly);
+            Assert.Equal(Library, components["PVGenerator"].Library);
+            Assert.Equal("Verteiler", components["Verteiler"].Type);
+            Assert.Contains(components["Netz"].PortInterfaces, p => p.Name == "OutUnetz");
+            Assert.NotEmpty(SimulationFrameworkManager.ComponentsInfo(typeof(SimulationFrameworkManager).Assembly));
+        }
+
 
         [Fact]
         public void UnknownComponentTypeFailsToLoad()

@@ -19,8 +19,8 @@ namespace QuareTix.SimulationElectricalSystems
             unit = "s";
             minValue = "";
             maxValue = "";
-            // Start value is given as a reference to another element's simulation time.
-            initialValue = "SimulationIn1.SimulationTime";
+            // Starts at 0 s, the start of the simulation.
+            initialValue = "0";
         }
 
         public static DayTime Instance

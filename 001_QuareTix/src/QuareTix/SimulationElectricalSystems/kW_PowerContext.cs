@@ -27,8 +27,8 @@ namespace QuareTix.SimulationElectricalSystems
             // Empty bounds leave the value range unrestricted.
             this.minValue = "";
             this.maxValue = "";
-            // Initial value is a text with its unit, parsed by the context type.
-            this.initialValue = "0 kW";
+            // Initial value as a plain number, the unit being kW.
+            this.initialValue = "0";
         }
 
         #endregion Constructors
