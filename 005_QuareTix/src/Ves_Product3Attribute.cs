@@ -1,7 +1,4 @@
 using QuareTix.Interfaces;
-using QuareTix.ObjektEigenschaften;
-using QuareTix.Product;
-using QuareTix.Product.Get;
 using System;
 using System.Collections.Generic;
 
@@ -824,7 +821,7 @@ public partial class Ves_Product3Attribute : Attribute
         });
         l.Add(new ProductFieldInfo
         {
-            FieldName = Name_iMaxInputICmprt,
+            FieldName = Name_iMaxInputI,
             FieldDescription = Resource.RS_MaxEingangsstrom,
             FieldDefault = "25",
             FieldUnit = SUnit_A,

@@ -1,5 +1,7 @@
 using System.Data;
-using System.Data.Objects.DataClasses;
+using System.Data.Entity;
+using System.Data.Entity.Core;
+using System.Data.Entity.Core.Objects.DataClasses;
 using System.Linq;
 
 namespace QuareTix.DB

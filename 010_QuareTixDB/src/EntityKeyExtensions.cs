@@ -1,5 +1,7 @@
 using System;
 using System.Data;
+using System.Data.Entity;
+using System.Data.Entity.Core;
 using System.Linq;
 
 namespace QuareTix.DB

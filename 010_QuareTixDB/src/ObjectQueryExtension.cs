@@ -3,7 +3,7 @@ using System.Linq.Expressions;
 using System.Reflection;
 using System.Collections.Generic;
 using System.Text;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using System.Runtime.CompilerServices;
 
 

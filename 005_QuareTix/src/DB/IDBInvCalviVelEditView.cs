@@ -41,7 +41,7 @@ namespace QuareTix.DB
         float MaxStrom_DC { set;}
         float EuropWirkungsGrad { set;}
         bool IsReadonly{ set;}
-        Alsavex_ShowHelp OnShowHelp { get;set;}
+        Ves_ShowHelp OnShowHelp { get;set;}
         void CloseView();
         void SetInputState();
         /// <summary>

@@ -54,7 +54,7 @@ namespace QuareTix.DB
       bool IsdUocdTInProz { set;} 
       bool IsISCdTProz { set;}
       bool IsReadonly {set;}
-      Alsavex_ShowHelp OnShowHelp { get;set;}
+      Ves_ShowHelp OnShowHelp { get;set;}
       /// <summary>
       /// Companies are selected by Guid but cell types by int ID, matching ICompany and ICellType.
       /// </summary>

@@ -18,7 +18,7 @@ namespace QuareTix.DB
     DataTable ProductTypeTable { set;}
     bool OKBtnEnabled { set;}
     bool DeleteBtnEnabled { set;}
-    Alsavex_ShowHelp OnShowHelp { get;set;}
+    Ves_ShowHelp OnShowHelp { get;set;}
     void FillTreeView();
     void ShowMessage(string message);
     void SelectCompany(Guid companyID);

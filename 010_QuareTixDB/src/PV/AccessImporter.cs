@@ -20,7 +20,7 @@ namespace QuareTix.DB.PV
             this.MdbFile = mdbFile;
         }
 
-        private ALSAVEX_UpdateEventHandler alsavex_UpdateEventHandler { get; set; }
+        private VES_UpdateEventHandler alsavex_UpdateEventHandler { get; set; }
 
         public override string ToString()
         {
@@ -29,7 +29,7 @@ namespace QuareTix.DB.PV
             return string.Format("{0} {1} {2}", MdbFile, PVEntities, alsavex_UpdateEventHandler); 
         }
 
-        public void ImportFromAccess(bool includeUserDs, ALSAVEX_UpdateEventHandler alsavex_UpdateEventHandler)
+        public void ImportFromAccess(bool includeUserDs, VES_UpdateEventHandler alsavex_UpdateEventHandler)
         {
 
             // The handler is kept on the instance so that LogUpdate can reach it from the
@@ -320,7 +320,7 @@ namespace QuareTix.DB.PV
 
 
                 // The order of Messages is fixed: product type, company text, product text.
-                alsavex_UpdateEventHandler(this, new ALSAVEX_UpdateEventArgs { CompanyID = companyID, ProductID = productID, ProductTypeID = productTypeID, Messages = list });
+                alsavex_UpdateEventHandler(this, new VES_UpdateEventArgs { CompanyID = companyID, ProductID = productID, ProductTypeID = productTypeID, Messages = list });
             }
         }
 

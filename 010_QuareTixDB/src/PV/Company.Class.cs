@@ -1,8 +1,8 @@
 using System;
 using System.ComponentModel;
-using System.Data.EntityClient;
-using System.Data.Objects;
-using System.Data.Objects.DataClasses;
+using System.Data.Entity.Core.EntityClient;
+using System.Data.Entity.Core.Objects;
+using System.Data.Entity.Core.Objects.DataClasses;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
 	using System.Runtime.CompilerServices;
@@ -13,7 +13,7 @@ namespace QuareTix.DB.PV {
 /// </summary>
 [Serializable()]
 [EdmEntityTypeAttribute(NamespaceName="QuareTix.DB.PV", Name="Company")]
-[global::Alsavex_Product("0910509d-b06a-4fd0-879d-5f421867f16d")]
+[global::QuareTix.Interfaces.Ves_Product("0910509d-b06a-4fd0-879d-5f421867f16d")]
 [DataContractAttribute(IsReference=true)]
 public class Company : EntityObject, ICompany
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
-using System.Data.Objects;
-using System.Data.Objects.DataClasses;
+using System.Data.Entity.Core.Objects;
+using System.Data.Entity.Core.Objects.DataClasses;
 using System.IO;
 using System.Linq;
 using System.Runtime.Serialization;
@@ -229,18 +229,18 @@ namespace QuareTix.DB.PV
         /// </summary>
         /// <param name="anObj">The product that receives the base values.</param>
         /// <param name="parentXML">The XML element that contains the ProductBase and Product objects.</param>
-        private void ProductFromXML(Product anObj, XElement parentXML)
+        private void ProductFromXML(PV3.Product anObj, XElement parentXML)
         {
             // 1.1 Load and save optional properties values.
             XElement objectXML = parentXML.Elements().FirstOrDefault(x => x.Name.LocalName.Equals("QuareTix.DB.PVDB.Company"));
             // A missing company element passes null to the reader, which throws, so every product
             // import needs a company element.
-            Company comp = this.SerializeEntitiyObjectFromXML<Company>(objectXML);
+            PV3.Company comp = this.SerializeEntitiyObjectFromXML<PV3.Company>(objectXML);
 
             //check whether this company already exists in the target database
-            Company existing = (from o in context.CompanySet
+            PV3.Company existing = (from o in context.CompanySet
                          where o.ID.Equals(comp.ID)
-                         select o).FirstOrDefault<Company>();
+                         select o).FirstOrDefault<PV3.Company>();
             // An existing company is not attached to the product here, so the product's Company is
             // set only when the company is new to the database.
             if (existing == null)
@@ -452,7 +452,7 @@ namespace QuareTix.DB.PV
         /// </summary>
         /// <param name="anObj">Products object to serialize.</param>
         /// <param name="parentXML">Parent XML element.</param>
-        private void ProductEntityToXML(Product anObj, XElement parentXML)
+        private void ProductEntityToXML(PV3.Product anObj, XElement parentXML)
         {
             //Company
             List<LocalizedCompanyName> lcn = new List<LocalizedCompanyName>();

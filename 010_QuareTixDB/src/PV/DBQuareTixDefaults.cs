@@ -18,7 +18,7 @@ namespace QuareTix.DB.PV
         public static Guid Generator = new Guid("ACA85E38-7BFE-453D-B9D4-D627785F261D");
     }
 
-    public class ProductTypeInfo
+    public partial class ProductTypeInfo
     {
 
         /// <summary>

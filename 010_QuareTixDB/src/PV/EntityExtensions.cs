@@ -1,9 +1,11 @@
 namespace QuareTix.DB.PV {
   using System;
   using System.Data;
-  using System.Data.EntityClient;
-  using System.Data.Objects;
-  using System.Data.Objects.DataClasses;
+  using System.Data.Entity;
+  using System.Data.Entity.Core;
+  using System.Data.Entity.Core.EntityClient;
+  using System.Data.Entity.Core.Objects;
+  using System.Data.Entity.Core.Objects.DataClasses;
   using System.IO;
   using System.Runtime.Serialization;
   using System.Runtime.Serialization.Formatters.Binary;
@@ -14,7 +16,7 @@ namespace QuareTix.DB.PV {
   using System.Reflection;
   using System.Runtime.CompilerServices;
 
-    public static class EntityExtensions {
+    public static partial class EntityExtensions {
     
     #region deep cloning
     /// <summary>

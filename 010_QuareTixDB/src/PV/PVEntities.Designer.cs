@@ -3,14 +3,15 @@ namespace QuareTix.DB.PV {
     using System.Collections.Generic;
     using System.IO;
     using System.Linq;
-    using System.Data.Objects;
-    using System.Data.Objects.DataClasses;
-    using System.Data.EntityClient;
+    using System.Data.Entity.Core.Objects;
+    using System.Data.Entity.Core.Objects.DataClasses;
+    using System.Data.Entity.Core.EntityClient;
     using System.ComponentModel;
     using System.Xml.Linq;
     using System.Xml.Serialization;
     using System.Runtime.Serialization;
     using QuareTix.TelriLor;
+    using QuareTix.Interfaces;
     
     
     /// <summary>

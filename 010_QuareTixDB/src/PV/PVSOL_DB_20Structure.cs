@@ -6,7 +6,7 @@ namespace QuareTix.DB.PV
     /// Column names of the component records, kept in one place so code refers to each field
     /// through a named member.
     /// </summary>
-    public class PVSOL_DB_20Structure
+    public partial class PVSOL_DB_20Structure
     {
         /// <summary>
         /// Members whose names are only numbers hold the same digits as column names; their text is

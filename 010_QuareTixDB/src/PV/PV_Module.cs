@@ -1,11 +1,10 @@
 using System;
-using System.Data.Objects;
-using System.Data.Objects.DataClasses;
-using System.Data.EntityClient;
+using System.Data.Entity.Core.Objects;
+using System.Data.Entity.Core.Objects.DataClasses;
+using System.Data.Entity.Core.EntityClient;
 using System.Xml.Serialization;
 using System.Runtime.Serialization;
 using QuareTix.Interfaces;
-using QuareTix.Common.Serialization;
 using System.ComponentModel;
 
 namespace QuareTix.DB.PV
@@ -14,7 +13,7 @@ namespace QuareTix.DB.PV
 	/// No Metadata Documentation available.
 	/// </summary>
 	[global::System.Serializable()]
-	[global::Ves_ProductAttribute("441CCD2F-407E-4508-829E-5C88B57C7685")]
+	[global::QuareTix.Interfaces.Ves_ProductAttribute("441CCD2F-407E-4508-829E-5C88B57C7685")]
 	[EdmEntityTypeAttribute(NamespaceName="QuareTix.DB.PV", Name="PV_Module")]
 	[DataContract(IsReference=true)]
 	public partial class PV_Module : Product, IProduct

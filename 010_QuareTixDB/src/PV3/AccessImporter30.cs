@@ -1,13 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using System.Data.OleDb;
 using System.Diagnostics;
 using System.Linq;
 using QuareTix.DB.PV;
 using QuareTix.TelriLor;
-using QuareTix.DB.PV3.Extensions;
 using QuareTix.DB.PV3;
 
 namespace QuareTix.DB.PV3

@@ -2,13 +2,15 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using QuareTix.TelriLor;
-using System.Data.Objects.DataClasses;
-using System.Data.EntityClient;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects.DataClasses;
+using System.Data.Entity.Core.EntityClient;
+using System.Data.Entity.Core.Objects;
 using QuareTix.DB.PV;
 using QuareTix.TelriLor.Helpers;
 using QuareTix.Common;
 using System.Data;
+using System.Data.Entity;
+using System.Data.Entity.Core;
 using System.ComponentModel;
 
 

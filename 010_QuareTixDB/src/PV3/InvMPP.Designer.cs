@@ -1,11 +1,11 @@
 namespace QuareTix.DB.PV3
 {
     #region Entities
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="QuareTix.DB.PV3", Name="InvMPP")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="QuareTix.DB.PV3", Name="InvMPP")]
     [global::Ves_Product3("fafceb7c-151a-45cb-a9c1-ea95565b0c42")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public partial class InvMPP : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class InvMPP : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
         /// <summary>
@@ -20,7 +20,7 @@ namespace QuareTix.DB.PV3
         }
         #endregion
         #region Primitive Properties
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMember()]
         public global::System.Guid ID
         {
@@ -34,7 +34,7 @@ namespace QuareTix.DB.PV3
                 {
                     OnIDChanging(value);
                     ReportPropertyChanging("ID");
-                    _ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    _ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     ReportPropertyChanged("ID");
                     OnIDChanged();
                 }
@@ -44,7 +44,7 @@ namespace QuareTix.DB.PV3
         partial void OnIDChanging(global::System.Guid value);
         partial void OnIDChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMember()]
         public global::System.Nullable<double> MaxCurrentPerMPP_Tracker
         {
@@ -56,7 +56,7 @@ namespace QuareTix.DB.PV3
             {
                 OnMaxCurrentPerMPP_TrackerChanging(value);
                 ReportPropertyChanging("MaxCurrentPerMPP_Tracker");
-                _MaxCurrentPerMPP_Tracker = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _MaxCurrentPerMPP_Tracker = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("MaxCurrentPerMPP_Tracker");
                 OnMaxCurrentPerMPP_TrackerChanged();
             }
@@ -65,7 +65,7 @@ namespace QuareTix.DB.PV3
         partial void OnMaxCurrentPerMPP_TrackerChanging(global::System.Nullable<double> value);
         partial void OnMaxCurrentPerMPP_TrackerChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMember()]
         public global::System.Nullable<double> MaxPowerPerMPP_Tracker
         {
@@ -77,7 +77,7 @@ namespace QuareTix.DB.PV3
             {
                 OnMaxPowerPerMPP_TrackerChanging(value);
                 ReportPropertyChanging("MaxPowerPerMPP_Tracker");
-                _MaxPowerPerMPP_Tracker = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _MaxPowerPerMPP_Tracker = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("MaxPowerPerMPP_Tracker");
                 OnMaxPowerPerMPP_TrackerChanged();
             }
@@ -86,7 +86,7 @@ namespace QuareTix.DB.PV3
         partial void OnMaxPowerPerMPP_TrackerChanging(global::System.Nullable<double> value);
         partial void OnMaxPowerPerMPP_TrackerChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMember()]
         public global::System.Nullable<double> U_MPP_Min
         {
@@ -98,7 +98,7 @@ namespace QuareTix.DB.PV3
             {
                 OnU_MPP_MinChanging(value);
                 ReportPropertyChanging("U_MPP_Min");
-                _U_MPP_Min = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _U_MPP_Min = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("U_MPP_Min");
                 OnU_MPP_MinChanged();
             }
@@ -107,7 +107,7 @@ namespace QuareTix.DB.PV3
         partial void OnU_MPP_MinChanging(global::System.Nullable<double> value);
         partial void OnU_MPP_MinChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMember()]
         public global::System.Nullable<double> U_MPP_Max
         {
@@ -119,7 +119,7 @@ namespace QuareTix.DB.PV3
             {
                 OnU_MPP_MaxChanging(value);
                 ReportPropertyChanging("U_MPP_Max");
-                _U_MPP_Max = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _U_MPP_Max = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("U_MPP_Max");
                 OnU_MPP_MaxChanged();
             }
@@ -128,7 +128,7 @@ namespace QuareTix.DB.PV3
         partial void OnU_MPP_MaxChanging(global::System.Nullable<double> value);
         partial void OnU_MPP_MaxChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMember()]
         public global::System.Nullable<int> Postion
         {
@@ -140,7 +140,7 @@ namespace QuareTix.DB.PV3
             {
                 OnPostionChanging(value);
                 ReportPropertyChanging("Postion");
-                _Postion = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _Postion = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("Postion");
                 OnPostionChanged();
             }
@@ -153,32 +153,32 @@ namespace QuareTix.DB.PV3
         #region Navigation Properties
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("QuareTix.DB.PV3", "FK_InvMpp_PVInvCalviVelns", "Products_PVInvCalviVelns")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("QuareTix.DB.PV3", "FK_InvMpp_PVInvCalviVelns", "Products_PVInvCalviVelns")]
         [global::System.Runtime.Serialization.DataMember()]
         public global::QuareTix.DB.PV3.Products_PVInvCalviVeln Products_PVInvCalviVelns
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::QuareTix.DB.PV3.Products_PVInvCalviVeln>("QuareTix.DB.PV3.FK_InvMpp_PVInvCalviVelns", "Products_PVInvCalviVelns").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::QuareTix.DB.PV3.Products_PVInvCalviVeln>("QuareTix.DB.PV3.FK_InvMpp_PVInvCalviVelns", "Products_PVInvCalviVelns").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::QuareTix.DB.PV3.Products_PVInvCalviVeln>("QuareTix.DB.PV3.FK_InvMpp_PVInvCalviVelns", "Products_PVInvCalviVelns").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::QuareTix.DB.PV3.Products_PVInvCalviVeln>("QuareTix.DB.PV3.FK_InvMpp_PVInvCalviVelns", "Products_PVInvCalviVelns").Value = value;
             }
         }
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMember()]
-        public global::System.Data.Objects.DataClasses.EntityReference<global::QuareTix.DB.PV3.Products_PVInvCalviVeln> Products_PVInvCalviVelnsReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<global::QuareTix.DB.PV3.Products_PVInvCalviVeln> Products_PVInvCalviVelnsReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::QuareTix.DB.PV3.Products_PVInvCalviVeln>("QuareTix.DB.PV3.FK_InvMpp_PVInvCalviVelns", "Products_PVInvCalviVelns");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::QuareTix.DB.PV3.Products_PVInvCalviVeln>("QuareTix.DB.PV3.FK_InvMpp_PVInvCalviVelns", "Products_PVInvCalviVelns");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<global::QuareTix.DB.PV3.Products_PVInvCalviVeln>("QuareTix.DB.PV3.FK_InvMpp_PVInvCalviVelns", "Products_PVInvCalviVelns", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<global::QuareTix.DB.PV3.Products_PVInvCalviVeln>("QuareTix.DB.PV3.FK_InvMpp_PVInvCalviVelns", "Products_PVInvCalviVelns", value);
                 }
             }
         }

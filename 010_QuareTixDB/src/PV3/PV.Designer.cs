@@ -2,8 +2,8 @@ namespace QuareTix.DB.PV3
 {
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="QuareTix.DB.PV3", Name="Country")]
-    public class Country : global::System.Data.Objects.DataClasses.EntityObject, ICountry, global::System.IComparable<ICountry>
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="QuareTix.DB.PV3", Name="Country")]
+    public class Country : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject, ICountry, global::System.IComparable<ICountry>
     {
         #region Methods
 
@@ -38,7 +38,7 @@ namespace QuareTix.DB.PV3
         #endregion
         #region Primitive Properties
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 ID
         {
@@ -51,14 +51,14 @@ namespace QuareTix.DB.PV3
                 if (_ID != value)
                 {
                     ReportPropertyChanging("ID");
-                    _ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    _ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     ReportPropertyChanged("ID");
                 }
             }
         }
         private global::System.Int32 _ID;
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Name
         {
@@ -69,13 +69,13 @@ namespace QuareTix.DB.PV3
             set
             {
                 ReportPropertyChanging("Name");
-                _Name = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _Name = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("Name");
             }
         }
         private global::System.String _Name;
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime UpdatedAt
         {
@@ -86,13 +86,13 @@ namespace QuareTix.DB.PV3
             set
             {
                 ReportPropertyChanging("UpdatedAt");
-                _UpdatedAt = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _UpdatedAt = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("UpdatedAt");
             }
         }
         private global::System.DateTime _UpdatedAt;
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String IsoCode
         {
@@ -103,13 +103,13 @@ namespace QuareTix.DB.PV3
             set
             {
                 ReportPropertyChanging("IsoCode");
-                _IsoCode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _IsoCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("IsoCode");
             }
         }
         private global::System.String _IsoCode;
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String IsoCode2
         {
@@ -120,7 +120,7 @@ namespace QuareTix.DB.PV3
             set
             {
                 ReportPropertyChanging("IsoCode2");
-                _IsoCode2 = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _IsoCode2 = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("IsoCode2");
             }
         }
@@ -129,78 +129,78 @@ namespace QuareTix.DB.PV3
         #endregion
         #region Navigation Properties
         
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("QuareTix.DB.PV3", "FK_ExclusiveAvailableProducts_Countries", "ExclusiveAvailableProducts")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("QuareTix.DB.PV3", "FK_ExclusiveAvailableProducts_Countries", "ExclusiveAvailableProducts")]
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityCollection<ExclusiveAvailableProduct> ExclusiveAvailableProducts
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<ExclusiveAvailableProduct> ExclusiveAvailableProducts
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<ExclusiveAvailableProduct>("QuareTix.DB.PV3.FK_ExclusiveAvailableProducts_Countries", "ExclusiveAvailableProducts");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<ExclusiveAvailableProduct>("QuareTix.DB.PV3.FK_ExclusiveAvailableProducts_Countries", "ExclusiveAvailableProducts");
             }
             set
             {
                 if((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<ExclusiveAvailableProduct>("QuareTix.DB.PV3.FK_ExclusiveAvailableProducts_Countries", "ExclusiveAvailableProducts", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<ExclusiveAvailableProduct>("QuareTix.DB.PV3.FK_ExclusiveAvailableProducts_Countries", "ExclusiveAvailableProducts", value);
                 }
             }
         }
         
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("QuareTix.DB.PV3", "FK_LocalizedCompanyNames_Countries", "LocalizedCompanyNames")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("QuareTix.DB.PV3", "FK_LocalizedCompanyNames_Countries", "LocalizedCompanyNames")]
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityCollection<LocalizedCompanyName> LocalizedCompanyNames
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<LocalizedCompanyName> LocalizedCompanyNames
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<LocalizedCompanyName>("QuareTix.DB.PV3.FK_LocalizedCompanyNames_Countries", "LocalizedCompanyNames");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<LocalizedCompanyName>("QuareTix.DB.PV3.FK_LocalizedCompanyNames_Countries", "LocalizedCompanyNames");
             }
             set
             {
                 if((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<LocalizedCompanyName>("QuareTix.DB.PV3.FK_LocalizedCompanyNames_Countries", "LocalizedCompanyNames", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<LocalizedCompanyName>("QuareTix.DB.PV3.FK_LocalizedCompanyNames_Countries", "LocalizedCompanyNames", value);
                 }
             }
         }
         
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("QuareTix.DB.PV3", "FK_LocalizedProductNames_Countries", "LocalizedProductNames")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("QuareTix.DB.PV3", "FK_LocalizedProductNames_Countries", "LocalizedProductNames")]
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityCollection<LocalizedProductName> LocalizedProductNames
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<LocalizedProductName> LocalizedProductNames
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<LocalizedProductName>("QuareTix.DB.PV3.FK_LocalizedProductNames_Countries", "LocalizedProductNames");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<LocalizedProductName>("QuareTix.DB.PV3.FK_LocalizedProductNames_Countries", "LocalizedProductNames");
             }
             set
             {
                 if((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<LocalizedProductName>("QuareTix.DB.PV3.FK_LocalizedProductNames_Countries", "LocalizedProductNames", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<LocalizedProductName>("QuareTix.DB.PV3.FK_LocalizedProductNames_Countries", "LocalizedProductNames", value);
                 }
             }
         }
         
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("QuareTix.DB.PV3", "FK_NotAvailableProducts_Countries", "NotAvailableProducts")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("QuareTix.DB.PV3", "FK_NotAvailableProducts_Countries", "NotAvailableProducts")]
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityCollection<NotAvailableProduct> NotAvailableProducts
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<NotAvailableProduct> NotAvailableProducts
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<NotAvailableProduct>("QuareTix.DB.PV3.FK_NotAvailableProducts_Countries", "NotAvailableProducts");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<NotAvailableProduct>("QuareTix.DB.PV3.FK_NotAvailableProducts_Countries", "NotAvailableProducts");
             }
             set
             {
                 if((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<NotAvailableProduct>("QuareTix.DB.PV3.FK_NotAvailableProducts_Countries", "NotAvailableProducts", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<NotAvailableProduct>("QuareTix.DB.PV3.FK_NotAvailableProducts_Countries", "NotAvailableProducts", value);
                 }
             }
         }
@@ -210,8 +210,8 @@ namespace QuareTix.DB.PV3
     
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="QuareTix.DB.PV3", Name="Company")]
-    public class Company : global::System.Data.Objects.DataClasses.EntityObject, ICompany
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="QuareTix.DB.PV3", Name="Company")]
+    public class Company : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject, ICompany
     {
         #region Methods
 
@@ -252,7 +252,7 @@ namespace QuareTix.DB.PV3
         #endregion
         #region Primitive Properties
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid ID
         {
@@ -265,14 +265,14 @@ namespace QuareTix.DB.PV3
                 if (_ID != value)
                 {
                     ReportPropertyChanging("ID");
-                    _ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    _ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     ReportPropertyChanged("ID");
                 }
             }
         }
         private global::System.Guid _ID;
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Boolean> IsUserDefined
         {
@@ -283,13 +283,13 @@ namespace QuareTix.DB.PV3
             set
             {
                 ReportPropertyChanging("IsUserDefined");
-                _IsUserDefined = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _IsUserDefined = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("IsUserDefined");
             }
         }
         private global::System.Nullable<global::System.Boolean> _IsUserDefined;
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Int32> Version
         {
@@ -300,13 +300,13 @@ namespace QuareTix.DB.PV3
             set
             {
                 ReportPropertyChanging("Version");
-                _Version = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _Version = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("Version");
             }
         }
         private global::System.Nullable<global::System.Int32> _Version;
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Name
         {
@@ -317,13 +317,13 @@ namespace QuareTix.DB.PV3
             set
             {
                 ReportPropertyChanging("Name");
-                _Name = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _Name = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 ReportPropertyChanged("Name");
             }
         }
         private global::System.String _Name;
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Description
         {
@@ -334,13 +334,13 @@ namespace QuareTix.DB.PV3
             set
             {
                 ReportPropertyChanging("Description");
-                _Description = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _Description = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("Description");
             }
         }
         private global::System.String _Description;
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime UpdatedAt
         {
@@ -351,13 +351,13 @@ namespace QuareTix.DB.PV3
             set
             {
                 ReportPropertyChanging("UpdatedAt");
-                _UpdatedAt = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _UpdatedAt = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("UpdatedAt");
             }
         }
         private global::System.DateTime _UpdatedAt;
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime CreatedAt
         {
@@ -368,13 +368,13 @@ namespace QuareTix.DB.PV3
             set
             {
                 ReportPropertyChanging("CreatedAt");
-                _CreatedAt = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _CreatedAt = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("CreatedAt");
             }
         }
         private global::System.DateTime _CreatedAt;
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String ShortName
         {
@@ -385,13 +385,13 @@ namespace QuareTix.DB.PV3
             set
             {
                 ReportPropertyChanging("ShortName");
-                _ShortName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _ShortName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("ShortName");
             }
         }
         private global::System.String _ShortName;
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Webseite
         {
@@ -402,13 +402,13 @@ namespace QuareTix.DB.PV3
             set
             {
                 ReportPropertyChanging("Webseite");
-                _Webseite = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _Webseite = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("Webseite");
             }
         }
         private global::System.String _Webseite;
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String UpdatedBy
         {
@@ -419,13 +419,13 @@ namespace QuareTix.DB.PV3
             set
             {
                 ReportPropertyChanging("UpdatedBy");
-                _UpdatedBy = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _UpdatedBy = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("UpdatedBy");
             }
         }
         private global::System.String _UpdatedBy;
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String CreatedBy
         {
@@ -436,7 +436,7 @@ namespace QuareTix.DB.PV3
             set
             {
                 ReportPropertyChanging("CreatedBy");
-                _CreatedBy = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _CreatedBy = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 ReportPropertyChanged("CreatedBy");
             }
         }
@@ -445,40 +445,40 @@ namespace QuareTix.DB.PV3
         #endregion
         #region Navigation Properties
 
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("QuareTix.DB.PV3", "FK_LocalizedCompanyNames_Companies", "LocalizedCompanyNames")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("QuareTix.DB.PV3", "FK_LocalizedCompanyNames_Companies", "LocalizedCompanyNames")]
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityCollection<LocalizedCompanyName> LocalizedCompanyNames
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<LocalizedCompanyName> LocalizedCompanyNames
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<LocalizedCompanyName>("QuareTix.DB.PV3.FK_LocalizedCompanyNames_Companies", "LocalizedCompanyNames");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<LocalizedCompanyName>("QuareTix.DB.PV3.FK_LocalizedCompanyNames_Companies", "LocalizedCompanyNames");
             }
             set
             {
                 if((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<LocalizedCompanyName>("QuareTix.DB.PV3.FK_LocalizedCompanyNames_Companies", "LocalizedCompanyNames", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<LocalizedCompanyName>("QuareTix.DB.PV3.FK_LocalizedCompanyNames_Companies", "LocalizedCompanyNames", value);
                 }
             }
         }
         
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("QuareTix.DB.PV3", "FK_Products_CompanyID", "Products")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("QuareTix.DB.PV3", "FK_Products_CompanyID", "Products")]
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityCollection<Product> Products
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<Product> Products
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<Product>("QuareTix.DB.PV3.FK_Products_CompanyID", "Products");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<Product>("QuareTix.DB.PV3.FK_Products_CompanyID", "Products");
             }
             set
             {
                 if((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<Product>("QuareTix.DB.PV3.FK_Products_CompanyID", "Products", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<Product>("QuareTix.DB.PV3.FK_Products_CompanyID", "Products", value);
                 }
             }
         }

@@ -2,7 +2,7 @@ namespace QuareTix.DB.PV3
 {
     using System;
     using System.ComponentModel;
-    using System.Data.Objects.DataClasses;
+    using System.Data.Entity.Core.Objects.DataClasses;
     using System.Runtime.Serialization;
     using System.Xml.Serialization;
     
@@ -10,10 +10,10 @@ namespace QuareTix.DB.PV3
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="QuareTix.DB.PV3", Name="GeneratorFuelConsumptions")]
+    [System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="QuareTix.DB.PV3", Name="GeneratorFuelConsumptions")]
     [System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [Serializable()]
-    public class GeneratorFuelConsumptions : global::System.Data.Objects.DataClasses.EntityObject
+    public class GeneratorFuelConsumptions : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         /// <summary>
         /// Create a new GeneratorFuelConsumptions object.
@@ -149,7 +149,7 @@ namespace QuareTix.DB.PV3
         /// </summary>
         [BrowsableAttribute(false)]
         [DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<Products_Generator> Products_GeneratorsReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<Products_Generator> Products_GeneratorsReference
         {
             get
             {
@@ -171,10 +171,10 @@ namespace QuareTix.DB.PV3
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="QuareTix.DB.PV3", Name="InvEfficiencyPoint")]
+    [System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="QuareTix.DB.PV3", Name="InvEfficiencyPoint")]
     [System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [Serializable()]
-    public class InvEfficiencyPoint : global::System.Data.Objects.DataClasses.EntityObject
+    public class InvEfficiencyPoint : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         /// <summary>
         /// Create a new InvEfficiencyPoint object.
@@ -280,7 +280,7 @@ namespace QuareTix.DB.PV3
         /// </summary>
         [BrowsableAttribute(false)]
         [DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<Products_PVInvCalviVeln> Products_PVInvCalviVelnsReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<Products_PVInvCalviVeln> Products_PVInvCalviVelnsReference
         {
             get
             {
@@ -301,10 +301,10 @@ namespace QuareTix.DB.PV3
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="QuareTix.DB.PV3", Name="InvBiDirectEfficiencyPoints")]
+    [System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="QuareTix.DB.PV3", Name="InvBiDirectEfficiencyPoints")]
     [System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [Serializable()]
-    public class InvBiDirectEfficiencyPoints : global::System.Data.Objects.DataClasses.EntityObject
+    public class InvBiDirectEfficiencyPoints : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         /// <summary>
         /// Create a new InvBiDirectEfficiencyPoints object.
@@ -434,7 +434,7 @@ namespace QuareTix.DB.PV3
         /// </summary>
         [BrowsableAttribute(false)]
         [DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<Products_PVInvBidirectional> Products_PVInvBidirectionalReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<Products_PVInvBidirectional> Products_PVInvBidirectionalReference
         {
             get
             {

@@ -10,13 +10,13 @@ namespace QuareTix.DB.PV3
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    public partial class PVDB3Context : global::System.Data.Objects.ObjectContext, IUnitOfWork, IContext, IDisposable, IQueryableContext, IMainModuleContext
+    public partial class PVDB3Context : global::System.Data.Entity.Core.Objects.ObjectContext, IUnitOfWork, IContext, IDisposable, IQueryableContext, IMainModuleContext
     {
         #region Methods
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.IObjectSet<TEntity> CreateObjectSet<TEntity>() where TEntity : class, new() 
+        public global::System.Data.Entity.Core.Objects.IObjectSet<TEntity> CreateObjectSet<TEntity>() where TEntity : class, new() 
         {
             return base.CreateObjectSet<TEntity>();
         }
@@ -35,7 +35,7 @@ namespace QuareTix.DB.PV3
         {
             string connectionString = string.Format("data source={0}", fileName);
             PVDB3Context newdBContext = new PVDB3Context(
-                new global::System.Data.EntityClient.EntityConnectionStringBuilder
+                new global::System.Data.Entity.Core.EntityClient.EntityConnectionStringBuilder
                 {
                     Provider = "System.Data.SQLite",
                     Metadata = "res://*/PVDB3.csdl|res://*/PVDB3.ssdl|res://*/PVDB3.msl",
@@ -181,9 +181,9 @@ namespace QuareTix.DB.PV3
             stream.Position = 0;             
             var result = (T)serializer.ReadObject(stream);
 
-            Attach(obj as global::System.Data.Objects.DataClasses.EntityObject);
+            Attach(obj as global::System.Data.Entity.Core.Objects.DataClasses.EntityObject);
 
-            (result as global::System.Data.Objects.DataClasses.EntityObject).EntityKey = null;
+            (result as global::System.Data.Entity.Core.Objects.DataClasses.EntityObject).EntityKey = null;
 
             return result;
         }
@@ -738,9 +738,9 @@ namespace QuareTix.DB.PV3
             {
                 this.SaveChanges();
             }
-            catch (global::System.Data.OptimisticConcurrencyException ex)
+            catch (global::System.Data.Entity.Core.OptimisticConcurrencyException ex)
             {
-                this.Refresh(global::System.Data.Objects.RefreshMode.ClientWins, ex.StateEntries.Select(se => se.Entity));
+                this.Refresh(global::System.Data.Entity.Core.Objects.RefreshMode.ClientWins, ex.StateEntries.Select(se => se.Entity));
                 this.SaveChanges();
             }
         }
@@ -758,11 +758,11 @@ namespace QuareTix.DB.PV3
         /// </summary>
         public void RollbackChanges() 
         {
-            var entries = from se in ObjectStateManager.GetObjectStateEntries(global::System.Data.EntityState.Modified)
+            var entries = from se in ObjectStateManager.GetObjectStateEntries(global::System.Data.Entity.EntityState.Modified)
                       where !se.IsRelationship && se.Entity != null
                       select se.Entity;
 
-            Refresh(global::System.Data.Objects.RefreshMode.StoreWins, entries);
+            Refresh(global::System.Data.Entity.Core.Objects.RefreshMode.StoreWins, entries);
         }
         #endregion
         #region ObjectSet Properties
@@ -770,7 +770,7 @@ namespace QuareTix.DB.PV3
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<Certificate> CertificateSet
+        public global::System.Data.Entity.Core.Objects.ObjectSet<Certificate> CertificateSet
         {
             get
             {
@@ -781,12 +781,12 @@ namespace QuareTix.DB.PV3
                 return _CertificateSet;
             }
         }
-        private global::System.Data.Objects.ObjectSet<Certificate> _CertificateSet;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<Certificate> _CertificateSet;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<Company> CompanySet
+        public global::System.Data.Entity.Core.Objects.ObjectSet<Company> CompanySet
         {
             get
             {
@@ -797,12 +797,12 @@ namespace QuareTix.DB.PV3
                 return _CompanySet;
             }
         }
-        private global::System.Data.Objects.ObjectSet<Company> _CompanySet;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<Company> _CompanySet;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<Country> CountrySet
+        public global::System.Data.Entity.Core.Objects.ObjectSet<Country> CountrySet
         {
             get
             {
@@ -813,12 +813,12 @@ namespace QuareTix.DB.PV3
                 return _CountrySet;
             }
         }
-        private global::System.Data.Objects.ObjectSet<Country> _CountrySet;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<Country> _CountrySet;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<DBVersion> DBVersion
+        public global::System.Data.Entity.Core.Objects.ObjectSet<DBVersion> DBVersion
         {
             get
             {
@@ -829,12 +829,12 @@ namespace QuareTix.DB.PV3
                 return _DBVersion;
             }
         }
-        private global::System.Data.Objects.ObjectSet<DBVersion> _DBVersion;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<DBVersion> _DBVersion;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<ExclusiveAvailableProduct> ExclusiveAvailableProductSet
+        public global::System.Data.Entity.Core.Objects.ObjectSet<ExclusiveAvailableProduct> ExclusiveAvailableProductSet
         {
             get
             {
@@ -845,12 +845,12 @@ namespace QuareTix.DB.PV3
                 return _ExclusiveAvailableProductSet;
             }
         }
-        private global::System.Data.Objects.ObjectSet<ExclusiveAvailableProduct> _ExclusiveAvailableProductSet;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<ExclusiveAvailableProduct> _ExclusiveAvailableProductSet;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<InvEfficiencyPoint> InvEfficiencyPointSet
+        public global::System.Data.Entity.Core.Objects.ObjectSet<InvEfficiencyPoint> InvEfficiencyPointSet
         {
             get
             {
@@ -861,12 +861,12 @@ namespace QuareTix.DB.PV3
                 return _InvEfficiencyPointSet;
             }
         }
-        private global::System.Data.Objects.ObjectSet<InvEfficiencyPoint> _InvEfficiencyPointSet;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<InvEfficiencyPoint> _InvEfficiencyPointSet;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<InvMPP> InvMPPs
+        public global::System.Data.Entity.Core.Objects.ObjectSet<InvMPP> InvMPPs
         {
             get
             {
@@ -877,12 +877,12 @@ namespace QuareTix.DB.PV3
                 return _InvMPPs;
             }
         }
-        private global::System.Data.Objects.ObjectSet<InvMPP> _InvMPPs;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<InvMPP> _InvMPPs;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<LocalizedCompanyName> LocalizedCompanyNameSet
+        public global::System.Data.Entity.Core.Objects.ObjectSet<LocalizedCompanyName> LocalizedCompanyNameSet
         {
             get
             {
@@ -893,12 +893,12 @@ namespace QuareTix.DB.PV3
                 return _LocalizedCompanyNameSet;
             }
         }
-        private global::System.Data.Objects.ObjectSet<LocalizedCompanyName> _LocalizedCompanyNameSet;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<LocalizedCompanyName> _LocalizedCompanyNameSet;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<LocalizedProductName> LocalizedProductNameSet
+        public global::System.Data.Entity.Core.Objects.ObjectSet<LocalizedProductName> LocalizedProductNameSet
         {
             get
             {
@@ -909,12 +909,12 @@ namespace QuareTix.DB.PV3
                 return _LocalizedProductNameSet;
             }
         }
-        private global::System.Data.Objects.ObjectSet<LocalizedProductName> _LocalizedProductNameSet;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<LocalizedProductName> _LocalizedProductNameSet;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<NotAvailableProduct> NotAvailableProductSet
+        public global::System.Data.Entity.Core.Objects.ObjectSet<NotAvailableProduct> NotAvailableProductSet
         {
             get
             {
@@ -925,12 +925,12 @@ namespace QuareTix.DB.PV3
                 return _NotAvailableProductSet;
             }
         }
-        private global::System.Data.Objects.ObjectSet<NotAvailableProduct> _NotAvailableProductSet;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<NotAvailableProduct> _NotAvailableProductSet;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<ProductCertificate> ProductCertificateSet
+        public global::System.Data.Entity.Core.Objects.ObjectSet<ProductCertificate> ProductCertificateSet
         {
             get
             {
@@ -941,12 +941,12 @@ namespace QuareTix.DB.PV3
                 return _ProductCertificateSet;
             }
         }
-        private global::System.Data.Objects.ObjectSet<ProductCertificate> _ProductCertificateSet;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<ProductCertificate> _ProductCertificateSet;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<Product> Products
+        public global::System.Data.Entity.Core.Objects.ObjectSet<Product> Products
         {
             get
             {
@@ -957,12 +957,12 @@ namespace QuareTix.DB.PV3
                 return _Products;
             }
         }
-        private global::System.Data.Objects.ObjectSet<Product> _Products;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<Product> _Products;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<ProductType> ProductTypeSet
+        public global::System.Data.Entity.Core.Objects.ObjectSet<ProductType> ProductTypeSet
         {
             get
             {
@@ -973,12 +973,12 @@ namespace QuareTix.DB.PV3
                 return _ProductTypeSet;
             }
         }
-        private global::System.Data.Objects.ObjectSet<ProductType> _ProductTypeSet;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<ProductType> _ProductTypeSet;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<PV_CellType> PV_CellTypeSet
+        public global::System.Data.Entity.Core.Objects.ObjectSet<PV_CellType> PV_CellTypeSet
         {
             get
             {
@@ -989,12 +989,12 @@ namespace QuareTix.DB.PV3
                 return _PV_CellTypeSet;
             }
         }
-        private global::System.Data.Objects.ObjectSet<PV_CellType> _PV_CellTypeSet;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<PV_CellType> _PV_CellTypeSet;
 
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<BatteryApplications> BatteryApplications
+        public global::System.Data.Entity.Core.Objects.ObjectSet<BatteryApplications> BatteryApplications
         {
             get
             {
@@ -1005,12 +1005,12 @@ namespace QuareTix.DB.PV3
                 return _BatteryApplications;
             }
         }
-        private global::System.Data.Objects.ObjectSet<BatteryApplications> _BatteryApplications;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<BatteryApplications> _BatteryApplications;
 
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<BatteryConstructions> BatteryConstructions
+        public global::System.Data.Entity.Core.Objects.ObjectSet<BatteryConstructions> BatteryConstructions
         {
             get
             {
@@ -1021,12 +1021,12 @@ namespace QuareTix.DB.PV3
                 return _BatteryConstructions;
             }
         }
-        private global::System.Data.Objects.ObjectSet<BatteryConstructions> _BatteryConstructions;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<BatteryConstructions> _BatteryConstructions;
 
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<BatteryNorms> BatteryNorms
+        public global::System.Data.Entity.Core.Objects.ObjectSet<BatteryNorms> BatteryNorms
         {
             get
             {
@@ -1037,12 +1037,12 @@ namespace QuareTix.DB.PV3
                 return _BatteryNorms;
             }
         }
-        private global::System.Data.Objects.ObjectSet<BatteryNorms> _BatteryNorms;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<BatteryNorms> _BatteryNorms;
 
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<BatteryTypes> BatteryTypes
+        public global::System.Data.Entity.Core.Objects.ObjectSet<BatteryTypes> BatteryTypes
         {
             get
             {
@@ -1053,12 +1053,12 @@ namespace QuareTix.DB.PV3
                 return _BatteryTypes;
             }
         }
-        private global::System.Data.Objects.ObjectSet<BatteryTypes> _BatteryTypes;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<BatteryTypes> _BatteryTypes;
 
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<GeneratorFuelConsumptions> GeneratorFuelConsumptions
+        public global::System.Data.Entity.Core.Objects.ObjectSet<GeneratorFuelConsumptions> GeneratorFuelConsumptions
         {
             get
             {
@@ -1069,12 +1069,12 @@ namespace QuareTix.DB.PV3
                 return _GeneratorFuelConsumptions;
             }
         }
-        private global::System.Data.Objects.ObjectSet<GeneratorFuelConsumptions> _GeneratorFuelConsumptions;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<GeneratorFuelConsumptions> _GeneratorFuelConsumptions;
 
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<InvBiDirectEfficiencyPoints> InvBiDirectEfficiencyPoints
+        public global::System.Data.Entity.Core.Objects.ObjectSet<InvBiDirectEfficiencyPoints> InvBiDirectEfficiencyPoints
         {
             get
             {
@@ -1085,12 +1085,12 @@ namespace QuareTix.DB.PV3
                 return _InvBiDirectEfficiencyPoints;
             }
         }
-        private global::System.Data.Objects.ObjectSet<InvBiDirectEfficiencyPoints> _InvBiDirectEfficiencyPoints;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<InvBiDirectEfficiencyPoints> _InvBiDirectEfficiencyPoints;
 
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<BatterieCapacityCurrentPoints> BatterieCapacityCurrentPoints
+        public global::System.Data.Entity.Core.Objects.ObjectSet<BatterieCapacityCurrentPoints> BatterieCapacityCurrentPoints
         {
             get
             {
@@ -1101,12 +1101,12 @@ namespace QuareTix.DB.PV3
                 return _BatterieCapacityCurrentPoints;
             }
         }
-        private global::System.Data.Objects.ObjectSet<BatterieCapacityCurrentPoints> _BatterieCapacityCurrentPoints;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<BatterieCapacityCurrentPoints> _BatterieCapacityCurrentPoints;
 
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<BatteryFenceConstructions> BatteryFenceConstructions
+        public global::System.Data.Entity.Core.Objects.ObjectSet<BatteryFenceConstructions> BatteryFenceConstructions
         {
             get
             {
@@ -1117,12 +1117,12 @@ namespace QuareTix.DB.PV3
                 return _BatteryFenceConstructions;
             }
         }
-        private global::System.Data.Objects.ObjectSet<BatteryFenceConstructions> _BatteryFenceConstructions;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<BatteryFenceConstructions> _BatteryFenceConstructions;
 
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<Fuels> Fuels
+        public global::System.Data.Entity.Core.Objects.ObjectSet<Fuels> Fuels
         {
             get
             {
@@ -1133,12 +1133,12 @@ namespace QuareTix.DB.PV3
                 return _Fuels;
             }
         }
-        private global::System.Data.Objects.ObjectSet<Fuels> _Fuels;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<Fuels> _Fuels;
 
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<PrimaryEnergyUnits> PrimaryEnergyUnits
+        public global::System.Data.Entity.Core.Objects.ObjectSet<PrimaryEnergyUnits> PrimaryEnergyUnits
         {
             get
             {
@@ -1149,7 +1149,7 @@ namespace QuareTix.DB.PV3
                 return _PrimaryEnergyUnits;
             }
         }
-        private global::System.Data.Objects.ObjectSet<PrimaryEnergyUnits> _PrimaryEnergyUnits;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<PrimaryEnergyUnits> _PrimaryEnergyUnits;
 
         #endregion
         #region AddTo Methods

@@ -6,7 +6,7 @@ namespace QuareTix.DB.PV3
     /// Holds one shared set of column names for module, inverter and maker records. Every member is
     /// static, so all callers read the same values.
     /// </summary>
-    public class PVSOL_DB_20Structure
+    public partial class PVSOL_DB_20Structure
     {
         /// <summary>
         /// Each field is a name, not a value. Code that reads or writes a record passes the name to

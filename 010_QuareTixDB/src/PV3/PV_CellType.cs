@@ -1,6 +1,6 @@
 using System;
 using System.Data.Entity;
-using System.Data.Objects.DataClasses;
+using System.Data.Entity.Core.Objects.DataClasses;
 
 
 namespace QuareTix.DB.PV3
@@ -10,14 +10,14 @@ namespace QuareTix.DB.PV3
     /// lookup by ID rather than from the stored CellType column.
     /// </summary>
     [Serializable()]
-	[System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="QuareTix.DB.PV3", Name="PV_CellType")]
+	[System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="QuareTix.DB.PV3", Name="PV_CellType")]
 	[System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
 	public class PV_CellType : EntityObject, ICellType
 	{
 
         #region Primitive Properties
 
-        [System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
 		[System.Runtime.Serialization.DataMemberAttribute()]
 		public int ID
 		{
@@ -39,7 +39,7 @@ namespace QuareTix.DB.PV3
         }
         private int _ID;
 
-        [System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
 		[System.Runtime.Serialization.DataMemberAttribute()]
 		public string CellType
 		{
@@ -58,7 +58,7 @@ namespace QuareTix.DB.PV3
         }
         private string _CellType;
 
-        [System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
 		[System.Runtime.Serialization.DataMemberAttribute()]
 		public int Position
 		{
@@ -79,9 +79,9 @@ namespace QuareTix.DB.PV3
 
         [System.Xml.Serialization.XmlIgnoreAttribute()]
 		[System.Xml.Serialization.SoapIgnoreAttribute()]
-		[System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("QuareTix.DB.PV3", "FK_PVModules_CellType", "Products_PVModules")]
+		[System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("QuareTix.DB.PV3", "FK_PVModules_CellType", "Products_PVModules")]
 		[System.Runtime.Serialization.DataMemberAttribute()]
-		public System.Data.Objects.DataClasses.EntityCollection<Products_PVModule> Products_PVModules
+		public System.Data.Entity.Core.Objects.DataClasses.EntityCollection<Products_PVModule> Products_PVModules
 		{
 			get
 			{

@@ -4,8 +4,8 @@ using System.Reflection.Emit;
 using System.Runtime.Serialization;
 using System.Security.Cryptography;
 using System.Xml.Serialization;
-using System.Data.Objects;
-using System.Data.Objects.DataClasses;
+using System.Data.Entity.Core.Objects;
+using System.Data.Entity.Core.Objects.DataClasses;
 
 namespace QuareTix.DB.PV3
 {

@@ -11,7 +11,7 @@ namespace QuareTix.DB.PV3
     [global::Ves_Product3Attribute("24D51568-8DAC-4897-9376-67E2F05E278F")]
     [Serializable()]
     [DataContractAttribute(IsReference=true)]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="QuareTix.DB.PV3", Name="Products_PVBattery")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="QuareTix.DB.PV3", Name="Products_PVBattery")]
     public class Products_PVBattery : Product, IProduct
     {
         #region Factory-Methode
@@ -40,7 +40,7 @@ namespace QuareTix.DB.PV3
         /// <summary>
         /// Bemessungskapazität
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMember()]
         public global::System.Nullable<global::System.Double> RatedCapacity
         {
@@ -53,7 +53,7 @@ namespace QuareTix.DB.PV3
             set
             {
                 this.ReportPropertyChanging("RatedCapacity");
-                this._RatedCapacity = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._RatedCapacity = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("RatedCapacity");
             }
         }
@@ -63,7 +63,7 @@ namespace QuareTix.DB.PV3
         /// <summary>
         /// Wirkungsgrad Laden
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMember()]
         public global::System.Nullable<global::System.Double> ChargeEfficiency
         {
@@ -76,7 +76,7 @@ namespace QuareTix.DB.PV3
             set
             {
                 this.ReportPropertyChanging("ChargeEfficiency");
-                this._ChargeEfficiency = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._ChargeEfficiency = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("ChargeEfficiency");
             }
         }
@@ -85,7 +85,7 @@ namespace QuareTix.DB.PV3
         /// <summary>
         /// Wirkungsgrad Entladen
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMember()]
         public global::System.Nullable<global::System.Double> DischargeEfficiency
         {
@@ -98,7 +98,7 @@ namespace QuareTix.DB.PV3
             set
             {
                 this.ReportPropertyChanging("DischargeEfficiency");
-                this._DischargeEfficiency = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._DischargeEfficiency = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("DischargeEfficiency");
             }
         }
@@ -107,7 +107,7 @@ namespace QuareTix.DB.PV3
         /// <summary>
         /// Eigenentladung
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMember()]
         public global::System.Nullable<global::System.Double> Selfdischarge
         {
@@ -120,7 +120,7 @@ namespace QuareTix.DB.PV3
             set
             {
                 this.ReportPropertyChanging("Selfdischarge");
-                this._Selfdischarge = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._Selfdischarge = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("Selfdischarge");
             }
         }
@@ -129,7 +129,7 @@ namespace QuareTix.DB.PV3
         /// <summary>
         /// Spannung
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMember()]
         public global::System.Nullable<global::System.Double> RatedVoltage
         {
@@ -142,7 +142,7 @@ namespace QuareTix.DB.PV3
             set
             {
                 this.ReportPropertyChanging("RatedVoltage");
-                this._RatedVoltage = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._RatedVoltage = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("RatedVoltage");
             }
         }
@@ -151,7 +151,7 @@ namespace QuareTix.DB.PV3
         /// <summary>
         /// Innenwiderstand
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMember()]
         public global::System.Nullable<global::System.Double> InternalResistance
         {
@@ -164,7 +164,7 @@ namespace QuareTix.DB.PV3
             set
             {
                 this.ReportPropertyChanging("InternalResistance");
-                this._InternalResistance = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._InternalResistance = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("InternalResistance");
             }
         }
@@ -173,7 +173,7 @@ namespace QuareTix.DB.PV3
         /// <summary>
         /// Länge
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMember()]
         public global::System.Nullable<global::System.Double> Length
         {
@@ -186,7 +186,7 @@ namespace QuareTix.DB.PV3
             set
             {
                 this.ReportPropertyChanging("Length");
-                this._Length = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._Length = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("Length");
             }
         }
@@ -195,7 +195,7 @@ namespace QuareTix.DB.PV3
         /// <summary>
         /// Breite
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMember()]
         public global::System.Nullable<global::System.Double> Width
         {
@@ -208,7 +208,7 @@ namespace QuareTix.DB.PV3
             set
             {
                 this.ReportPropertyChanging("Width");
-                this._Width = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._Width = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("Width");
             }
         }
@@ -217,7 +217,7 @@ namespace QuareTix.DB.PV3
         /// <summary>
         /// Höhe
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMember()]
         public global::System.Nullable<global::System.Double> Height
         {
@@ -230,7 +230,7 @@ namespace QuareTix.DB.PV3
             set
             {
                 this.ReportPropertyChanging("Height");
-                this._Height = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._Height = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("Height");
             }
         }
@@ -239,7 +239,7 @@ namespace QuareTix.DB.PV3
         /// <summary>
         /// Gewicht
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMember()]
         public global::System.Nullable<global::System.Double> Weight
         {
@@ -252,7 +252,7 @@ namespace QuareTix.DB.PV3
             set
             {
                 this.ReportPropertyChanging("Weight");
-                this._Weight = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._Weight = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("Weight");
             }
         }
@@ -261,7 +261,7 @@ namespace QuareTix.DB.PV3
         /// <summary>
         /// Wärmekapazität
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMember()]
         public global::System.Nullable<global::System.Double> HeatCapacity
         {
@@ -274,7 +274,7 @@ namespace QuareTix.DB.PV3
             set
             {
                 this.ReportPropertyChanging("HeatCapacity");
-                this._HeatCapacity = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._HeatCapacity = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("HeatCapacity");
             }
         }
@@ -283,7 +283,7 @@ namespace QuareTix.DB.PV3
         /// <summary>
         /// E-Zahl
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMember()]
         public global::System.Nullable<global::System.Double> EmissionCoefficient
         {
@@ -296,7 +296,7 @@ namespace QuareTix.DB.PV3
             set
             {
                 this.ReportPropertyChanging("EmissionCoefficient");
-                this._EmissionCoefficient = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._EmissionCoefficient = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("EmissionCoefficient");
             }
         }
@@ -305,7 +305,7 @@ namespace QuareTix.DB.PV3
         /// <summary>
         /// Wärmeübergangskoeffizient
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMember()]
         public global::System.Nullable<global::System.Double> ConvectionCoefficient
         {
@@ -318,7 +318,7 @@ namespace QuareTix.DB.PV3
             set
             {
                 this.ReportPropertyChanging("ConvectionCoefficient");
-                this._ConvectionCoefficient = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._ConvectionCoefficient = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("ConvectionCoefficient");
             }
         }
@@ -327,7 +327,7 @@ namespace QuareTix.DB.PV3
         /// <summary>
         /// Anzahl Lebenszyklen
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMember()]
         public global::System.Nullable<global::System.Double> LifeCycles
         {
@@ -340,7 +340,7 @@ namespace QuareTix.DB.PV3
             set
             {
                 this.ReportPropertyChanging("LifeCycles");
-                this._LifeCycles = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._LifeCycles = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("LifeCycles");
             }
         }
@@ -349,7 +349,7 @@ namespace QuareTix.DB.PV3
         /// <summary>
         /// Anzahl Zellen in Reihe
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMember()]
         public global::System.Nullable<global::System.Double> NumberOfCellsSerie
         {
@@ -362,7 +362,7 @@ namespace QuareTix.DB.PV3
             set
             {
                 this.ReportPropertyChanging("NumberOfCellsSerie");
-                this._NumberOfCellsSerie = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._NumberOfCellsSerie = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("NumberOfCellsSerie");
             }
         }
@@ -371,7 +371,7 @@ namespace QuareTix.DB.PV3
         /// <summary>
         /// Anzahl Zellen parallel
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMember()]
         public global::System.Nullable<global::System.Double> NumberOfCellsParallel
         {
@@ -384,7 +384,7 @@ namespace QuareTix.DB.PV3
             set
             {
                 this.ReportPropertyChanging("NumberOfCellsParallel");
-                this._NumberOfCellsParallel = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._NumberOfCellsParallel = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("NumberOfCellsParallel");
             }
         }
@@ -393,28 +393,28 @@ namespace QuareTix.DB.PV3
         #region Navigation-Eigenschaften
 
         [DataMember()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("QuareTix.DB.PV3", "FK_BatterieCapacityCurrentPoints_Products_PVBatteries", "BatterieCapacityCurrentPoints")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("QuareTix.DB.PV3", "FK_BatterieCapacityCurrentPoints_Products_PVBatteries", "BatterieCapacityCurrentPoints")]
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityCollection<BatterieCapacityCurrentPoints> BatterieCapacityCurrentPoints
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<BatterieCapacityCurrentPoints> BatterieCapacityCurrentPoints
         {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<BatterieCapacityCurrentPoints>("QuareTix.DB.PV3.FK_BatterieCapacityCurrentPoints_Products_PVBatteries", "BatterieCapacityCurrentPoints");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<BatterieCapacityCurrentPoints>("QuareTix.DB.PV3.FK_BatterieCapacityCurrentPoints_Products_PVBatteries", "BatterieCapacityCurrentPoints");
             }
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<BatterieCapacityCurrentPoints>("QuareTix.DB.PV3.FK_BatterieCapacityCurrentPoints_Products_PVBatteries", "BatterieCapacityCurrentPoints", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<BatterieCapacityCurrentPoints>("QuareTix.DB.PV3.FK_BatterieCapacityCurrentPoints_Products_PVBatteries", "BatterieCapacityCurrentPoints", value);
                 }
             }
         }
 
         [DataMember()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("QuareTix.DB.PV3", "Products_PVBatteryBatteryTypes", "BatteryTypes")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("QuareTix.DB.PV3", "Products_PVBatteryBatteryTypes", "BatteryTypes")]
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         public BatteryTypes BatteryTypes
@@ -422,36 +422,36 @@ namespace QuareTix.DB.PV3
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BatteryTypes>("QuareTix.DB.PV3.Products_PVBatteryBatteryTypes", "BatteryTypes").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BatteryTypes>("QuareTix.DB.PV3.Products_PVBatteryBatteryTypes", "BatteryTypes").Value;
             }
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BatteryTypes>("QuareTix.DB.PV3.Products_PVBatteryBatteryTypes", "BatteryTypes").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BatteryTypes>("QuareTix.DB.PV3.Products_PVBatteryBatteryTypes", "BatteryTypes").Value = value;
             }
         }
 
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [DataMember()]
-        public global::System.Data.Objects.DataClasses.EntityReference<BatteryTypes> BatteryTypesReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<BatteryTypes> BatteryTypesReference
         {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BatteryTypes>("QuareTix.DB.PV3.Products_PVBatteryBatteryTypes", "BatteryTypes");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BatteryTypes>("QuareTix.DB.PV3.Products_PVBatteryBatteryTypes", "BatteryTypes");
             }
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<BatteryTypes>("QuareTix.DB.PV3.Products_PVBatteryBatteryTypes", "BatteryTypes", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<BatteryTypes>("QuareTix.DB.PV3.Products_PVBatteryBatteryTypes", "BatteryTypes", value);
                 }
             }
         }
 
         [DataMember()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("QuareTix.DB.PV3", "Products_PVBatteryBatteryConstructions", "BatteryConstructions")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("QuareTix.DB.PV3", "Products_PVBatteryBatteryConstructions", "BatteryConstructions")]
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         public BatteryConstructions BatteryConstructions
@@ -459,36 +459,36 @@ namespace QuareTix.DB.PV3
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BatteryConstructions>("QuareTix.DB.PV3.Products_PVBatteryBatteryConstructions", "BatteryConstructions").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BatteryConstructions>("QuareTix.DB.PV3.Products_PVBatteryBatteryConstructions", "BatteryConstructions").Value;
             }
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BatteryConstructions>("QuareTix.DB.PV3.Products_PVBatteryBatteryConstructions", "BatteryConstructions").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BatteryConstructions>("QuareTix.DB.PV3.Products_PVBatteryBatteryConstructions", "BatteryConstructions").Value = value;
             }
         }
 
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [DataMember()]
-        public global::System.Data.Objects.DataClasses.EntityReference<BatteryConstructions> BatteryConstructionsReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<BatteryConstructions> BatteryConstructionsReference
         {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BatteryConstructions>("QuareTix.DB.PV3.Products_PVBatteryBatteryConstructions", "BatteryConstructions");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BatteryConstructions>("QuareTix.DB.PV3.Products_PVBatteryBatteryConstructions", "BatteryConstructions");
             }
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<BatteryConstructions>("QuareTix.DB.PV3.Products_PVBatteryBatteryConstructions", "BatteryConstructions", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<BatteryConstructions>("QuareTix.DB.PV3.Products_PVBatteryBatteryConstructions", "BatteryConstructions", value);
                 }
             }
         }
 
         [DataMember()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("QuareTix.DB.PV3", "Products_PVBatteryBatteryApplications", "BatteryApplications")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("QuareTix.DB.PV3", "Products_PVBatteryBatteryApplications", "BatteryApplications")]
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         public BatteryApplications BatteryApplications
@@ -496,36 +496,36 @@ namespace QuareTix.DB.PV3
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BatteryApplications>("QuareTix.DB.PV3.Products_PVBatteryBatteryApplications", "BatteryApplications").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BatteryApplications>("QuareTix.DB.PV3.Products_PVBatteryBatteryApplications", "BatteryApplications").Value;
             }
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BatteryApplications>("QuareTix.DB.PV3.Products_PVBatteryBatteryApplications", "BatteryApplications").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BatteryApplications>("QuareTix.DB.PV3.Products_PVBatteryBatteryApplications", "BatteryApplications").Value = value;
             }
         }
 
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [DataMember()]
-        public global::System.Data.Objects.DataClasses.EntityReference<BatteryApplications> BatteryApplicationsReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<BatteryApplications> BatteryApplicationsReference
         {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BatteryApplications>("QuareTix.DB.PV3.Products_PVBatteryBatteryApplications", "BatteryApplications");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BatteryApplications>("QuareTix.DB.PV3.Products_PVBatteryBatteryApplications", "BatteryApplications");
             }
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<BatteryApplications>("QuareTix.DB.PV3.Products_PVBatteryBatteryApplications", "BatteryApplications", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<BatteryApplications>("QuareTix.DB.PV3.Products_PVBatteryBatteryApplications", "BatteryApplications", value);
                 }
             }
         }
 
         [DataMember()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("QuareTix.DB.PV3", "Products_PVBatteryBatteryNorms", "BatteryNorms")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("QuareTix.DB.PV3", "Products_PVBatteryBatteryNorms", "BatteryNorms")]
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         public BatteryNorms BatteryNorms
@@ -533,36 +533,36 @@ namespace QuareTix.DB.PV3
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BatteryNorms>("QuareTix.DB.PV3.Products_PVBatteryBatteryNorms", "BatteryNorms").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BatteryNorms>("QuareTix.DB.PV3.Products_PVBatteryBatteryNorms", "BatteryNorms").Value;
             }
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BatteryNorms>("QuareTix.DB.PV3.Products_PVBatteryBatteryNorms", "BatteryNorms").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BatteryNorms>("QuareTix.DB.PV3.Products_PVBatteryBatteryNorms", "BatteryNorms").Value = value;
             }
         }
 
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [DataMember()]
-        public global::System.Data.Objects.DataClasses.EntityReference<BatteryNorms> BatteryNormsReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<BatteryNorms> BatteryNormsReference
         {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BatteryNorms>("QuareTix.DB.PV3.Products_PVBatteryBatteryNorms", "BatteryNorms");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BatteryNorms>("QuareTix.DB.PV3.Products_PVBatteryBatteryNorms", "BatteryNorms");
             }
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<BatteryNorms>("QuareTix.DB.PV3.Products_PVBatteryBatteryNorms", "BatteryNorms", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<BatteryNorms>("QuareTix.DB.PV3.Products_PVBatteryBatteryNorms", "BatteryNorms", value);
                 }
             }
         }
 
         [DataMember()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("QuareTix.DB.PV3", "Products_PVBatteryBatteryFenceConstructions", "BatteryFenceConstructions")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("QuareTix.DB.PV3", "Products_PVBatteryBatteryFenceConstructions", "BatteryFenceConstructions")]
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         public BatteryFenceConstructions BatteryFenceConstructions
@@ -570,30 +570,30 @@ namespace QuareTix.DB.PV3
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BatteryFenceConstructions>("QuareTix.DB.PV3.Products_PVBatteryBatteryFenceConstructions", "BatteryFenceConstructions").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BatteryFenceConstructions>("QuareTix.DB.PV3.Products_PVBatteryBatteryFenceConstructions", "BatteryFenceConstructions").Value;
             }
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BatteryFenceConstructions>("QuareTix.DB.PV3.Products_PVBatteryBatteryFenceConstructions", "BatteryFenceConstructions").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BatteryFenceConstructions>("QuareTix.DB.PV3.Products_PVBatteryBatteryFenceConstructions", "BatteryFenceConstructions").Value = value;
             }
         }
 
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [DataMember()]
-        public global::System.Data.Objects.DataClasses.EntityReference<BatteryFenceConstructions> BatteryFenceConstructionsReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<BatteryFenceConstructions> BatteryFenceConstructionsReference
         {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BatteryFenceConstructions>("QuareTix.DB.PV3.Products_PVBatteryBatteryFenceConstructions", "BatteryFenceConstructions");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BatteryFenceConstructions>("QuareTix.DB.PV3.Products_PVBatteryBatteryFenceConstructions", "BatteryFenceConstructions");
             }
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<BatteryFenceConstructions>("QuareTix.DB.PV3.Products_PVBatteryBatteryFenceConstructions", "BatteryFenceConstructions", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<BatteryFenceConstructions>("QuareTix.DB.PV3.Products_PVBatteryBatteryFenceConstructions", "BatteryFenceConstructions", value);
                 }
             }
         }

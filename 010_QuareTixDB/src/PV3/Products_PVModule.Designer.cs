@@ -2,15 +2,15 @@ namespace QuareTix.DB.PV3
 {
     using System;
     using System.ComponentModel;
-    using System.Data.Objects.DataClasses;
+    using System.Data.Entity.Core.Objects.DataClasses;
     using System.Runtime.Serialization;
     using System.Xml.Serialization;
 
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="QuareTix.DB.PV3", Name="Products_PVModule")]
-    [global::Alsavex_Product3Attribute(@"441CCD2F-407E-4508-829E-5C88B57C7685")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="QuareTix.DB.PV3", Name="Products_PVModule")]
+    [global::Ves_Product3Attribute(@"441CCD2F-407E-4508-829E-5C88B57C7685")]
     [Serializable()]
     [DataContract(IsReference=true)]
     public class Products_PVModule : Product, IProduct, global::QuareTix.Interfaces.Infrastructure.IPvModuleVerificationModel, global::QuareTix.Interfaces.Infrastructure.IPvModuleCalculationModel
