@@ -105,7 +105,16 @@ namespace QuareTix.Common
             if (bitmap.PixelFormat != PixelFormat.Format32bppArgb)
                 throw new ApplicationException("The bitmap must be 32ppp with alpha-channel.");
             IntPtr screenDc;
-            screenDc = Win32.GetDC(IntPtr.Zero);
+            try
+            {
+                screenDc = Win32.GetDC(IntPtr.Zero);
+            }
+            catch (DllNotFoundException)
+            {
+                // Without user32 (Mono) the window shows the bitmap as a plain background.
+                BackgroundImage = bitmap;
+                return;
+            }
             IntPtr memDc;
             memDc = Win32.CreateCompatibleDC(screenDc);
             IntPtr hBitmap;

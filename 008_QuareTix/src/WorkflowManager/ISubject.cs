@@ -12,6 +12,6 @@ namespace QuareTix.WorkflowManager
 		void RemoveDependent(IObserver observer);
 
 		// Token: 0x0600015B RID: 347
-		void Changed(string anAspectSymbol, object[] with);
+		void Changed(string anAspectSymbol, params object[] with);
 	}
 }

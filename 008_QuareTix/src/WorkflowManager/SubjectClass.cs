@@ -61,7 +61,7 @@ namespace QuareTix.WorkflowManager
             // Methode die von Modell oder View aufgerufen wird, wenn ein
             // Update der Observer durchgeführt werden soll
             //
-            public void Changed(string anAspectSymbol, object[] with)
+            public void Changed(string anAspectSymbol, params object[] with)
             {
                 //
                 // holt sich für jeden Observer

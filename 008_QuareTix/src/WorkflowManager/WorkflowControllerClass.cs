@@ -4,8 +4,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Linq;
 using System.Windows.Forms;
 using QuareTix.TelriLor;
-using QuareTix.WorkflowManager.EocObserver;
-using QuareTix.WorkflowManager.EocSubject;
 
 namespace QuareTix.WorkflowManager {
     public class WorkflowControllerClass {

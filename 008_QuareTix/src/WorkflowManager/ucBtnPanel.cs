@@ -120,7 +120,7 @@ namespace QuareTix.WorkflowManager
             // Tags must be set before the BtnDict entries below, because the dictionary keys are
             // read back from Tag.
             btnWelcome.Tag = BtnTags.WELCOME.ToString();
-            btnWelcomePicture.Tag = BtnTags.WELCOME.ToString();
+            btnWelcomePicture.Tag = BtnTags.WELCOME_PICTURE.ToString();
 
 			ultraButtonProjectData.Tag = BtnTags.PROJECT_DATA.ToString();
 

@@ -1,0 +1,131 @@
+namespace QuareTix.Properties {
+    using System.Configuration;
+    using System.Drawing;
+
+    /// <summary>
+    /// The program's application settings: the colours of the pages and the edition name. The
+    /// values are the defaults below unless the program's .config overrides them.
+    /// </summary>
+    internal sealed partial class Settings : ApplicationSettingsBase {
+
+        private static Settings defaultInstance = ((Settings)(ApplicationSettingsBase.Synchronized(new Settings())));
+
+        public static Settings Default {
+            get {
+                return defaultInstance;
+            }
+        }
+
+        [ApplicationScopedSetting()]
+        [DefaultSettingValue("QuareTix")]
+        public string Application {
+            get {
+                return ((string)(this["Application"]));
+            }
+        }
+
+        [ApplicationScopedSetting()]
+        [DefaultSettingValue("White")]
+        public Color BackColor {
+            get {
+                return ((Color)(this["BackColor"]));
+            }
+        }
+
+        [ApplicationScopedSetting()]
+        [DefaultSettingValue("0, 51, 102")]
+        public Color DarkBlue {
+            get {
+                return ((Color)(this["DarkBlue"]));
+            }
+        }
+
+        [ApplicationScopedSetting()]
+        [DefaultSettingValue("153, 187, 221")]
+        public Color LightBlue {
+            get {
+                return ((Color)(this["LightBlue"]));
+            }
+        }
+
+        [ApplicationScopedSetting()]
+        [DefaultSettingValue("229, 238, 247")]
+        public Color VeryLightBlue {
+            get {
+                return ((Color)(this["VeryLightBlue"]));
+            }
+        }
+
+        [ApplicationScopedSetting()]
+        [DefaultSettingValue("51, 153, 255")]
+        public Color SelectionBlue {
+            get {
+                return ((Color)(this["SelectionBlue"]));
+            }
+        }
+
+        [ApplicationScopedSetting()]
+        [DefaultSettingValue("105, 105, 105")]
+        public Color DarkGrey {
+            get {
+                return ((Color)(this["DarkGrey"]));
+            }
+        }
+
+        [ApplicationScopedSetting()]
+        [DefaultSettingValue("224, 224, 224")]
+        public Color LightGrey {
+            get {
+                return ((Color)(this["LightGrey"]));
+            }
+        }
+
+        [ApplicationScopedSetting()]
+        [DefaultSettingValue("204, 0, 0")]
+        public Color Red {
+            get {
+                return ((Color)(this["Red"]));
+            }
+        }
+
+        [ApplicationScopedSetting()]
+        [DefaultSettingValue("255, 204, 204")]
+        public Color SoftRed {
+            get {
+                return ((Color)(this["SoftRed"]));
+            }
+        }
+
+        [ApplicationScopedSetting()]
+        [DefaultSettingValue("204, 255, 204")]
+        public Color Green {
+            get {
+                return ((Color)(this["Green"]));
+            }
+        }
+
+        [ApplicationScopedSetting()]
+        [DefaultSettingValue("0, 128, 0")]
+        public Color GreenFont {
+            get {
+                return ((Color)(this["GreenFont"]));
+            }
+        }
+
+        [ApplicationScopedSetting()]
+        [DefaultSettingValue("255, 230, 153")]
+        public Color DarkYellow {
+            get {
+                return ((Color)(this["DarkYellow"]));
+            }
+        }
+
+        [ApplicationScopedSetting()]
+        [DefaultSettingValue("153, 102, 0")]
+        public Color DarkFontYellow {
+            get {
+                return ((Color)(this["DarkFontYellow"]));
+            }
+        }
+    }
+}
