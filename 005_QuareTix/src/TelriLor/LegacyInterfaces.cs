@@ -33,6 +33,8 @@ namespace QuareTix.TelriLor
 		KeineSimulation,
 		Warnung,
 		Information,
+		LicenceInformation,
+		SystemFehler,
 	}
 
 	#endregion

@@ -7,7 +7,6 @@ using System.Runtime.CompilerServices;
 
 using QuareTix.TelriLor;
 
-using Ver_Tag;
 using QuareTix.PVexpress.Deklarationen;
 
 namespace QuareTix.Common

@@ -1,7 +1,5 @@
 using QuareTix.DB;
-using QuareTix.Infragistics;
 using QuareTix.PVexpress.Deklarationen;
-using QuareTix.PVexpress.Services;
 using QuareTix.TelriLor;
 
 namespace QuareTix.Common
@@ -21,7 +19,7 @@ namespace QuareTix.Common
 
         private readonly bool IsStartUp;
         private readonly IVESDataBase IVESDataBase;
-        private readonly ALSAVEX_EventHandler alsavex_EventHandler;
+        private readonly VES_EventHandler alsavex_EventHandler;
         private string _ProgramName;
 
         /// <summary>
@@ -33,7 +31,7 @@ namespace QuareTix.Common
         /// <param name="iALSAVEXDataBase">The instance of the database, which will be updates.</param>
         /// <param name="iConstraintManager">The instance of a constraint manager</param>
         /// <param name="isStartUp">if set to <c>true</c> [is start up].</param>
-        public UpdatePresenter(ALSAVEX_EventHandler alsavex_EventHandler, IDBUpdateProgress iDBUpdateProgress,
+        public UpdatePresenter(VES_EventHandler alsavex_EventHandler, IDBUpdateProgress iDBUpdateProgress,
             IVESDataBase iALSAVEXDataBase, IConstraintManager iConstraintManager, bool isStartUp)
         {
             IsStartUp = isStartUp;
@@ -79,7 +77,7 @@ namespace QuareTix.Common
         /// </summary>
         /// <param name="sender">The sender of this event.</param>
         /// <param name="ve">Informations about the update progress</param>
-        private void UpdateEventHandler(object sender, ALSAVEX_UpdateEventArgs ve)
+        private void UpdateEventHandler(object sender, VES_UpdateEventArgs ve)
         {
             // The progress dialog opens lazily on the first reported change, so an import that
             // reports nothing never shows it.

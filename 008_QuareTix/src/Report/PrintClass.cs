@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using combit.ListLabel13;
-using QuareTix.Plant.PVSOL;
 using System.Xml.Linq;
 using System.IO;
 using System.Windows;

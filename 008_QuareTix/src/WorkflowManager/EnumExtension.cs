@@ -13,15 +13,15 @@ namespace QuareTix.WorkflowManager
 		public static string TypAusgabe(this ErrorType anType)
 		{
 
-			if (anType == ErrorType.Info)
+			if (anType == ErrorType.Information)
 				return Properties.Resources.RS_Information;
 			if (anType == ErrorType.Warnung)
 				return Properties.Resources.RS_Warnung;
-			if (anType == ErrorType.KeineSimu)
+			if (anType == ErrorType.KeineSimulation)
 				return Properties.Resources.RS_KeineSimulation;
 			if (anType == ErrorType.Fehler)
 				return Properties.Resources.RS_Fehler;
-			if (anType == ErrorType.Ergebnis)
+			if (anType == ErrorType.KeineErgebnisse)
 				return Properties.Resources.RS_Ergebnisse;
 
 			// Any type not matched above falls back to the information label, so a caller always

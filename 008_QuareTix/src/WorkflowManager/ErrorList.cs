@@ -15,10 +15,10 @@ namespace QuareTix.WorkflowManager
 			// Groups by severity, most blocking first; entries keep their original order within
 			// each group.
 			AddRange(tmplist.Where(anFehlerObj => anFehlerObj.Typ == ErrorType.Fehler));
-			AddRange(tmplist.Where(anFehlerObj => anFehlerObj.Typ == ErrorType.Ergebnis));
-			AddRange(tmplist.Where(anFehlerObj => anFehlerObj.Typ == ErrorType.KeineSimu));
+			AddRange(tmplist.Where(anFehlerObj => anFehlerObj.Typ == ErrorType.KeineErgebnisse));
+			AddRange(tmplist.Where(anFehlerObj => anFehlerObj.Typ == ErrorType.KeineSimulation));
 			AddRange(tmplist.Where(anFehlerObj => anFehlerObj.Typ == ErrorType.Warnung));
-			AddRange(tmplist.Where(anFehlerObj => anFehlerObj.Typ == ErrorType.Info));
+			AddRange(tmplist.Where(anFehlerObj => anFehlerObj.Typ == ErrorType.Information));
 		}
 
 		/// <summary>
@@ -34,12 +34,12 @@ namespace QuareTix.WorkflowManager
 					return false;
 				}
 				//errors which do not run the simulation are allowed only before the simulation
-				if (this[i].Typ == TelriLor.ErrorType.KeineSimu && !IsBeforeSimulation)
+				if (this[i].Typ == TelriLor.ErrorType.KeineSimulation && !IsBeforeSimulation)
 				{
 					return false;
 				}
 				//results are allowed only before the simulation
-				if (this[i].Typ == TelriLor.ErrorType.Ergebnis && !IsBeforeSimulation)
+				if (this[i].Typ == TelriLor.ErrorType.KeineErgebnisse && !IsBeforeSimulation)
 				{
 					return false;
 				}

@@ -47,7 +47,7 @@ namespace QuareTix.Lib.Forms
         }
 
 
-        public Bitmap CompanyImage
+        public Image CompanyImage
         {
             set 
             {

@@ -88,7 +88,7 @@ namespace QuareTix.Source.Forms
 			// buttonHelp
 			// 
 			resources.ApplyResources(this.buttonHelp, "buttonHelp");
-			this.buttonHelp.Image = global::Images.help;
+			this.buttonHelp.Image = global::QuareTix.Images.help;
 			this.buttonHelp.Name = "buttonHelp";
 			this.buttonHelp.UseVisualStyleBackColor = true;
 			this.buttonHelp.Click += new System.EventHandler(this.buttonHelp_Click);

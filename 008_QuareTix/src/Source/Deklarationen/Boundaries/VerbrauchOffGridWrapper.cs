@@ -1,6 +1,5 @@
 using QuareTix.Simulation;
 using System.Windows.Forms;
-using QuareTix.Source.Deklarationen.StaticAggregationStructures;
 using Ionic.Zip;
 
 namespace QuareTix.Source.Deklarationen.Boundaries
