@@ -45,7 +45,6 @@ namespace Infragistics.Win.UltraWinEditors
 
         public Appearance Appearance { get; set; } = new Appearance();
         public new UIElementBorderStyle BorderStyle { get; set; }
-        public UIElementButtonStyle ButtonStyle { get; set; }
         public DefaultableBoolean UseOsThemes { get; set; }
         public EmbeddableElementDisplayStyle DisplayStyle { get; set; }
         public TextRenderingMode TextRenderingMode { get; set; }
@@ -105,12 +104,6 @@ namespace Infragistics.Win.UltraWinEditors
     public class UltraTextEditor : TextEditorBase
     {
         protected override bool TakeText(string text) { return true; }
-
-        public object Value
-        {
-            get { return Text; }
-            set { Text = Convert.ToString(value, CultureInfo.CurrentCulture); }
-        }
     }
 
     /// <summary>Numeric box: holds a number of its NumericType, shows it, takes what is typed in
@@ -158,13 +151,12 @@ namespace Infragistics.Win.UltraWinEditors
         public void ResetMinValue() { minValue = null; }
         public void ResetMaxValue() { maxValue = null; }
 
-        public string FormatString { get; set; }
         public string MaskInput { get; set; }
         public char PromptChar { get; set; }
         public MaskMode MaskDisplayMode { get; set; }
-        public bool Nullable { get; set; }
-        public SpinButtonDisplayStyle SpinButtonDisplayStyle { get; set; }
         public ButtonAlignment SpinButtonAlignment { get; set; }
+        /// <summary>Whether an empty box means no value; else emptying it is refused.</summary>
+        public bool Nullable { get; set; }
 
         protected virtual object Coerce(object v)
         {
@@ -186,11 +178,9 @@ namespace Infragistics.Win.UltraWinEditors
             }
         }
 
-        string Format(object v)
+        static string Format(object v)
         {
-            if (v == null) return "";
-            return string.IsNullOrEmpty(FormatString) ? Convert.ToString(v, CultureInfo.CurrentCulture)
-                : ((IFormattable)v).ToString(FormatString, CultureInfo.CurrentCulture);
+            return Convert.ToString(v, CultureInfo.CurrentCulture);
         }
 
         bool InRange(object v)
@@ -203,7 +193,8 @@ namespace Infragistics.Win.UltraWinEditors
         {
             object v = null;
             refused = false;
-            if (!string.IsNullOrWhiteSpace(text))
+            if (string.IsNullOrWhiteSpace(text)) refused = !Nullable;
+            else
             {
                 try { v = Coerce(text.Trim()); }
                 catch (FormatException) { refused = true; }
@@ -260,8 +251,6 @@ namespace Infragistics.Win.UltraWinEditors
 
     public class UltraCheckEditor : CheckBox, ISupportInitialize
     {
-        public new Appearance Appearance { get; set; } = new Appearance();
-        public DefaultableBoolean UseOsThemes { get; set; }
         public void BeginInit() { }
         public void EndInit() { }
     }

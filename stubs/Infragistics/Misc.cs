@@ -26,7 +26,6 @@ namespace Infragistics.Win.Misc
     public class UltraLabel : Label, ISupportInitialize
     {
         public Appearance Appearance { get; set; } = new Appearance();
-        public new UIElementBorderStyle BorderStyle { get; set; }
         public void BeginInit() { }
         public void EndInit() { }
     }
