@@ -6,7 +6,6 @@ namespace QuareTix.PVSOL
     using System.Linq;
     using System.Runtime.Serialization;
     using QuareTix.TelriLor;
-    using QuareTix.Common;
 
     #region Serialisierung
 
