@@ -286,7 +286,7 @@ namespace QuareTix.PVexpress.Deklarationen
 			// The crash dialog is shown first. The report goes out only if the user agrees, with
 			// the application name, language, optional user text and e-mail placed before the
 			// generated description.
-			ALSAVEX_Mantis mantis = new ALSAVEX_Mantis(e, context);
+			VES_Mantis mantis = new VES_Mantis(e, context);
 
 		    FormError FE = new FormError();
 			FE.ExceptionText = e.Message;
