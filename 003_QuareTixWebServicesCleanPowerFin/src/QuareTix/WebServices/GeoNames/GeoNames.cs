@@ -22,7 +22,7 @@ namespace QuareTix.WebServices.GeoNames
 
         static GeoNamesClient()
         {
-            EndpointAddress = new EndpointAddress(new System.Uri("http://ws.geonames.org"));
+            EndpointAddress = new EndpointAddress(new System.Uri(QuareTix.WebServices.Properties.Settings.Default.GeoNamesURL));
 
             DefaultBinding = null;
             Nf = null;
@@ -35,6 +35,14 @@ namespace QuareTix.WebServices.GeoNames
             Nf = new NumberFormatInfo();
             // Only the group separator is changed; the other settings keep the invariant defaults.
             Nf.NumberGroupSeparator = ".";
+        }
+
+        /// <summary>
+        /// Uses the shared binding and address, so no endpoint entry in a config file is needed.
+        /// </summary>
+        public GeoNamesClient() : base(DefaultBinding, EndpointAddress)
+        {
+            Endpoint.Behaviors.Add(new WebHttpBehavior());
         }
 
         String _lastErrorMessage;
