@@ -61,9 +61,9 @@ namespace QuareTix.EvneVan
 		{
 			BelbefenProxy service = new BelbefenProxy();
 
-			XmlNode modelNode = modelXML.DocumentElement.SelectNodes("/economyModel")[0];
+			XmlNode modelNode = modelXML.DocumentElement.SelectNodes("/InputRequest")[0];
 
-			XmlNode pvSystemInput = modelXML.DocumentElement.SelectNodes("/economyModel/generalInput")[0].SelectNodes("pvSystemInput")[0];
+			XmlNode pvSystemInput = modelXML.DocumentElement.SelectNodes("/InputRequest/PropBag")[0].SelectNodes("PropBag")[0];
 
 			// These elements are appended to the caller's document, so calling this twice with the
 			// same modelXML adds duplicate inputs.

@@ -14,7 +14,7 @@ namespace QuareTix.EvneVan
 			String data = String.Format("ZIP={0}&ResidentialFlag={1}&SNR={2}", EncodeFormValue(zip), EncodeFormValue(residential.ToString()), EncodeFormValue(snr));
 			try
 			{
-				return WebHelper.HttpPost("http://service.example/ow_dispatcher.php?Bereich=ELECTRICRATE", data);
+				return WebHelper.HttpPost(Properties.Settings.Default.BelbefenURL + "?Bereich=ELECTRICRATE", data);
 			}
 			catch (Exception ex)
 			{
@@ -28,7 +28,7 @@ namespace QuareTix.EvneVan
 			String data = String.Format("xDoc={0}&SNR={1}", EncodeFormValue(xdoc), EncodeFormValue(snr));
 			try
 			{
-                return WebHelper.HttpPost("http://service.example/ow_dispatcher.php?Bereich=DETAILEDRESULTDATASET", data);
+                return WebHelper.HttpPost(Properties.Settings.Default.BelbefenURL + "?Bereich=DETAILEDRESULTDATASET", data);
 			}
 			catch (Exception ex)
 			{

@@ -24,8 +24,11 @@ namespace QuareTix.EvneVan
             os.Write(bytes, 0, bytes.Length);
             os.Close();
 
-            var response = webRequest.GetResponse();
-            return response == null ? null : new StreamReader(response.GetResponseStream()).ReadToEnd().Trim();
+            // The response is closed after reading, which hands its connection back for the next call.
+            using (var response = webRequest.GetResponse())
+            {
+                return response == null ? null : new StreamReader(response.GetResponseStream()).ReadToEnd().Trim();
+            }
         }
     }
 }

@@ -173,10 +173,24 @@ namespace QuareTix.EvneVan.Properties {
             }
         }
         
+        internal static string RS_Tax_CorporationName {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get {
+                return ResourceManager.GetString("RS_Tax_CorporationName", resourceCulture);
+            }
+        }
+        
         internal static string RS_Tax_FillingJoint {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get {
                 return ResourceManager.GetString("RS_Tax_FillingJoint", resourceCulture);
+            }
+        }
+        
+        internal static string RS_Tax_FillingJointName {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get {
+                return ResourceManager.GetString("RS_Tax_FillingJointName", resourceCulture);
             }
         }
         
@@ -187,10 +201,24 @@ namespace QuareTix.EvneVan.Properties {
             }
         }
         
+        internal static string RS_Tax_FillingSeparateName {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get {
+                return ResourceManager.GetString("RS_Tax_FillingSeparateName", resourceCulture);
+            }
+        }
+        
         internal static string RS_Tax_HouseholdHead {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get {
                 return ResourceManager.GetString("RS_Tax_HouseholdHead", resourceCulture);
+            }
+        }
+        
+        internal static string RS_Tax_HouseholdHeadName {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get {
+                return ResourceManager.GetString("RS_Tax_HouseholdHeadName", resourceCulture);
             }
         }
         
@@ -201,10 +229,24 @@ namespace QuareTix.EvneVan.Properties {
             }
         }
         
+        internal static string RS_Tax_NonProfitName {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get {
+                return ResourceManager.GetString("RS_Tax_NonProfitName", resourceCulture);
+            }
+        }
+        
         internal static string RS_Tax_Single {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get {
                 return ResourceManager.GetString("RS_Tax_Single", resourceCulture);
+            }
+        }
+        
+        internal static string RS_Tax_SingleName {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get {
+                return ResourceManager.GetString("RS_Tax_SingleName", resourceCulture);
             }
         }
         
