@@ -116,7 +116,14 @@ def analysis(xdoc):
     except ET.ParseError as e:
         return error(4100, "Invalid model: %s" % e)
     v = {e.tag: (e.text or "").strip() for e in root.iter() if len(e) == 0}
-    num = lambda name, default=None: float(v[name]) if v.get(name) else default
+
+    def num(name, default=None):
+        if v.get(name):
+            return float(v[name])
+        if default is None:
+            raise ValueError("missing %s" % name)
+        return default
+
     zip_code = v.get("PostalCode") or v.get("location", "")
     if zip_code not in LOCATIONS:
         return error(4101, "Unknown postal code %s" % zip_code)
@@ -132,7 +139,7 @@ def analysis(xdoc):
         replacement, cycle = num("ReplacementCosts", 0), int(num("ReplacementCycle", 0))
         kwp, tilt, azimuth = num("pvSystemInputPeakPower"), num("pvSystemInputTilt", lat), num("pvSystemInputAzimuth", 0)
         t = tax_rate(v.get("TaxStatus"), num("TaxableIncome", 0))
-    except (TypeError, ValueError) as e:
+    except ValueError as e:
         return error(4100, "Invalid model: %s" % e)
 
     # Annual output: yield of the place, less for tilt off the latitude and turning from south;
