@@ -1,3 +1,5 @@
+namespace QuareTix.PVexpress.Deklarationen
+{
 /// <summary>
 /// Members carry implicit values 0 to 4, so inserting or reordering shifts stored values.
 /// </summary>
@@ -13,4 +15,5 @@ public enum Construction_Devices
 	Zusatzgenerator,
 	// Token: 0x04000007 RID: 7
 	PVModule
+}
 }

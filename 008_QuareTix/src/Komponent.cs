@@ -3,6 +3,8 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win;
 using QuareTix.DB.PV;
 
+namespace QuareTix.PVexpress.Deklarationen
+{
 /// <summary>
 /// Tracks one component type's unit price, lifetime and installed count, and derives purchase and
 /// replacement costs over the evaluation period.
@@ -193,4 +195,5 @@ public class Komponent
 		}
 		return ob;
 	}
+}
 }

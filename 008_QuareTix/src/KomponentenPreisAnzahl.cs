@@ -1,6 +1,8 @@
 using Infragistics.Win.UltraWinGrid;
 using QuareTix.DB.PV;
 
+namespace QuareTix.PVexpress.Deklarationen
+{
 /// <summary>
 /// Holds a component's price and lifetime under a string id, with no installed count or evaluation
 /// period.
@@ -74,4 +76,5 @@ public class KomponentenPreisAnzahl
 		this.Kosten = Kosten;
 		this.Lebensdauer = Lebensdauer;
 	}
+}
 }

@@ -1,3 +1,5 @@
+namespace QuareTix.PVexpress.Deklarationen
+{
 [System.SerializableAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.3038")]
@@ -128,4 +130,5 @@ public class UIPunkt
         }
     }
     
+}
 }

@@ -1,6 +1,8 @@
 using System.Windows.Forms;
 using Infragistics.Win.Misc;
 
+namespace QuareTix.PVexpress.Deklarationen
+{
 [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.3038")]
 [System.SerializableAttribute()]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -35,4 +37,5 @@ public class VorgabenType
             this.gField = value;
         }
     }
+}
 }

@@ -407,7 +407,7 @@ namespace QuareTix.Common
             {
                 UltraTabControl tb = c as UltraTabControl;
                 tb.Font = VESFont;
-                tb.ViewStyle = ViewStyle.VisualStudio2005;
+                tb.ViewStyle = Infragistics.Win.UltraWinTabControl.ViewStyle.VisualStudio2005;
                 tb.Appearance.BorderColor2 = Color.DarkGray;
                 tb.Appearance.BorderColor = Color.DarkGray;
                 tb.Appearance.ForeColor = Color.Black;
