@@ -50,11 +50,27 @@ namespace QuareTix
         }
 
         /// <summary>
+        /// Reads a number as double; strings with the invariant culture, null gives 0.
+        /// </summary>
+        public static double ToDouble(this object value)
+        {
+            return Convert.ToDouble(value, CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>
         /// Writes a value with the invariant culture, e.g. 0.5 as "0.5"; null gives "".
         /// </summary>
         public static string ToInvString(this object value)
         {
             return Convert.ToString(value, CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>
+        /// Reads a flag: "True"/"False" as ToInvString writes it, or a bool; null gives false.
+        /// </summary>
+        public static bool ToBool(this object value)
+        {
+            return Convert.ToBoolean(value, CultureInfo.InvariantCulture);
         }
 
         /// <summary>

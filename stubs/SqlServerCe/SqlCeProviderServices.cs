@@ -75,7 +75,8 @@ namespace System.Data.SqlServerCe
     }
 
     /// <summary>
-    /// Adapts the T-SQL of EF's SQL Server generator to SQLite: "INSERT" gets its "INTO", "TOP (n)"
+    /// Adapts the T-SQL of EF's SQL Server generator to SQLite: "INSERT" gets its "INTO" and
+    /// "DELETE" its "FROM", "TOP (n)"
     /// becomes "LIMIT n" at the end of its query, N'..' strings lose the N, GUID literals become
     /// blobs as the GUID parameters are stored, and "(max)" sizes are dropped from type names.
     /// </summary>
@@ -130,6 +131,12 @@ namespace System.Data.SqlServerCe
                     if (upper == "INSERT" && !NextWordIs(sql, end, "INTO"))
                     {
                         result.Append(word).Append(" INTO");
+                        i = end;
+                        continue;
+                    }
+                    if (upper == "DELETE" && !NextWordIs(sql, end, "FROM"))
+                    {
+                        result.Append(word).Append(" FROM");
                         i = end;
                         continue;
                     }
