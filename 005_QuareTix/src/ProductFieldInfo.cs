@@ -179,6 +179,12 @@ public class ProductFieldInfo : IProductFieldInfo
         set { this._ShowAsDefault = value; }
     }
 
+    /// <summary>
+    /// Number of the field in the product data sheet of the report (e.g. 101 width, 102 height);
+    /// 0 for fields the report does not show.
+    /// </summary>
+    public int FieldID { get; set; }
+
     public Type FieldType
     {
       get { return _FieldType; }

@@ -1229,6 +1229,7 @@ public partial class Ves_Product3Attribute : Attribute
         l.Add(new ProductFieldInfo
         {
             FieldName = Name_PVBreite,
+            FieldID = 101,
             FieldDescription = Resource.RS_Breite,
             FieldDefault = SDefault,
             FieldUnit = SUnit_mm,
@@ -1243,6 +1244,7 @@ public partial class Ves_Product3Attribute : Attribute
         l.Add(new ProductFieldInfo
         {
             FieldName = Name_gHoehe,
+            FieldID = 102,
             FieldDescription = Resource.RS_Hoehe,
             FieldDefault = SDefault,
             FieldUnit = SUnit_mm,
@@ -1267,6 +1269,7 @@ public partial class Ves_Product3Attribute : Attribute
         l.Add(new ProductFieldInfo
         {
             FieldName = Name_Lieferbar,
+            FieldID = 1,
             FieldDescription = Resource.RS_Lieferbar,
             FieldDefault = STrue,
             ShowAsDefault = true,
@@ -1467,6 +1470,7 @@ public partial class Ves_Product3Attribute : Attribute
         l.Add(new ProductFieldInfo
         {
             FieldName = PVMass,
+            FieldID = 17,
             FieldDescription = Resource.RS_Gewicht,
             FieldDefault = "9.1",
             FieldUnit = SUnit_kg,
@@ -1490,6 +1494,7 @@ public partial class Ves_Product3Attribute : Attribute
         l.Add(new ProductFieldInfo
         {
             FieldName = CellTechnology,
+            FieldID = 147,
             FieldDescription = Resource.RS_Zelltyp,
             Id = new Guid("AC3EB256-09BE-4ce9-9377-F587FE414D91")
         });
