@@ -67,7 +67,7 @@ namespace QuareTix.Kabel.View
             // button8
             // 
             resources.ApplyResources(this.button8, "button8");
-            this.button8.Image = QuareTix.Kabel.View.Images.help;
+            this.button8.Image = QuareTix.Kabel.Images.help;
             this.button8.Name = "button8";
             this.button8.UseVisualStyleBackColor = true;
             this.button8.Click += new System.EventHandler(this.button8_Click);

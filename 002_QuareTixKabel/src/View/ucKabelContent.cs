@@ -91,6 +91,12 @@ namespace QuareTix.Kabel.View
 
         //Werte fürs Kopieren
         KabelDef CopyKabel;
+        // Text eines MPP-Eintrags in der Auswahl, {0} ist der Bezugstext
+        private const string MPP = "MPP {0}";
+        private bool IsLoading;
+        private KabelDef AktKabel;
+        private MPPKabel AktMPP;
+        private object[] valuesCrossSections;
         private bool convertQuerschnitt;
         private bool convertLength;
         private string crossSectionUnitSign;
@@ -717,6 +723,77 @@ namespace QuareTix.Kabel.View
                 return m.ToString();
             }
 
+        }
+
+        /// <summary>
+        /// Rechnet eine Länge aus der Anzeigeeinheit in Meter um.
+        /// </summary>
+        private double GetMeterLength(object length)
+        {
+            double value = Convert.ToDouble(length);
+            if (convertLength)
+            {
+                return UnitExtension.Instance.GetBasicValue(value, feetUnit);
+            }
+            return value;
+        }
+
+        /// <summary>
+        /// Der Eintrag der Querschnittsliste zu einem Querschnitt in mm²; in AWG die Drahtstärke
+        /// mit der nächstliegenden Fläche.
+        /// </summary>
+        private object GetGUICrossSection(double mm2)
+        {
+            if (convertQuerschnitt)
+            {
+                int index = 0;
+                for (int i = 1; i < Data.FlaecheSquareMm.Length; i++)
+                {
+                    if (Math.Abs((double)Data.FlaecheSquareMm[i] - mm2) < Math.Abs((double)Data.FlaecheSquareMm[index] - mm2))
+                    {
+                        index = i;
+                    }
+                }
+                return Data.QuerschnitteGauge[index];
+            }
+            return mm2.ToString();
+        }
+
+        /// <summary>
+        /// Die Fläche in mm² zum AWG-Eintrag mit dem Index; leer ohne Eintrag.
+        /// </summary>
+        private string ConvertAwg2MmSqare(int index)
+        {
+            if (index < 0 || index >= Data.FlaecheSquareMm.Length)
+            {
+                return "";
+            }
+            return Data.FlaecheSquareMm[index].ToString();
+        }
+
+        /// <summary>
+        /// Der Querschnitt in mm² zu einem Eintrag der Querschnittsliste.
+        /// </summary>
+        private double GetMilimeterCrossSection(object item)
+        {
+            if (convertQuerschnitt)
+            {
+                return Convert.ToDouble(ConvertAwg2MmSqare(Array.IndexOf(Data.QuerschnitteGauge, item)));
+            }
+            return Convert.ToDouble(item);
+        }
+
+        /// <summary>
+        /// Öffnet die Randbedingungen (Netzspannung).
+        /// </summary>
+        private void linkLabel5_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            FormRandbedingungenKabel form = new FormRandbedingungenKabel(GuiConfig, Data.NetzSpannung);
+            if (form.ShowDialog() == DialogResult.OK)
+            {
+                Data.NetzSpannung.Value = Convert.ToDouble(form.NetzSpannung);
+                UpdateValues();
+            }
         }
         #endregion
 
