@@ -19,8 +19,6 @@ using QuareTix.Interfaces;
 using QuareTix.DB;
 using QuareTix.DB.PV;
 using QuareTix.PVexpress;
-using QuareTix.ASM;
-using QuareTix.ASM.ASM;
 
 namespace QuareTix.PVexpress.Deklarationen
 {

@@ -6,11 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 
 using QuareTix.PVSOL;
-using QuareTix.DB.PVModul;
-using QuareTix.Kabel.FineWireCalculator;
-using Inverter = QuareTix.DB.Gerateverwaltung;
 
-using QuareTix.PVexpress.Deklarationen.DefaultInverterKlassifizierung.Map;
 using QuareTix.DB.PV;
 
 namespace QuareTix.PVexpress.Deklarationen

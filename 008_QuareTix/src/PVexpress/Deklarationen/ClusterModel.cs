@@ -1,7 +1,5 @@
 using System;
-using QuareTix.PVexpress.Common;
 using QuareTix.PVSOL.Entities;
-using QuareTix.Common.Helpers;
 using System.Linq; 
 using QuareTix.Simulation.MathHelpers;
 

@@ -4,7 +4,6 @@ namespace QuareTix.PVexpress.Deklarationen
     using QuareTix.DB.PV;
     using QuareTix.Properties;
     using QuareTix.Source.Deklarationen.Entities;
-    using QuareTix.Windows.Forms.Longtime;
     using System;
     using System.Collections.Generic;
 

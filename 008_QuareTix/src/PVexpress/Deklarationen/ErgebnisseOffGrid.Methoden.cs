@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using QuareTix.Common;
-using QuareTix.Common.Tools;
  
 namespace QuareTix.PVexpress.Deklarationen
 {

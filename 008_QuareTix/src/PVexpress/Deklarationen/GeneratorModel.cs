@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using QuareTix.Common;
 using QuareTix.DB.PV;
-using QuareTix.Simulation.ProzessParameterManagement;
 
 namespace QuareTix.PVexpress.Deklarationen
 {

@@ -1,4 +1,3 @@
-using QuareTix.PVexpress.Entities;
 
 namespace QuareTix.PVexpress.Deklarationen
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using QuareTix.PVexpress.Entities;
 
 namespace QuareTix.PVexpress.Deklarationen
 {

@@ -6,7 +6,6 @@ using QuareTix.DB.PV;
 using QuareTix.PVexpress.Forms;
 using QuareTix.WorkflowManager;
 using QuareTix.Common;
-using QuareTix.UICustomization;
 using QuareTix.Properties;
 using QuareTix.TelriLor;
 

@@ -6,7 +6,6 @@ using QuareTix.DB.PV;
 using System.Windows.Forms;
 using QuareTix.Common;
 using QuareTix.DB.PV3;
-using QuareTix.PVexpress.UserControls;
 namespace QuareTix.PVexpress.Deklarationen
 {
     /// <summary>

@@ -5,7 +5,6 @@ namespace QuareTix.PVexpress.Deklarationen
     using System.Linq;
     using QuareTix.PVexpress.Deklarationen;
     using QuareTix.Common;
-    using SimulationResults;
     using QuareTix.Properties;
 
     

@@ -2,9 +2,7 @@ using System;
 using System.Xml.Serialization;
 using System.ComponentModel;
 using System.Windows.Forms;
-using QuareTix.Deutschevde.Vde0100;
 using QuareTix.Common;
-using QuareTix.PVexpress.PhotoPlan;
 
 namespace QuareTix.PVexpress.Deklarationen
 {

@@ -3,14 +3,8 @@
 using System.Collections.Generic;
 using QuareTix.Common.Forms;
 using QuareTix.Simulation;
-using QuareTix.Simulation.Math;
-using QuareTix.DataProcessing;
-using QuareTix.Database;
 using QuareTix.DB.PV;
-using PVexpress.Deklarationen;
 using QuareTix.PVexpress;
-using ProjektExplo;
-using PVexpress;
 
 #endregion
 

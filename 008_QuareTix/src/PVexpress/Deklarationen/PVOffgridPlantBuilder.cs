@@ -2,12 +2,9 @@
 
 using System;
 using System.Linq;
-using QuareTix.Simulation.FMPlantObjects;
-using QuareTix.Simulation.MSC.SPARK;
 using QuareTix.Simulation.ObjectInterface;
-using QuareTix.Simulation.EAL.DISS;
 using QuareTix.PVexpress.Deklarationen;
-using QuareTix.PVexpress.Deklarationen.PVexpress_Variablennamen;
+using QuareTix.Simulation.Component.CSX;
 
 #endregion
 

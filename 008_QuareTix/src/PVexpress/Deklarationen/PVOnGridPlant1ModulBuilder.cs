@@ -1,12 +1,7 @@
 using System;
 using System.Linq;
-using QuareTix.Simulation.PlantDescription;
-using QuareTix.PVexpress.Datenstruktur_Modell;
-using QuareTix.PVexpress.SimulationFramework.Datenbank;
-using QuareTix.PVexpress.Enumerations;
-using QuareTix.PVexpress.Module;
 using interfaces = QuareTix.Simulation.ObjectInterface;
-using QuareTix.PVexpress.Utility;
+using QuareTix.Simulation.Component.CSX;
 
 namespace QuareTix.PVexpress.Deklarationen
 {

@@ -7,6 +7,7 @@ using QuareTix.Simulation.ObjectInterface;
 
 namespace QuareTix.PVexpress.Deklarationen
 {
+    using QuareTix.Simulation.Component.CSX;
     /// <summary>
     /// Builds the full grid-connected plant: one PV generator holding a reference module per module
     /// field, a main distributor with one line and sub-distributor per inverter interconnection,

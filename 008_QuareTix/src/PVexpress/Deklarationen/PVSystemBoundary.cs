@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using QuareTix.Common;
-using QuareTix.PVexpress.Deklarationen.Solver;
 using System.Windows.Forms;
 using QuareTix.PVexpress.Forms;
 

@@ -11,7 +11,6 @@ using QuareTix.DB.PV;
 using QuareTix.DB.PV3;
 using QuareTix.Lib;
 using QuareTix.Interfaces;
-using QuareTix.Simulation.Bl;
 using QuareTix.TelriLor;
 using System.Linq;
 using QuareTix.PVSOL;
@@ -19,8 +18,6 @@ using System.Drawing;
 using QuareTix.PVSOL.Entities;
 using QuareTix.Properties;
 using QuareTix.EvneVan;
-using QuareTix.PVSOL.eClipsOffGrid;
-using QuareTix.Simulation.Math.On_Off_Simulation_Math;
 using QuareTix.Kabel.Model;
 
 namespace QuareTix.PVexpress.Deklarationen

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Globalization;
 using QuareTix.PVexpress.Forms;
 using QuareTix.DB.PV;
-using QuareTix.Modules.FrameworkController;
 using QuareTix.Properties;
 
 

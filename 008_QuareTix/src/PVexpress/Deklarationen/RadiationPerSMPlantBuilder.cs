@@ -1,8 +1,5 @@
 using System;
-using QuareTix.Simulation.PlantDescription;
-using QuareTix.PVexpress.Datenstruktur_Modell;
-using QuareTix.PVexpress.SimulationFramework.Datenbank;
-using QuareTix.PVexpress.Utility;
+using QuareTix.Simulation.Component.CSX;
 
 namespace QuareTix.PVexpress.Deklarationen
 {

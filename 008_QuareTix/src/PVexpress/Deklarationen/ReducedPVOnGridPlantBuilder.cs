@@ -1,8 +1,7 @@
 using System;
-using QuareTix.Simulation.PlantDescription;
-using QuareTix.PVexpress.SimulationFramework.Datenbank;
 using System.Globalization;
 using interfaces = QuareTix.Simulation.ObjectInterface;
+using QuareTix.Simulation.Component.CSX;
 
 namespace QuareTix.PVexpress.Deklarationen
 {

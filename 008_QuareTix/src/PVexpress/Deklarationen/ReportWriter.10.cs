@@ -2,11 +2,9 @@ using System;
 using System.Linq;
 using System.Xml.Linq;
 using QuareTix.Common;
-using QuareTix.OfertPdfTemplates.Models;
 using QuareTix.Properties;
 using Ionic.Zip;
 using QuareTix.Simulation;
-using QuareTix.PVexpressOferte.Models;
 
 namespace QuareTix.PVexpress.Deklarationen
 {

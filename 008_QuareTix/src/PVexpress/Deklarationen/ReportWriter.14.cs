@@ -1,17 +1,10 @@
 using QuareTix.Kabel;
-using QuareTix.Modul.BLB;
 using System;
 using System.Xml.Linq;
 using QuareTix.PVSOL;
 using QuareTix.DB.PV;
-using QuareTix.BasicLibrary;
-using QuareTix.KomponentenPools;
 using QuareTix.Interfaces;
-using QuareTix.PVexpress.Deklarationen.Controller;
 using QuareTix.PVexpress;
-using QuareTix.Modul.BLB.Berechnung;
-using QuareTix.Simulation.Math;
-using QuareTix.PVexpress.Deklarationen.WechselrichterEditor.View;
 
 namespace QuareTix.PVexpress.Deklarationen
 {

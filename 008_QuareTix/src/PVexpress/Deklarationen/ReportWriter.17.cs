@@ -7,7 +7,6 @@ using QuareTix.Common;
 using QuareTix.DB.PV;
 using QuareTix.Report;
 using QuareTix.PVSOL;
-using QuareTix.PVSOL.DB;
 
 namespace QuareTix.PVexpress.Deklarationen
 {

@@ -6,21 +6,11 @@ using System.Security.Cryptography.X509Certificates;
 using System.Xml.Linq;
 using System.Xml.XPath;
 using QuareTix.Common;
-using QuareTix.Common.DrawingOptimized;
 using QuareTix.Common.Forms;
-using QuareTix.Common.Validation;
-using QuareTix.ComponentModel.Events;
-using QuareTix.DB.PV.Modules;
-using QuareTix.EconomyBase;
-using QuareTix.metatrans.labelUnicode;
-using QuareTix.Models;
 using QuareTix.Properties;
-using QuareTix.PVexpress.DeklarationenKonfiguration;
 using Infragistics.Win.UltraWinGrid;
 using f = System.IO.File;
 using System.Linq;
-using ws = QuareTix.webservice.deklaration.com.quaretix.webservice;
-using QuareTix.Parameter;
 
 namespace QuareTix.PVexpress.Deklarationen
 {

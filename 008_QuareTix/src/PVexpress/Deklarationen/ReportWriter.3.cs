@@ -7,18 +7,13 @@ using QuareTix.PVSOL.Entities;
 using QuareTix.DB.PV;
 using QuareTix.Common;
 using Ionic.Zip;
-using QuareTix.PVexpress.Tables;
-using QuareTix.PVexpress.Popups;
 using QuareTix.Common.Forms;
 using Infragistics.Win.UltraWinGrid;
 using System.Windows.Forms;
 using QuareTix.Simulation;
 using Infragistics.Win;
-using QuareTix.Infragistics.Import;
-using QuareTix.Simulation.CurveOverlap;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
-using QuareTix.Simulation.Math.Electrics;
 using QuareTix.Properties;
 using ValueListItem = Infragistics.Win.ValueListItem;
 

@@ -6,8 +6,6 @@ using QuareTix.Common;
 using System.Resources;
 using QuareTix.DB.PV;
 using QuareTix.PVSOL;
-using QuareTix.Common.Extensions;
-using QuareTix.Common.Serialisation;
 
 namespace QuareTix.PVexpress.Deklarationen
 {

@@ -3,7 +3,6 @@ using System.Linq;
 using QuareTix.Common;
 using System.Windows.Forms;
 using QuareTix.PVSOL.Entities;
-using QuareTix.PVSOL.DesignAid;
 using QuareTix.DB.PV;
 using QuareTix.Properties;
 using System.Xml.Linq;

@@ -1,11 +1,6 @@
-using DB.PV;
 using QuareTix.Common;
 using QuareTix.Kabel;
 using QuareTix.Properties;
-using QuareTix.PVexpress.Reports;
-using QuareTix.PVsol;
-using Simulation.Math;
-using Simulation.MathRoutines;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,14 +1,7 @@
 using QuareTix.Common;
 using QuareTix.Common.Forms;
-using QuareTix.Interfaces.DataTypes;
-using QuareTix.Interfaces.Modules;
 using QuareTix.Properties;
-using QuareTix.PVexpress.DataTypes;
 using QuareTix.PVexpress.Forms;
-using QuareTix.PVexpress.Globals;
-using QuareTix.PVexpress.Modules;
-using QuareTix.PVSOL.Calculation;
-using QuareTix.PVSOL.Reports;
 using Infragistics.Win.UltraWinGrid;
 using Microsoft.VisualBasic.CompilerServices;
 using System;

@@ -3,12 +3,9 @@ using QuareTix.TelriLor;
 using QuareTix.PVexpress.Deklarationen;
 using QuareTix.PVexpress;
 using System.Windows.Forms;
-using QuareTix.PVexpress.Deklarationen.DB;
-using QuareTix.DB.PV.CommandsAndQueries;
 using System.Xml.Serialization;
 using System.IO;
 using System.Xml;
-using QuareTix.DB.PV.CommandHandler;
 
 namespace QuareTix.PVexpress.Deklarationen
 {

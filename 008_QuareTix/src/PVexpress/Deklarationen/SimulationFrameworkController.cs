@@ -14,6 +14,7 @@ using QuareTix.PVSOL;
 
 namespace QuareTix.PVexpress.Deklarationen
 {
+    using QuareTix.Simulation.Component.CSX;
     /// <summary>
     /// Drives one simulation run at a time. Builder, plant, infos and results manager are replaced
     /// by each public Simulate/Calculate call, so time, WriteXMLPlant and WriteCSVResults always

@@ -1,12 +1,12 @@
 namespace QuareTix.PVexpress.Deklarationen
 {
+    using QuareTix.Simulation.Component.CSX;
     using System;
     using System.Collections.Generic;
     using System.Globalization;
     using System.Linq;
     using System.Text;
     using QuareTix.Kabel.Model;
-    using QuareTix.PVexpress.Deklarationen.Models;
     using QuareTix.Simulation.ObjectInterface;
     using QuareTix.DB.PV;
 

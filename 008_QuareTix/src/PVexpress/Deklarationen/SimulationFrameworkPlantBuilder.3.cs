@@ -10,14 +10,13 @@ using QuareTix.DB.PV;
 using QuareTix.DB.PV3;
 using QuareTix.Interfaces;
 using QuareTix.Kabel.Model;
-using QuareTix.Kabel.Model.ModelStructure;
 using QuareTix.Simulation;
-using QuareTix.Simulation.Math;
 using QuareTix.Simulation.ObjectInterface;
 using QuareTix.WebServices;
 
 namespace QuareTix.PVexpress.Deklarationen
 {
+    using QuareTix.Simulation.Component.CSX;
     public abstract partial class SimulationFrameworkPlantBuilder
     {
         /// <summary>

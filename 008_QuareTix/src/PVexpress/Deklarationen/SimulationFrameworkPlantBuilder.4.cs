@@ -2,11 +2,11 @@
 
 using System;
 using System.Linq;
-using QuareTix.Simulation.FMPlantObjects;
 using QuareTix.Simulation.ObjectInterface;
 using System.Globalization;
 using QuareTix.DB.PV;
 using QuareTix.Kabel;
+using QuareTix.Simulation.Component.CSX;
 
 #endregion
 

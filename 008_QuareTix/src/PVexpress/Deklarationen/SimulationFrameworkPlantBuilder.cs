@@ -10,7 +10,6 @@ using QuareTix.PVSOL;
 using QuareTix.Simulation.ObjectInterface;
 using QuareTix.Simulation.Component.CSX;
 
-using QuareTix.PVexpress.Controller;
 
 
 

@@ -6,7 +6,6 @@ using System.Text;
 using System.Windows.Forms;
 using System.Globalization;
 using QuareTix.Properties;
-using QuareTix.Diagramme;
 
 namespace QuareTix.PVexpress.Deklarationen
 {

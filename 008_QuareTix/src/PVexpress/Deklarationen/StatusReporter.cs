@@ -10,11 +10,8 @@ namespace QuareTix.PVexpress.Deklarationen
 	using System.Collections.Generic;
 	using System.Linq;
 
-	using SCHEMA;
 
 	using QuareTix.PVexpress;
-	using Utility;
-	using WorkflowManager;
 
 	internal class StatusReporter : Dictionary<string, List<TelriLor.IRow>>, TelriLor.IStatusReporter
 	{

@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using QuareTix.PVsol.Basics;
 using QuareTix.DB.PV;
-using QuareTix.PVexpress.Berechnungen;
 
 namespace QuareTix.PVexpress.Deklarationen
 {

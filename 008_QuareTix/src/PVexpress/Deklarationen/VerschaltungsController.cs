@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using QuareTix.TelriLor;
-using QuareTix.PVexpress.Services;
 
 namespace QuareTix.PVexpress.Deklarationen
 {

@@ -1,7 +1,6 @@
 using System;
 using QuareTix.PVexpress;
 using QuareTix.PVexpress.Deklarationen;
-using QuareTix.PVSOL.BusinessLayer;
 using QuareTix.PVSOL;
 namespace QuareTix.PVexpress.Deklarationen
 {

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using QuareTix.PVexpress.ModelClass;
 using System.Windows.Forms;
 
 namespace QuareTix.PVexpress.Deklarationen

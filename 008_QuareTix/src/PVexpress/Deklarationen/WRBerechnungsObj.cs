@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using QuareTix.PVexpress.ModelClass;
 
 namespace QuareTix.PVexpress.Deklarationen
 {

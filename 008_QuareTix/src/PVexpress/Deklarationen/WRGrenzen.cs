@@ -1,4 +1,3 @@
-using QuareTix.PVexpress.ModelClass;
 
 namespace QuareTix.PVexpress.Deklarationen
 {

@@ -1,5 +1,3 @@
-using QuareTix.PVexpress.Klassen.Kalk;
-using QuareTix.PVexpress.Klassen.Model;
 
 using System;
 using System.Linq;
