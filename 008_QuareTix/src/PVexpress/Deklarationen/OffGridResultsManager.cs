@@ -6,6 +6,7 @@ namespace QuareTix.PVexpress.Deklarationen
     using QuareTix.PVexpress.Deklarationen;
     using QuareTix.Common;
     using QuareTix.Properties;
+    using static QuareTix.PVexpress.Deklarationen.SimulationResults;
 
     
 

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using System.IO;
 using System.Xml;
+using PVSOL;
 
 namespace QuareTix.PVexpress.Deklarationen
 {

@@ -6,6 +6,7 @@ using QuareTix.Common;
 using QuareTix;
 using System.Data;
 using QuareTix.TelriLor;
+using PVSOL;
 
 namespace QuareTix.PVexpress.Deklarationen
 {
@@ -224,7 +225,7 @@ namespace QuareTix.PVexpress.Deklarationen
             /// <summary>
             /// Get the values of all months in the current unit system.
             /// </summary>
-            public object[] MonthlyValuesInCurrentUnitSystem(int nachkommastellen)
+            public object[] MonthlyValuesInCurrentUnitSystem(int nachkommastellen = 0)
             {
                 Guid gu;
                 // Temperature is excluded from conversion because the conversion would return 0
@@ -297,7 +298,7 @@ namespace QuareTix.PVexpress.Deklarationen
             /// <summary>
             /// Get the value and  unit in the current unit system.
             /// </summary>
-            public string ValueAndUnitInCurrentUnitSystem(int nachkommastellen)
+            public string ValueAndUnitInCurrentUnitSystem(int nachkommastellen = 0)
             {
                 string result = UnitExtension.Instance.ValueAndUnit(YearlyValueSI, nachkommastellen, QuantityId);
                 return result;
