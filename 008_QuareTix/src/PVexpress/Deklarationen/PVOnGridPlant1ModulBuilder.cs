@@ -85,10 +85,11 @@ namespace QuareTix.PVexpress.Deklarationen
             interfaces.IComponent ComponentClass;
             SimDict.ComponentClasses.TryGetValue(SimDict.PVGenerator[1], out ComponentClass);
             PVGen = new Component(SimDict.PVGenerator[0], ComponentClass.Type, ComponentClass.Library);
-            AddParameterToComponent(PVGen, SimDict.pn_Ver_Herstellerangaben, "1");
-            AddParameterToComponent(PVGen, SimDict.pn_Ver_Dioden, "0.99");
-            AddParameterToComponent(PVGen, SimDict.pn_Ver_Verschmutzung, "0.995");
-            AddParameterToComponent(PVGen, SimDict.pn_Ver_Kabel_Gesamt, "0.9692");
+            // Losses as shares (0..1) of the generator power.
+            AddParameterToComponent(PVGen, SimDict.pn_Ver_Herstellerangaben, "0");
+            AddParameterToComponent(PVGen, SimDict.pn_Ver_Dioden, "0.01");
+            AddParameterToComponent(PVGen, SimDict.pn_Ver_Verschmutzung, "0.005");
+            AddParameterToComponent(PVGen, SimDict.pn_Ver_Kabel_Gesamt, "0.0308");
             #region PV-Feld
             // The share is written as "1,0" with a comma, while the reduced builder passes "1.0";
             // both go unchanged to AddPVFeld.

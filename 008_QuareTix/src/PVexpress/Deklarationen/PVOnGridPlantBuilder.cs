@@ -41,20 +41,22 @@ namespace QuareTix.PVexpress.Deklarationen
             SimDict.ComponentClasses.TryGetValue(SimDict.PVGenerator[1], out cds);
             PVGen = new Component(SimDict.PVGenerator[0], cds.Type, cds.Library);
 
-            AddParameterToComponent(this.PVGen, SimDict.pn_Ver_Herstellerangaben, "J");
-            AddParameterToComponent(this.PVGen, SimDict.pn_Ver_Dioden, "N");
-            AddParameterToComponent(this.PVGen, SimDict.pn_Ver_Verschmutzung, "1");
+            // The generator takes its losses as shares (0..1). Manufacturer data as given, no diode
+            // losses and a clean generator lose nothing.
+            AddParameterToComponent(this.PVGen, SimDict.pn_Ver_Herstellerangaben, "0");
+            AddParameterToComponent(this.PVGen, SimDict.pn_Ver_Dioden, "0");
+            AddParameterToComponent(this.PVGen, SimDict.pn_Ver_Verschmutzung, "0");
 
-            // With a total cable loss, its value is written in invariant culture so the decimal
-            // point does not depend on the system locale. Otherwise the flag "J" is passed instead
-            // of a number.
+            // With a total cable loss, its percentage is passed as a share, in invariant culture so
+            // the decimal point does not depend on the system locale. Otherwise the cables are
+            // simulated by their resistances and the generator loses nothing for them.
             if (ModelClass.Instance.KabelData.IsGesamtverlust)
             {
-                AddParameterToComponent(this.PVGen, SimDict.pn_Ver_Kabel_Gesamt, Convert.ChangeType(ModelClass.Instance.KabelData.Gesamtverlust.Value, typeof(string), System.Globalization.CultureInfo.InvariantCulture).ToString());
+                AddParameterToComponent(this.PVGen, SimDict.pn_Ver_Kabel_Gesamt, Convert.ChangeType(ModelClass.Instance.KabelData.Gesamtverlust.Value / 100.0, typeof(string), System.Globalization.CultureInfo.InvariantCulture).ToString());
             }
             else
             {
-                AddParameterToComponent(this.PVGen, SimDict.pn_Ver_Kabel_Gesamt, "J");
+                AddParameterToComponent(this.PVGen, SimDict.pn_Ver_Kabel_Gesamt, "0");
             }
 
             SimDict.ComponentClasses.TryGetValue(SimDict.Verteiler[1], out cds);

@@ -18,37 +18,41 @@ namespace QuareTix.PVexpress.Deklarationen
     public static class SimDict
     {
         /// <summary>
-        /// The attribute name arrays below list the attribute names used for each kind of
-        /// component. Several arrays share identical contents, for example Netz and Inselnetz, and
-        /// the three Konstante arrays.
+        /// Each array below gives the instance name of a component or part at index 0 and the
+        /// name of its class in the simulation library (the key of ComponentClasses, or the part
+        /// type) at index 1.
         /// </summary>
-        public static string[] MeteoName = new string[] {"Station", "Taglänge" };
-        public static string[] SonnenStand = new string[] { "Einfallswinkel_Kollektorebene_Cos", "Azimut" };
-        public static string[] EHorizontal = new string[] {"Einstrahlung_horizontal_global", "Einstrahlung_horizontal_diffus" };
-        public static string[] Nachfuehrung = new string[] {"Art_Nachfuehrung", "NF_Neig_Konstant" };
-        public static string[] EGeneigt = new string[] { "Effektive_Einstrahlung_Kollektorebene", "Einstrahlung_Kollektorebene_global" };
-        public static string[] Reflektion = new string[] { "Strahlung_Verlust_anisotrop", "Strahlung_anisotrop" };
-        public static string[] Netz = new string[] {"Nennspannung", "Verluste"};
-        public static string[] Inselnetz = new string[] { "Nennspannung", "Verluste" };
+        public static string[] MeteoName = new string[] {"Station", "Meteo" };
+        public static string[] SonnenStand = new string[] { "Einfallswinkel_Kollektorebene_Cos", "SonnenStand" };
+        public static string[] EHorizontal = new string[] {"Einstrahlung_horizontal_global", "EHorizontal" };
+        public static string[] Nachfuehrung = new string[] {"Art_Nachfuehrung", "Nachfuehrung" };
+        public static string[] EGeneigt = new string[] { "Effektive_Einstrahlung_Kollektorebene", "EGeneigt" };
+        public static string[] Reflektion = new string[] { "Strahlung_Verlust_anisotrop", "Reflektion" };
+        public static string[] Netz = new string[] {"Nennspannung", "Netz"};
+        public static string[] Inselnetz = new string[] { "Nennspannung", "Inselnetz" };
         public static string[] Wechselrichter = new string[] {"Verschaltung", "Wechselrichter" };
-        public static string[] Cluster = new string[] { "Anschluss_Cluster", "Imax_Cluster" };
-        public static string[] MPPTracker = new string[] {"Anschluss_MPP_Tracker"};
-        public static string[] Wechselrichterverteiler = new string[] {"Anzahl_WR", "Selbstverbrauch"};
-        public static string[] PVGenerator = new string[] {"SubGenerator"};
-        public static string[] Zusatzgenerator = new string[] {"Spannung_Nennwert", "Leistung_Nennwert"};
-        public static string[] Verteiler = new string[] {"Anzahl_Ausgaenge" };
+        public static string[] Cluster = new string[] { "Anschluss_Cluster", "Cluster" };
+        public static string[] MPPTracker = new string[] {"Anschluss_MPP_Tracker", "MPPTracker"};
+        public static string[] Wechselrichterverteiler = new string[] {"Anzahl_WR", "Verteiler"};
+        public static string[] PVGenerator = new string[] {"SubGenerator", "PVGenerator"};
+        public static string[] Zusatzgenerator = new string[] {"Spannung_Nennwert", "Zusatzgenerator"};
+        public static string[] Verteiler = new string[] {"Anzahl_Ausgaenge", "Verteiler" };
         public static string[] Verbraucher = new string[] {"Spannung_U0", "U1" };
-        public static string[] Verschaltungverteiler = new string[] {"Verschaltung", "Inselnetz" };
-        public static string[] KonstanteT = new string[] {"Wert", "Einheit"};
-        public static string[] KonstanteG = new string[] {"Wert", "Einheit"};
-        public static string[] KonstanteU = new string[] {"Wert", "Einheit"};
-        public static string[] Batterie = new string[] {"SubGenerator" };
+        public static string[] Verschaltungverteiler = new string[] {"Verschaltung", "Verteiler" };
+        public static string[] KonstanteT = new string[] {"KonstanteT", "KonstanteT"};
+        public static string[] KonstanteG = new string[] {"KonstanteG", "KonstanteG"};
+        public static string[] KonstanteU = new string[] {"KonstanteU", "KonstanteU"};
+        public static string[] Batterie = new string[] {"Batterie", "Batterie" };
 
-        public static string[] RefPVModul = new string[] { "Auslegungsdatum", "Norm_Typ" };
-        public static string[] PVFeld = new string[] { "Aufstellwinkel", "Modulflaeche_NB" };
-        public static string[] PVModul = new string[] { "Wirkungsgrad", "WK_Kennlinien" };
-        public static string[] Leitung = new string[] { "Leitungslänge", "Leitungsdurchmesser" };
-        public static string[] AnschlussCluster = new string[] { "IprioL1_soll", "IprioL2_soll" };
+        public static string[] RefPVModul = new string[] { "Auslegungsdatum", "RefPVModul" };
+        public static string[] PVFeld = new string[] { "Aufstellwinkel", "PVFeld" };
+        public static string[] PVModul = new string[] { "Wirkungsgrad", "PVModul" };
+        /// <summary>
+        /// Index 1: the thermal model of the reference modules of the PV generator.
+        /// </summary>
+        public static string[] PVGen = new string[] { "SubGenerator", "CSTC" };
+        public static string[] Leitung = new string[] { "Leitungslänge", "Leitung" };
+        public static string[] AnschlussCluster = new string[] { "IprioL1_soll", "AnschlussCluster" };
 
         //Netz - pn_
         public static string pn_VerlusteSpektrumsAbweichung = "Verluste_durch_Spektrums_Abweichung";
@@ -58,44 +62,41 @@ namespace QuareTix.PVexpress.Deklarationen
         public static string pn_BreitenGrad = "Breiten_Grad";
         public static string pn_LaengenGrad = "Längen_Grad";
         public static string pn_ZeitZone = "Zeit_Zone";
-        public static string pn_Einstrahlung = "Einstrahlung_horizontal";
-        public static string pn_Temperatur = "Temperatur";
-        public static string pn_ZeitReihe = "Zeitreihe";
+        public static string pn_Einstrahlung = "einstrahlung";
+        public static string pn_Temperatur = "temperatur";
+        public static string pn_ZeitReihe = "time";
+        public static string pn_ZeitEinheit = "ZeitEinheit";
 
         //Generator - pn_
         public static string pn_ArtNachfuehrung = "Art_Nachfuehrung";
         public static string pn_Aufstellwinkel = "Aufstellwinkel";
         public static string pn_Azimut = "Azimut";
-        /// <summary>
-        /// This holds the same string as pn_Herstellerabweichung and pn_Ver_Herstellerangaben, so
-        /// all three refer to one attribute.
-        /// </summary>
-        public static string pn_Albedo = "Herstellerabweichung_U";
-        public static string pn_ID = "ID";
+        public static string pn_Albedo = "Albedo";
+        public static string pn_ID = "Id";
         public static string pn_WinkelK = "Winkel_K";
-        public static string pn_NetzSpannung = "Nennspannung";
-        public static string pn_NetzGesamtVerluste = "Verluste";
+        public static string pn_NetzSpannung = "Unetz";
+        public static string pn_NetzGesamtVerluste = "Gesamtverluste";
         public static string pn_Verschaltung = "Verschaltung";
         public static string pn_Wechselrichter = "Wechselrichter";
-        public static string pn_P_DC_Nenn = "P_dc_nenn";
-        public static string pn_P_DC_Start = "P_dc_start";
-        public static string pn_I_DC_max = "I_dc_max";
-        public static string pn_P_StandBy = "P_standby";
-        public static string pn_P_OhneLast = "P_ohneLast";
-        public static string pn_P_Nacht = "P_nacht";
+        public static string pn_P_DC_Nenn = "P_DC_Nenn";
+        public static string pn_P_DC_Start = "P_DC_Start";
+        public static string pn_I_DC_max = "I_DC_max";
+        public static string pn_P_StandBy = "P_StandBy";
+        public static string pn_P_OhneLast = "P_OhneLast";
+        public static string pn_P_Nacht = "P_Nacht";
         public static string pn_WK_y = "WK_y";
         public static string pn_Auslastung_x = "Auslastung_x";
-        public static string pn_Rwr = "R_wr";
+        public static string pn_Rwr = "Rwr";
         public static string pn_MPPTracker = "Anschluss_MPP_Tracker";
-        public static string pn_WRcheck = "WR_check";
-        public static string pn_Uwr_min = "U_wr_min";
-        public static string pn_Uwr_max = "U_wr_max";
-        public static string pn_AbweichungNennwirkungsgrad = "Herstellerabweichung_Eta-MPP";
+        public static string pn_WRcheck = "WRcheck";
+        public static string pn_Uwr_min = "Uwr_min";
+        public static string pn_Uwr_max = "Uwr_max";
+        public static string pn_AbweichungNennwirkungsgrad = "AbweichungNennwirkungsgrad";
         public static string pn_U_DC_Nenn = "U_DC_Nenn";
-        public static string pn_ETA_Mpp_20 = "ETA_mpp_20";
-        public static string pn_ETA_Mpp_100 = "ETA_mpp_100";
+        public static string pn_ETA_Mpp_20 = "ETA_Mpp_20";
+        public static string pn_ETA_Mpp_100 = "ETA_Mpp_100";
         public static string pn_Rs = "Rs";
-        public static string pn_WK_Kenn = "WK_Kennlinien";
+        public static string pn_WK_Kenn = "WK_Kenn";
         public static string pn_I0_STC = "I0_STC";
         public static string pn_U0_STC = "U0_STC";
         public static string pn_Impp_STC = "Impp_STC";
@@ -107,82 +108,80 @@ namespace QuareTix.PVexpress.Deklarationen
         public static string pn_Impp_TL = "Impp_TL";
         public static string pn_dU_dT = "dU_dT";
         public static string pn_dI_dT = "dI_dT";
-        public static string pn_dEta_dT = "dEta_dt";
-        public static string pn_einbau = "Einbaubedingungen";
-        public static string pn_Herstellerabweichung = "Herstellerabweichung_U";
-        public static string pn_ThermMod = "Thermische_Modulmodell";
-        public static string pn_Straenge = "Anzahl_Parallelstr";
-        public static string pn_Rstrang = "Rs_Strang";
-        public static string pn_Ref = "Referenz_Modul";
+        public static string pn_dEta_dT = "dEta_dT";
+        public static string pn_einbau = "einbau";
+        public static string pn_Herstellerabweichung = "Herstellerabweichung";
+        public static string pn_ThermMod = "ThermMod";
+        public static string pn_Straenge = "Straenge";
+        public static string pn_Rstrang = "Rstrang";
+        public static string pn_Ref = "Ref";
         public static string pn_PVFeld = "PVFeld";
-        public static string pn_Strang = "Anzahl_Strang_Module";
+        public static string pn_Strang = "Strang";
 
-        public static string pn_Ver_Herstellerangaben = "Herstellerabweichung_U";
-        public static string pn_Ver_Dioden = "Diodenverluste";
-        public static string pn_Ver_Verschmutzung = "Verschmutzung";
-        public static string pn_Ver_Kabel_Gesamt = "Kabelverluste_gesamt";
+        public static string pn_Ver_Herstellerangaben = "Ver_Herstellerangaben";
+        public static string pn_Ver_Dioden = "Ver_Dioden";
+        public static string pn_Ver_Verschmutzung = "Ver_Verschmutzung";
+        public static string pn_Ver_Kabel_Gesamt = "Ver_Kabel_Gesamt";
 
-        public static string pn_Prio1_T1 = "prioL1_tEin";
-        public static string pn_Prio1_T2 = "prioL1_tAus";
-        public static string pn_Prio1_SOC1 = "prioL1_batt_SOC1";
-        public static string pn_Prio1_SOC2 = "prioL1_batt_SOC2";
-        public static string pn_Prio1_SOC3 = "prioL1_batt_SOC3";
-        public static string pn_Prio1_SOC4 = "prioL1_batt_SOC4";
-        public static string pn_Prio1_Last = "IprioL1_soll";
-        public static string pn_Prio1_Last_obere = "IprioL1_max_soll";
-        public static string pn_Prio1_Last_untere = "IprioL1_min_soll";
+        public static string pn_Prio1_T1 = "Prio1_T1";
+        public static string pn_Prio1_T2 = "Prio1_T2";
+        public static string pn_Prio1_SOC1 = "Prio1_SOC1";
+        public static string pn_Prio1_SOC2 = "Prio1_SOC2";
+        public static string pn_Prio1_SOC3 = "Prio1_SOC3";
+        public static string pn_Prio1_SOC4 = "Prio1_SOC4";
+        public static string pn_Prio1_Last = "Prio1_Last";
+        public static string pn_Prio1_Last_obere = "Prio1_Last_obere";
+        public static string pn_Prio1_Last_untere = "Prio1_Last_untere";
 
-        public static string pn_Prio2_T1 = "prioL2_tEin";
-        public static string pn_Prio2_T2 = "prioL2_tAus";
-        public static string pn_Prio2_SOC1 = "prioL2_batt_SOC1";
-        public static string pn_Prio2_SOC2 = "prioL2_batt_SOC2";
-        public static string pn_Prio2_SOC3 = "prioL2_batt_SOC3";
-        public static string pn_Prio2_SOC4 = "prioL2_batt_SOC4";
-        public static string pn_Prio2_Last = "IprioL2_soll";
-        public static string pn_Prio2_Last_obere = "IprioL2_max_soll";
-        public static string pn_Prio2_Last_untere = "IprioL2_min_soll";
+        public static string pn_Prio2_T1 = "Prio2_T1";
+        public static string pn_Prio2_T2 = "Prio2_T2";
+        public static string pn_Prio2_SOC1 = "Prio2_SOC1";
+        public static string pn_Prio2_SOC2 = "Prio2_SOC2";
+        public static string pn_Prio2_SOC3 = "Prio2_SOC3";
+        public static string pn_Prio2_SOC4 = "Prio2_SOC4";
+        public static string pn_Prio2_Last = "Prio2_Last";
+        public static string pn_Prio2_Last_obere = "Prio2_Last_obere";
+        public static string pn_Prio2_Last_untere = "Prio2_Last_untere";
 
         /// <summary>
-        /// Generator switching thresholds use their own attribute names, which do not follow the
-        /// prioL1/prioL2 pattern of the load priorities above.
+        /// Generator switching thresholds of the off-grid network.
         /// </summary>
-        public static string pn_Gen_T1 = "Tan";
-        public static string pn_Gen_T2 = "Taus";
-        public static string pn_Gen_SOC1 = "Batt_SOC_Tab1";
-        public static string pn_Gen_SOC2 = "Batt_SOC_Tab10";
-        public static string pn_Gen_SOC3 = "Batt_SOC_Tab20";
-        public static string pn_Gen_SOC4 = "Batt_SOC_Tab30";
-        public static string pn_Gen_Last = "Igen_soll";
-        public static string pn_Gen_Last_obere = "Igen_max_soll";
-        public static string pn_Gen_Last_untere = "Igen_min_soll";
+        public static string pn_Gen_T1 = "Gen_T1";
+        public static string pn_Gen_T2 = "Gen_T2";
+        public static string pn_Gen_SOC1 = "Gen_SOC1";
+        public static string pn_Gen_SOC2 = "Gen_SOC2";
+        public static string pn_Gen_SOC3 = "Gen_SOC3";
+        public static string pn_Gen_SOC4 = "Gen_SOC4";
+        public static string pn_Gen_Last = "Gen_Last";
+        public static string pn_Gen_Last_obere = "Gen_Last_obere";
+        public static string pn_Gen_Last_untere = "Gen_Last_untere";
 
-        public static string pn_Igen = "Strom_Nennwert";
+        public static string pn_Igen = "Igen";
         public static string pn_Imax_AC = "Imax_AC";
-        public static string pn_Pnenn = "Leistung_Nennwert";
-        public static string pn_Kabelverluste = "Kabelverluste_gesamt";
-        public static string pn_Verbrauch = "Eigenverbrauch";
+        public static string pn_Pnenn = "Pnenn";
+        public static string pn_Kabelverluste = "Kabelverluste";
+        public static string pn_Verbrauch = "Verbrauch";
 
         public static string pn_Auslastung = "Auslastung";
-        public static string pn_AnzahlPhasen = "Anzahl_Phasen";
+        public static string pn_AnzahlPhasen = "AnzahlPhasen";
         public static string pn_Dynamisch = "R_dynamisch";
+        public static string pn_Schaltung = "Schaltung";
+        public static string pn_Schaltzeitpunkt = "Schaltzeitpunkt";
 
-        public static string pn_ReihenZellen = "Reihen_Zellen";
-        public static string pn_ParallelZellen = "Parallel_Zellen";
+        public static string pn_ReihenZellen = "ReihenZellen";
+        public static string pn_ParallelZellen = "ParallelZellen";
         public static string pn_ReihenBatterien = "Reihen_Batterien";
         public static string pn_ParallelBatterien = "Parallel_Batterien";
-        public static string pn_LadeWK = "Ladewirkungsgrad";
-        public static string pn_EntladeWK = "Entladewirkungsgrad";
+        public static string pn_LadeWK = "LadeWK";
+        public static string pn_EntladeWK = "EntladeWK";
         public static string pn_Selbstentladung = "Selbstentladung";
         public static string pn_C_y = "C_y";
         public static string pn_I_x = "I_x";
         public static string pn_U0_nenn = "Ruhespannung";
         public static string pn_Ri_nenn = "Innenwiderstand";
-        /// <summary>
-        /// Same string as pn_Selbstentladung, so both names address one attribute.
-        /// </summary>
-        public static string pn_h = "Selbstentladung";
-        public static string pn_Cm = "Speicherfaehigkeit";
-        public static string pn_m = "Bezug_Wartungsintervall";
+        public static string pn_h = "h";
+        public static string pn_Cm = "Cm";
+        public static string pn_m = "m";
         public static string pn_Bauart = "Bauart";
         public static string pn_Gitterbauart = "Gitterbauart";
         public static string pn_Hoehe = "Hoehe";
@@ -192,51 +191,48 @@ namespace QuareTix.PVexpress.Deklarationen
         public static string pn_Norm = "Norm";
         public static string pn_Technologie = "Technologie";
 
-        public static string pn_AnzahlWR = "Anzahl_WR";
-        /// <summary>
-        /// Note the hyphen. This string differs from "Imax_Cluster" in the Cluster array, so the
-        /// two do not refer to the same attribute.
-        /// </summary>
-        public static string pn_Imax = "I-max_Cluster";
-        public static string pn_Imax30 = "I_max30";
-        public static string pn_Erholungszeit = "T-Erholung";
-        public static string pn_ILadeMax = "I_Lade_max";
-        public static string pn_TLade1 = "T_Lade1";
-        public static string pn_TLade2 = "T_Lade2";
-        public static string pn_TLade3 = "T_Lade3";
-        public static string pn_ULade1 = "U_Lade1";
-        public static string pn_ULade2 = "U_Lade2";
-        public static string pn_ULade3 = "U_Lade3";
-        public static string pn_ULadeFloat = "U_Lade_Float";
-        public static string pn_Zyklus2 = "Anzahl_Zyklus2";
-        public static string pn_Zyklus3 = "Anzahl_Zyklus3";
+        public static string pn_AnzahlWR = "AnzahlWR";
+        public static string pn_Imax = "Imax";
+        public static string pn_Imax30 = "Imax30";
+        public static string pn_Erholungszeit = "Erholungszeit";
+        public static string pn_ILadeMax = "ILadeMax";
+        public static string pn_TLade1 = "TLade1";
+        public static string pn_TLade2 = "TLade2";
+        public static string pn_TLade3 = "TLade3";
+        public static string pn_ULade1 = "ULade1";
+        public static string pn_ULade2 = "ULade2";
+        public static string pn_ULade3 = "ULade3";
+        public static string pn_ULadeFloat = "ULadeFloat";
+        public static string pn_Zyklus2 = "Zyklus2";
+        public static string pn_Zyklus3 = "Zyklus3";
 
-        public static string pn_T1Stufe1 = "T_Stufe1_An";
-        public static string pn_T2Stufe1 = "T_Stufe1_Aus";
-        public static string pn_SOCStufe1 = "SOC_Entlade_Stufe1";
+        public static string pn_T1Stufe1 = "T1Stufe1";
+        public static string pn_T2Stufe1 = "T2Stufe1";
+        public static string pn_SOCStufe1 = "SOCStufe1";
 
-        public static string pn_T1Stufe2 = "T_Stufe2_An";
-        public static string pn_T2Stufe2 = "T_Stufe2_Aus";
-        public static string pn_SOCStufe2 = "SOC_Entlade_Stufe2";
+        public static string pn_T1Stufe2 = "T1Stufe2";
+        public static string pn_T2Stufe2 = "T2Stufe2";
+        public static string pn_SOCStufe2 = "SOCStufe2";
 
         public static string pn_T1Stufe3 = "T_Stufe3_An";
         public static string pn_T2Stufe3 = "T_Stufe3_Aus";
-        public static string pn_SOCStufe3 = "SOC_Entlade_Stufe3";
+        public static string pn_SOCStufe3 = "SOCStufe3";
 
         //Generator - var_
         public static string var_Meldungen = "Meldungen";
+        public static string var_Meldung = "Meldungen";
         public static string var_SOC = "SOC";
         public static string var_SOH = "SOH";
         public static string var_Zyklenbelastung = "Zyklenbelastung";
 
-        public static string var_T = "Temperatur";
+        public static string var_T = "T";
 
         //Ports
         public static string port_Wert = "Wert";
-        public static string port_EOut = "E_out";
+        public static string port_EOut = "OutG";
         public static string port_strahlungsEnergieOut = "Strahlungsenergie_out";
         public static string port_Ein = "E_in";
-        public static string port_Tout = "T_out";
+        public static string port_Tout = "OutT";
 
         public static string port_hSonneOut = "hSonne_out";
         public static string port_hSonneIn = "hSonne_in";
@@ -271,7 +267,7 @@ namespace QuareTix.PVexpress.Deklarationen
         public static string port_azimutKollektorOut = "azimut_out";
         public static string port_azimutKollektorIn = "azimut_in";
 
-        public static string port_InTumgebung = "T_in";
+        public static string port_InTumgebung = "InTumgebung";
 
         public static string port_einstrahlungNettoOut = "einstrahlungNetto_out";
         public static string port_strahlungsEnergieBruttoOut = "strahlungsEnergieBrutto_out";
@@ -279,45 +275,41 @@ namespace QuareTix.PVexpress.Deklarationen
         public static string port_Brennstoffverbrauch = "Brennstoffverbrauch";
 
         /// <summary>
-        /// The port_part_ names below share strings with other port names, for example
-        /// port_part_OutU and port_OutU, and port_part_InSOC and port_InSOC. They resolve to the
-        /// same port.
+        /// The port_part_ names below are appended to a part's name: the ports of a part are
+        /// ports of its component named after the part.
         /// </summary>
-        public static string port_part_G = "G";
-        public static string port_OutG = "G_out";
+        public static string port_part_G = ".InG";
+        public static string port_OutG = "OutG";
 
-        public static string port_part_U = "U";
+        public static string port_part_U = "_U";
 
         public static string port_E = "E";
-        /// <summary>
-        /// Same string as port_part_U.
-        /// </summary>
         public static string port_U = "U";
         public static string port_I = "I";
 
-        public static string port_OutUa = "Ua_out";
-        public static string port_InIa = "Ia_in";
+        public static string port_OutUa = "OutUa";
+        public static string port_InIa = "InIa";
         public static string port_InUa = "Ua_in";
-        public static string port_InUb = "Ub_in";
-        public static string port_OutIb = "Ib_out";
-        public static string port_OutI0 = "I0_out";
+        public static string port_InUb = "InUb";
+        public static string port_OutIb = "OutIb";
+        public static string port_OutI0 = "OutI0";
         public static string port_OutIwr = "Iwr_out";
-        public static string port_InU0 = "U0_in";
+        public static string port_InU0 = "InU0";
 
-        public static string port_ZaehlerAbgezogen = "Zaehler_abgezogen";
-        public static string port_ZaehlerEinspeisung = "Zaehler_Einspeisung";
+        public static string port_ZaehlerAbgezogen = "ZaehlerAbgezogen";
+        public static string port_ZaehlerEinspeisung = "ZaehlerEinspeisung";
 
-        public static string port_part_OutUmpp = "Umpp_out";
-        public static string port_part_OutU0 = "U0_out";
-        public static string port_OutUgen = "Ugen_out";
+        public static string port_part_OutUmpp = "_Umpp";
+        public static string port_part_OutU0 = ".OutU0";
+        public static string port_OutUgen = "OutUgen";
         public static string port_OutIgen_ist = "Igen_ist_out";
-        public static string port_InUmpp = "Umpp_in";
-        public static string port_InIgen = "Igen_in";
+        public static string port_InUmpp = "InUmpp";
+        public static string port_InIgen = "InIgen";
         public static string port_InIpv_soll = "Ipv_soll_in";
         public static string port_OutUpv = "Upv_out";
 
-        public static string port_OutUnetz = "Unetz_out";
-        public static string port_InInetz = "Inetz_in";
+        public static string port_OutUnetz = "OutUnetz";
+        public static string port_InInetz = "InInetz";
 
         public static string port_InIver = "Iver_in";
         public static string port_OutUver = "Uver_out";
@@ -344,14 +336,14 @@ namespace QuareTix.PVexpress.Deklarationen
         public static string port_Pgen = "Pgen";
         public static string port_GenUeberlast = "GenUeberlast";
 
-        public static string port_OutIbatt = "Ibatt_out";
+        public static string port_OutIbatt = "OutIbatt";
 
-        public static string port_InU = "U_in";
-        public static string port_InUbatt = "Ubatt_in";
+        public static string port_InU = "InU";
+        public static string port_InUbatt = "InUbatt";
 
         public static string port_OutU = "U_out";
-        public static string port_OutI = "I_out";
-        public static string port_InI = "I_in";
+        public static string port_OutI = "OutI";
+        public static string port_InI = "InI";
 
         public static string port_OutC = "C_out";
 
@@ -360,26 +352,26 @@ namespace QuareTix.PVexpress.Deklarationen
         public static string port_OutCpack = "C_pack_out";
         public static string port_InCbatt = "C_batt_in";
 
-        public static string port_InUcluster = "U_cluster_in";
-        public static string port_InIcluster_soll = "I_cluster_soll_in";
-        public static string port_OutIcluster_ist = "I_cluster_ist_out";
+        public static string port_InUcluster = "InUcluster";
+        public static string port_InIcluster_soll = "InIcluster_soll";
+        public static string port_OutIcluster_ist = "OutIcluster_ist";
 
-        public static string port_OutSOC = "SOC_out";
+        public static string port_OutSOC = "OutSOC";
         public static string port_OutSOH = "SOH_out";
-        public static string port_InSOC = "SOC_in";
+        public static string port_InSOC = "InSOC";
 
         public static string port_OutVer_soll = "Ver_soll_out";
         public static string port_OutVer_ist = "Ver_ist_out";
 
-        public static string port_part_I ="I";
-        public static string port_part_OutU = "U_out";
-        public static string port_part_InI = "I_in";
+        public static string port_part_I ="_I";
+        public static string port_part_OutU = "_OutU";
+        public static string port_part_InI = "_InI";
         public static string port_part_OutIwr = "Iwr_out";
         public static string port_part_OutUnetz = "Unetz_out";
-        public static string port_part_OutUcluster = "U_cluster_out";
-        public static string port_part_OutIcluster_soll = "I_cluster_soll_out";
-        public static string port_part_InIcluster_ist = "I_cluster_ist_in";
-        public static string port_part_InSOC = "SOC_in";
+        public static string port_part_OutUcluster = "_OutUcluster";
+        public static string port_part_OutIcluster_soll = "_OutIcluster_soll";
+        public static string port_part_InIcluster_ist = "_InIcluster_ist";
+        public static string port_part_InSOC = "_InSOC";
 
         private static Dictionary<string, IComponent> componentClasses;
 

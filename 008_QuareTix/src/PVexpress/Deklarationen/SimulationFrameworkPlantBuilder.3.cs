@@ -37,7 +37,7 @@ namespace QuareTix.PVexpress.Deklarationen
             // All cluster values below are read through this index. It must be a valid position in
             // Clusters.
             ClusterkonfigurationModel ModellKlasse =
-                QuareTix.Kabel.Model.ModelClass.Instance.Clusterkonfiguration;
+                ModelClass.Instance.Clusterkonfiguration;
             string Übergang_x = "", Übergang_y = "";
             List<TupelViewModel<double, double>> Kennlinie =
                 ModellKlasse.Clusters[cluster].BattWechselrichter.Parameter.EfficiencyCalc1;
@@ -464,11 +464,11 @@ namespace QuareTix.PVexpress.Deklarationen
                                                                       component.Type,
                                                                       component.Library);
 
-            // This flag is always "T" for every tracker.
+            // This flag is always true for every tracker.
             AddParameterToComponent(
                 component2, 
                 SimDict.pn_WRcheck,
-                "T"
+                "True"
                 ); //--> statisch
             AddParameterToComponent(
                 component2, 

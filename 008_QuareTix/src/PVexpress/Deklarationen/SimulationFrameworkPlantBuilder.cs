@@ -389,15 +389,18 @@ public abstract partial class SimulationFrameworkPlantBuilder
         // Erstelle Instanz
         Component Meteo = new Component(SimDict.MeteoName[0], component.Type, component.Library);
         
-        // Setze Parameter
-        if (verschiebungMessintervall == 0)
+        // Setze Parameter: die Zeitreihe der Stundenwerte (in Stunden); ein Wert gilt ab seiner
+        // Zeit bis zur nächsten. Sind die Messwerte um das Messintervall verschoben, beginnt die
+        // Zeitreihe (wie die Simulation) um diese Verschiebung später.
+        int anzahlWerte = valuesRadiation.ToString().Split(';').Length;
+        StringBuilder zeitReihe = new StringBuilder();
+        for (int stunde = 0; stunde < anzahlWerte; stunde++)
         {
-            this.AddParameterToComponent(Meteo, SimDict.pn_ZeitReihe, "STEP");
+            if (stunde > 0) zeitReihe.Append(';');
+            zeitReihe.Append((stunde + verschiebungMessintervall / 3600.0).ToString(CultureInfo.InvariantCulture));
         }
-        else
-        {
-            this.AddParameterToComponent(Meteo, SimDict.pn_ZeitReihe, "STEP_BEGINN");
-        }
+        this.AddParameterToComponent(Meteo, SimDict.pn_ZeitReihe, zeitReihe.ToString());
+        this.AddParameterToComponent(Meteo, SimDict.pn_ZeitEinheit, "3600");
         this.AddParameterToComponent(Meteo, SimDict.pn_Einstrahlung, valuesRadiation.ToString());
         this.AddParameterToComponent(Meteo,SimDict.pn_Temperatur,valuesTemperature.ToString());
 
