@@ -91,6 +91,11 @@ namespace QuareTix.Simulation.Component.CSX
         public string Name { get; set; }
 
         public string ValueString { get; set; }
+
+        /// <summary>
+        /// Der Kontext (Einheit, Grenzen) kommt von der Simulationskomponente, nicht von der Beschreibung.
+        /// </summary>
+        public ContextType Context { get { return null; } }
     }
 
     /// <summary>
