@@ -1,4 +1,8 @@
+using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using QuareTix.DB.PV3;
 using QuareTix.PVSOL;
 using Xunit;
 
@@ -6,6 +10,59 @@ namespace QuareTix.Tests.PVSOL
 {
     public class PVSOLTests
     {
+        // STC data of a crystalline module (cell type without own part-load constants).
+        private static Products_PVModule Module()
+        {
+            return new Products_PVModule
+            {
+                Width = 1000, Height = 1650, PV_CellTypeID = 1,
+                MPP_Voltage = 30.5, MPP_Current = 8.2, OpenCircuitVoltage = 37.5, ShortCircuitCurrent = 8.7,
+                VoltageCoefficient = -120, CurrentCoefficient = 4
+            };
+        }
+
+        [Fact]
+        public void CalculatorGivesEfficiencyAndPartLoadValues()
+        {
+            var module = Module();
+            var calc = new PVModuleCalculator(module);
+            Assert.Equal(30.5 * 8.2 / (1000 * 1650) * 100000, calc.BerechneWirkungsGrad(), 4);
+
+            var errors = new Dictionary<string, string>();
+            calc.BerechneTeilLastwerte(ref errors);
+            Assert.Empty(errors);
+            Assert.Equal(300.0, module.G2);
+            Assert.Equal(8.7 * 0.3, module.Isc2.Value, 6);
+            Assert.Equal(37.5 * Math.Log(3000) / Math.Log(10000), module.Uoc2.Value, 6);
+            Assert.Equal(8.2 / 8.7 * 8.7 * 0.3, module.Impp2.Value, 6);
+            // The part-load fill factor is the STC one times the cell type's factor 1.05.
+            Assert.Equal(1.05 * 8.2 * 30.5 / (8.7 * 37.5) * 100, calc.GetFfTl(), 3);
+
+            // An MPP voltage far above the open-circuit voltage gives no part-load values.
+            var broken = Module();
+            broken.MPP_Voltage = 70;
+            new PVModuleCalculator(broken).BerechneTeilLastwerte(ref errors);
+            Assert.Single(errors);
+            Assert.Null(broken.Uoc2);
+        }
+
+        [Fact]
+        public void VerificationAcceptsModuleAndRejectsMppCurrentAboveShortCircuitCurrent()
+        {
+            // As the module dialog does: part-load values from the calculator, then the checks.
+            var module = Module();
+            var errors = new Dictionary<string, string>();
+            new PVModuleCalculator(module).BerechneTeilLastwerte(ref errors);
+            new PVModuleVerfication(module).CheckModules(errors);
+            Assert.Empty(errors);
+
+            module.MPP_Current = 9.5;
+            new PVModuleVerfication(module).CheckModules(errors);
+            Assert.Equal(new[] { "MPP_Current" }, errors.Keys);
+            // The message names the allowed range, up to the short-circuit current.
+            Assert.Contains(string.Format("{0}", 8.7), errors["MPP_Current"]);
+        }
+
         [Fact]
         public void EconomyModelIsReadBackAsSaved()
         {
@@ -35,6 +92,31 @@ namespace QuareTix.Tests.PVSOL
             Assert.Equal(0.12f, loaded.HT_vor);
             Assert.Equal(0.0625f, loaded.EconomyResult.Rendite);
             Assert.Equal(new[] { -1500f, 120.5f, 130.25f }, loaded.EconomyResult.Zahlungsfolgen);
+        }
+
+        [Fact]
+        public void RoofIsReadBackAsSaved()
+        {
+            var roof = new PolygonRoof2D();
+            roof.ProjektdatenRoof2D.DachNeigung = 35f;
+            var chimney = new ResticedArea();
+            chimney.RoofItem.Name = "Schornstein";
+            chimney.RoofItem.IsBlocked = true;
+            chimney.RoofItem.Polygon.Add(new Roof3DPoint { X = 2.5f, Y = 3f });
+            roof.ResticedAreaList.Add(chimney);
+            string file = Path.GetTempFileName();
+            new Roof2DPersistierung(roof, null).Save(file);
+
+            var loaded = new PolygonRoof2D();
+            new Roof2DPersistierung(loaded, null).Load(file);
+            File.Delete(file);
+
+            Assert.Equal(35f, loaded.ProjektdatenRoof2D.DachNeigung);
+            Assert.Equal(new[] { 0f, 5f, 15f, 20f }, loaded.RoofItem.Polygon.Select(p => p.X));
+            var area = Assert.Single(loaded.ResticedAreaList).RoofItem;
+            Assert.Equal("Schornstein", area.Name);
+            Assert.True(area.IsBlocked);
+            Assert.Equal(3f, Assert.Single(area.Polygon).Y);
         }
     }
 }
