@@ -15,7 +15,7 @@ namespace QuareTix.PVexpress.Deklarationen
 {
     /// <summary>
     /// The program's paths and settings. The files that ship with the program lie below the
-    /// folder of the program's assembly (config, Meteo, Images, DB, Default, Help); the user's
+    /// folder of the program's assembly (config, Meteo, Images, Default, Help, the database); the user's
     /// files lie below the user's application data folder, where the folders the ini names
     /// take the place of the standard ones. Temporary files go to a folder of their own below
     /// the system's temp folder. Paths are joined with backslashes, as the callers do.
@@ -122,12 +122,12 @@ namespace QuareTix.PVexpress.Deklarationen
         /// </summary>
         public string DBVersion
         {
-            get { return "3"; }
+            get { return "30"; }
         }
 
         public string DatabaseName
         {
-            get { return "QuareTix.sdf"; }
+            get { return "PVDB3.sdf"; }
         }
 
         #endregion
@@ -333,7 +333,7 @@ namespace QuareTix.PVexpress.Deklarationen
         /// </summary>
         public bool AllDocumentsExists()
         {
-            List<string> missing = new[] { ConfigFile, DefaultValues, Join(GetExeFolder(), "DB\\" + DatabaseName) }
+            List<string> missing = new[] { ConfigFile, DefaultValues, Join(GetExeFolder(), DatabaseName) }
                 .Where(f => !File.Exists(f)).ToList();
             if (missing.Count == 0)
                 return true;
@@ -494,7 +494,7 @@ namespace QuareTix.PVexpress.Deklarationen
         {
             string file = GetDatabaseFolder() + DatabaseName;
             if (!File.Exists(file))
-                File.Copy(Join(GetExeFolder(), "DB\\" + DatabaseName), file);
+                File.Copy(Join(GetExeFolder(), DatabaseName), file);
             return file;
         }
 
@@ -529,7 +529,7 @@ namespace QuareTix.PVexpress.Deklarationen
             Directory.CreateDirectory(TempFolder);
             if (File.Exists(DefaultValues) && !File.Exists(Join(UserFolder(), "Default.pvprj")))
                 ForceCopyDefaultFile();
-            if (File.Exists(Join(GetExeFolder(), "DB\\" + DatabaseName)))
+            if (File.Exists(Join(GetExeFolder(), DatabaseName)))
                 GetUserDatabase();
         }
 
