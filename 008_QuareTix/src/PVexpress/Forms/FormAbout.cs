@@ -3,12 +3,10 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using QuareTix.DB;
 using QuareTix.Common;
-using VESLicense;
 using System.IO;
 using System.Diagnostics;
 using System.Collections.Generic;
 using QuareTix.PVexpress.Deklarationen;
-using QuareTix.PVexpress.HelpClasses;
 using System.Drawing;
 using System.Linq;
 using QuareTix.TelriLor;
@@ -33,6 +31,28 @@ namespace QuareTix.PVexpress.Forms
         QuareTix.Common.KSViewLoader KSViewLoader;
 
         private IConstraintManager constraintManager;
+
+        /// <summary>
+        /// The tab the dialog opens on.
+        /// </summary>
+        public enum AbouttabIndex
+        {
+            ProgrammInfo = FormAbout.ProgrammInfo,
+            SystemInfo = FormAbout.SystemInfo,
+            Register = FormAbout.Registration
+        }
+        #endregion
+
+        #region Constructor
+        public FormAbout(AbouttabIndex tabIndex, IConstraintManager iConstraintManager)
+        {
+            InitializeComponent();
+            GUIConfigClass.Instance.ConfigureControls(this);
+            this.iConstraintManager = iConstraintManager;
+            KSViewLoader = new QuareTix.Common.KSViewLoader(ConfigManager.Instance.MoLanguageDomain);
+            SetValues();
+            ultraTabControl1.SelectedTab = ultraTabControl1.Tabs[(int)tabIndex];
+        }
         #endregion
 
         #region windows designer variables

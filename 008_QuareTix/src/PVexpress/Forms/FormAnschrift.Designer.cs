@@ -110,7 +110,7 @@ namespace QuareTix.PVexpress.Forms
             // 
             // buttonZipcodesearch
             // 
-            this.buttonZipcodesearch.Image = global::QuareTix.Source.Forms.Images.suche;
+            this.buttonZipcodesearch.Image = global::QuareTix.Images.suche;
             resources.ApplyResources(this.buttonZipcodesearch, "buttonZipcodesearch");
             this.buttonZipcodesearch.Name = "buttonZipcodesearch";
             this.buttonZipcodesearch.Text = global::QuareTix.Properties.Resources.RS_PlzSuche;

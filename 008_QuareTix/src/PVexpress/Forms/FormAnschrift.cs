@@ -8,7 +8,6 @@ using System.Linq;
 using System.Windows.Forms;
 using QuareTix.Common;
 using QuareTix.DB;
-using QuareTix.PVexpress.DB.Datenverwaltung;
 using QuareTix.PVexpress.Deklarationen;
 using QuareTix.Properties;
 using QuareTix.Source.Deklarationen;

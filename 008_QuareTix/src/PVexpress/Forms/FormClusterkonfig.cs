@@ -18,7 +18,6 @@ using QuareTix.PVexpress.Deklarationen;
 using QuareTix.Source.Deklarationen.Entities;
 using QuareTix.Source.GarroTix.GUI_Elements.Verschaltung;
 
-using QuareTix.WebServices.EvneVan;
 
 
 #endregion

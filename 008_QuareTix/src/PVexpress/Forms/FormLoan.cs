@@ -40,12 +40,12 @@ namespace QuareTix.PVexpress.Forms
         {
             isLoading = true;
 
-            // Residential customers are offered only the Barkauf entry; First throws if LoanDict
+            // Residential customers are offered only the default loan type; First throws if LoanDict
             // holds none.
             if (residential)
             {
                 var ts = new List<LoanType>();
-                ts.Add(LoanModel.LoanDict.Where(loan => loan.TypeEnum == LoanTypeEnum.Barkauf).First());
+                ts.Add(LoanModel.LoanDict.Where(loan => loan.TypeEnum == LoanTypeEnum.SecuredLoan).First());
                 cb_LoanType.DataSource = ts;
             }
             else
@@ -138,7 +138,7 @@ namespace QuareTix.PVexpress.Forms
 
         private void AdjustFieldsToLoanType(LoanType lT)
         {
-            if (lT.TypeEnum == LoanTypeEnum.Finanzierung || lT.TypeEnum == LoanTypeEnum.Darlehen)
+            if (lT.TypeEnum == LoanTypeEnum.NewHomeLoan || lT.TypeEnum == LoanTypeEnum.Refinance)
             {
                 cE_HomeLoanAmount.Enabled = true;
                 cE_HomeLoanAmount.Visible = true;
@@ -151,9 +151,9 @@ namespace QuareTix.PVexpress.Forms
                 cE_HomeLoanAmount.Visible = false;
                 Lb_HomeLoanAmount.Visible = false;
             }
-            // Checked after the first block so Darlehen overrides the amount label text with the
+            // Checked after the first block so Refinance overrides the amount label text with the
             // existing-loan caption.
-            if (lT.TypeEnum == LoanTypeEnum.Darlehen)
+            if (lT.TypeEnum == LoanTypeEnum.Refinance)
             {
                 numE_ExistingLoanRate.Enabled = true;
                 numE_ExistingLoanRate.Visible = true;

@@ -424,7 +424,7 @@ namespace QuareTix.PVexpress.Forms
             // buttonNewCompany
             // 
             resources.ApplyResources(this.buttonNewCompany, "buttonNewCompany");
-            this.buttonNewCompany.Image = global::QuareTix.PVexpress.Images.projekt_oeffnen;
+            this.buttonNewCompany.Image = global::QuareTix.Images.projekt_oeffnen;
             this.buttonNewCompany.Name = "buttonNewCompany";
             this.buttonNewCompany.UseVisualStyleBackColor = true;
             this.buttonNewCompany.Click += new System.EventHandler(this.buttonNewCompany_Click);
@@ -1178,7 +1178,7 @@ namespace QuareTix.PVexpress.Forms
             // button8
             // 
             resources.ApplyResources(this.button8, "button8");
-            this.button8.Image = global::QuareTix.PVexpress.Images.help;
+            this.button8.Image = global::QuareTix.Images.help;
             this.button8.Name = "button8";
             this.button8.UseVisualStyleBackColor = true;
             this.button8.Click += new System.EventHandler(this.button8_Click);
@@ -2520,15 +2520,15 @@ namespace QuareTix.PVexpress.Forms
             ultraNumericEditorIscdTProz.Enabled = false;
         }
         #endregion
-        private QuareTix.TelriLor.Alsavex_ShowHelp _OnShowHelp;
+        private QuareTix.TelriLor.Ves_ShowHelp _OnShowHelp;
         #region Interfaces
         #region IDBModulEditView Members
-        public QuareTix.TelriLor.Alsavex_ShowHelp OnShowHelp
+        public QuareTix.TelriLor.Ves_ShowHelp OnShowHelp
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
             {
-                QuareTix.TelriLor.Alsavex_ShowHelp ResultValue = _OnShowHelp;
+                QuareTix.TelriLor.Ves_ShowHelp ResultValue = _OnShowHelp;
                 return ResultValue;
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -165,7 +165,7 @@ namespace QuareTix.PVexpress.Forms
         {
             // Switches the otherwise read-only grid into edit mode. Only column 0 is made editable
             // here, because InitializeLayout sets every visible column to Disabled.
-            ultraGrid1.DisplayLayout.Override.CellClickAction = CellClickAction.EditAndSelectText;
+            ultraGrid1.DisplayLayout.Override.CellClickAction = Infragistics.Win.UltraWinGrid.CellClickAction.EditAndSelectText;
             ultraGrid1.DisplayLayout.Override.AllowUpdate = DefaultableBoolean.True;
             ultraGrid1.DisplayLayout.Bands[0].Columns[0].CellActivation = Activation.AllowEdit;
             // Resets the display style that InitializeLayout set to FullEditorDisplay, so this

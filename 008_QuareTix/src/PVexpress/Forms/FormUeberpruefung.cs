@@ -7,7 +7,6 @@ namespace QuareTix.PVexpress.Forms
     using QuareTix.Common;
     using QuareTix.Properties;
     using QuareTix.PVexpress.Deklarationen;
-    using QuareTix.PVexpress.Properties;
     using Infragistics.Win.UltraWinTabControl;
 
     public class FormUeberpruefung : Form

@@ -128,7 +128,7 @@ namespace QuareTix.PVexpress.Forms
         private void InitializeComponent()
         {
             this.Pb_Chart = new PictureBox();
-            this.Pb_Chart.BeginInit();
+            ((ISupportInitialize) this.Pb_Chart).BeginInit();
             base.SuspendLayout();
             this.Pb_Chart.BackColor = Color.Transparent;
             this.Pb_Chart.Dock = DockStyle.Fill;
@@ -145,7 +145,7 @@ namespace QuareTix.PVexpress.Forms
             this.Controls.Add(this.Pb_Chart);
             this.Name = "ucChart";
             this.Size = new Size(0x1f5, 120);
-            this.Pb_Chart.EndInit();
+            ((ISupportInitialize) this.Pb_Chart).EndInit();
             base.ResumeLayout(false);
         }
     }

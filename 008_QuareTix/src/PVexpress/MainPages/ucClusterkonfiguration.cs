@@ -171,7 +171,7 @@ namespace QuareTix.PVexpress.MainPages
             this.lbMultiClusterBox = new Label();
             this.bKonfiguration = new Button();
             this.panel1.SuspendLayout();
-            this.mcBoxBindingSource.BeginInit();
+            ((ISupportInitialize) this.mcBoxBindingSource).BeginInit();
             base.SuspendLayout();
             resources.ApplyResources(this.panel1, "panel1");
             this.panel1.Controls.Add(this.ComboMultiClusterBox1);
@@ -201,7 +201,7 @@ namespace QuareTix.PVexpress.MainPages
             this.Name = "ucClusterkonfiguration";
             this.panel1.ResumeLayout(false);
             this.panel1.PerformLayout();
-            this.mcBoxBindingSource.EndInit();
+            ((ISupportInitialize) this.mcBoxBindingSource).EndInit();
             base.ResumeLayout(false);
         }
     }

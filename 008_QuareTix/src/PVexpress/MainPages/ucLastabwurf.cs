@@ -1,18 +1,8 @@
 using QuareTix.Common;
-using QuareTix.Common.Data;
 using QuareTix.DB.PV;
-using QuareTix.PVexpress.Class;
 using QuareTix.PVexpress.Deklarationen;
-using QuareTix.PVexpress.Helpers;
-using QuareTix.PVexpress.IVES;
-using QuareTix.PVexpress.ModelProjectJSON;
-using QuareTix.PVexpress.Validate;
-using QuareTix.PVexpress.Wizard;
 using QuareTix.PVSOL;
-using QuareTix.Source.Controller;
-using QuareTix.Source.Data;
 using QuareTix.Source.Deklarationen;
-using QuareTix.Source.DLL_Wrapper;
 using QuareTix.Source.Forms;
 using Infragistics.UltraChart.Shared.Styles;
 using Infragistics.UltraChart.Resources;
@@ -32,13 +22,9 @@ using Newtonsoft.Json.Linq;
 using Image = System.Drawing.Image;
 using QuareTix.Interfaces;
 using Infragistics.Win.UltraWinChart;
-using QuareTix.Simulation.Exceptions;
-using QuareTix.Common.Logging;
 using Ionic.Zip;
-using ABU.ER_Simulation;
 using Point = System.Drawing.Point;
 using QuareTix.PVexpress.MainPages;
-using QuareTix.PVexpress.Common;
 
 namespace QuareTix.PVexpress.MainPages
 {

@@ -18,7 +18,6 @@ namespace QuareTix.PVexpress.MainPages
     using System.Drawing.Drawing2D;
     using System.Linq;
     using global::QuareTix.Common;
-    using global::QuareTix.PVexpress.MainData;
 
     public class ucPvField : WorkflowManager.ucBase, IPvFieldView
     {

@@ -44,7 +44,7 @@ namespace QuareTix.PVexpress.MainPages
 
             // The tree and the selection handler both read this list through later index lookups.
             ResultsTree = IResultsPresenter.ResultsTree;
-            BtnProjectReport.Image = global::Images.projektbericht;
+            BtnProjectReport.Image = global::QuareTix.Images.projektbericht;
 
             split.BackColor = QuareTix.Properties.Settings.Default.LightGrey;
             split.Panel1.BackColor = QuareTix.Properties.Settings.Default.BackColor;
@@ -74,7 +74,7 @@ namespace QuareTix.PVexpress.MainPages
                 // "Results" and "Diagramm" must match the column set keys defined in
                 // InitializeComponent.
                 ultraTreeNodeHauptknoten.Override.ColumnSet = ultraTreeResults.ColumnSettings.ColumnSets["Results"];
-                ultraTreeNodeHauptknoten.Cells[0].Appearance.Image = global::Images.tabelle;
+                ultraTreeNodeHauptknoten.Cells[0].Appearance.Image = global::QuareTix.Images.tabelle;
                 ultraTreeNodeHauptknoten.Cells[0].Value = ResultsTree[i].Name;
                 // Group nodes take their group name as Tag, and chart nodes take their chart
                 // title.
@@ -89,7 +89,7 @@ namespace QuareTix.PVexpress.MainPages
                     ultraTreeNodeSubKnoten = ultraTreeNodeHauptknoten.Nodes.Add(childNodeLevel.ToString());
                     ultraTreeNodeSubKnoten.Tag = ResultsTree[i].Diagramme[j].Titel;
                     ultraTreeNodeSubKnoten.Override.ColumnSet = ultraTreeResults.ColumnSettings.ColumnSets["Diagramm"];
-                    ultraTreeNodeSubKnoten.Cells[0].Appearance.Image = global::Images.grafik;
+                    ultraTreeNodeSubKnoten.Cells[0].Appearance.Image = global::QuareTix.Images.grafik;
                     ultraTreeNodeSubKnoten.Cells[0].Value = ResultsTree[i].Diagramme[j].Titel;
                     childNodeLevel++;
                 }

@@ -7,8 +7,6 @@ using System.Windows.Forms;
 using System.IO;
 
 using Construction_Devices = QuareTix.PVexpress.Deklarationen.Construction_Devices;
-using ViewTag = QuareTix.PVexpress.Views.ViewTag;
-using NavigationChoice = QuareTix.PVexpress.Views.NavigationChoice;
 
 using QuareTix.TelriLor;
 using QuareTix.Common;
@@ -17,9 +15,6 @@ using QuareTix.WorkflowManager;
 
 using QuareTix.Source.Deklarationen.Controllers;
 using QuareTix.PVexpress.Deklarationen;
-using QuareTix.PVexpress.Deklarationen.Presenter;
-using QuareTix.PVexpress.Deklarationen.SimulationResults;
-using QuareTix.PVexpress.Controllers;
 
 namespace QuareTix.PVexpress.MainPages
 {
@@ -200,7 +195,7 @@ namespace QuareTix.PVexpress.MainPages
         {
 			// Every message is forwarded in order, whatever its type.
 			List<ErrorObj> errObjs = new List<ErrorObj>();
-			foreach (Meldung meldung in Results.Meldungen)
+			foreach (SimulationResults.Meldung meldung in Results.Meldungen)
 				errObjs.Add(new ErrorObj(meldung.Message, meldung.Type));
             FehlerController.Instance.SendErrorMessage(errObjs);
 		}

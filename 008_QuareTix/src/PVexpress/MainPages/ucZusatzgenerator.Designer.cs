@@ -82,7 +82,7 @@ namespace QuareTix.PVexpress.MainPages
 
             //Apply GUI settings before any other interaction with components
             GuiConfigurator.ConfigureControls(this);
-            uBLaden.Image = QuareTix.Source.Images.generator;
+            uBLaden.Image = QuareTix.Images.generator;
             
             Presenter = new ZusatzgeneratorController();
 
@@ -196,7 +196,7 @@ namespace QuareTix.PVexpress.MainPages
             bool selected = false;
 
             PVDBViewLoader pvdbLoader = new PVDBViewLoader();
-            List<GeneratorDb2Calc> list = pvdbLoader.LoadGeneratorView(false, ids, out selected);
+            List<GeneratorDb2Calc> list = pvdbLoader.LoadGeneratorView(false, ids, ref selected);
 
             if (selected)
             {
@@ -362,7 +362,7 @@ namespace QuareTix.PVexpress.MainPages
             // pictureBox1
             // 
             this.pictureBox1.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.pictureBox1.Image = QuareTix.Source.Images.meldungen_info;
+            this.pictureBox1.Image = QuareTix.Images.meldungen_info;
             resources.ApplyResources(this.pictureBox1, "pictureBox1");
             this.pictureBox1.Name = "pictureBox1";
             this.pictureBox1.TabStop = false;
