@@ -48,18 +48,18 @@ namespace QuareTix.PVexpress.Forms
       }
       private void LoadData()
       {
-        this.Lb_Kundennr.DataBindings.Add(new Binding(nameof(Label.Text), this.Data.Kundennummer, nameof(CustomerData.Kundennummer)));
-        this.TbKundennummer.DataBindings.Add(new Binding(nameof(UltraTextEditor.Text), this.Data.Kundennummer, nameof(CustomerData.Kundennummer)));
-        this.Lb_Ansprechpartner.DataBindings.Add(new Binding(nameof(Label.Text), this.Data.Ansprechpartner, nameof(CustomerData.Ansprechpartner)));
-        this.TbAnsprechpartner.DataBindings.Add(new Binding(nameof(UltraTextEditor.Text), this.Data.Ansprechpartner, nameof(CustomerData.Ansprechpartner)));
-        this.Lb_Unternehmen.DataBindings.Add(new Binding(nameof(Label.Text), this.Data.Unternehmen, nameof(CustomerData.Unternehmen)));
-        this.TbUnternehmen.DataBindings.Add(new Binding(nameof(UltraTextEditor.Text), this.Data.Unternehmen, nameof(CustomerData.Unternehmen)));
-        this.Lb_Telefon.DataBindings.Add(new Binding(nameof(Label.Text), this.Data.Telefon, nameof(CustomerData.Telefon)));
-        this.TbTelefon.DataBindings.Add(new Binding(nameof(UltraTextEditor.Text), this.Data.Telefon, nameof(CustomerData.Telefon)));
-        this.Lb_Telefax.DataBindings.Add(new Binding(nameof(Label.Text), this.Data.Telefax, nameof(CustomerData.Telefax)));
-        this.TbTelefax.DataBindings.Add(new Binding(nameof(UltraTextEditor.Text), this.Data.Telefax, nameof(CustomerData.Telefax)));
-        this.Lb_Mail.DataBindings.Add(new Binding(nameof(Label.Text), this.Data.Mail, nameof(CustomerData.Mail)));
-        this.TbMail.DataBindings.Add(new Binding(nameof(UltraTextEditor.Text), this.Data.Mail, nameof(CustomerData.Mail)));
+        this.Lb_Kundennr.DataBindings.Add(new Binding(nameof(Label.Text), this.Data.Kundennummer, nameof(ValueClass<string>.Caption)));
+        this.TbKundennummer.DataBindings.Add(new Binding(nameof(UltraTextEditor.Text), this.Data.Kundennummer, nameof(ValueClass<string>.Value)));
+        this.Lb_Ansprechpartner.DataBindings.Add(new Binding(nameof(Label.Text), this.Data.Ansprechpartner, nameof(ValueClass<string>.Caption)));
+        this.TbAnsprechpartner.DataBindings.Add(new Binding(nameof(UltraTextEditor.Text), this.Data.Ansprechpartner, nameof(ValueClass<string>.Value)));
+        this.Lb_Unternehmen.DataBindings.Add(new Binding(nameof(Label.Text), this.Data.Unternehmen, nameof(ValueClass<string>.Caption)));
+        this.TbUnternehmen.DataBindings.Add(new Binding(nameof(UltraTextEditor.Text), this.Data.Unternehmen, nameof(ValueClass<string>.Value)));
+        this.Lb_Telefon.DataBindings.Add(new Binding(nameof(Label.Text), this.Data.Telefon, nameof(ValueClass<string>.Caption)));
+        this.TbTelefon.DataBindings.Add(new Binding(nameof(UltraTextEditor.Text), this.Data.Telefon, nameof(ValueClass<string>.Value)));
+        this.Lb_Telefax.DataBindings.Add(new Binding(nameof(Label.Text), this.Data.Telefax, nameof(ValueClass<string>.Caption)));
+        this.TbTelefax.DataBindings.Add(new Binding(nameof(UltraTextEditor.Text), this.Data.Telefax, nameof(ValueClass<string>.Value)));
+        this.Lb_Mail.DataBindings.Add(new Binding(nameof(Label.Text), this.Data.Mail, nameof(ValueClass<string>.Caption)));
+        this.TbMail.DataBindings.Add(new Binding(nameof(UltraTextEditor.Text), this.Data.Mail, nameof(ValueClass<string>.Value)));
         foreach (var ctrl in GUIConfigClass.GetAllControls(this))
         {
           if (ctrl is UltraTextEditor txt)

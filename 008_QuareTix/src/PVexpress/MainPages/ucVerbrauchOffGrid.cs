@@ -45,8 +45,8 @@ namespace QuareTix.PVexpress.MainPages
             uNEVerluste.DataBindings.Add("Value", Data.Kabelverluste, "Value");
             cBLastabwurf.DataBindings.Add("Checked", Data.Lastabwurf, "Value");
             // These limits come from the model and replace the designer range of 0 to 100.
-            uNEVerluste.MaxValue = Data.Kabelverluste.Max.RoundToDouble();
-            uNEVerluste.MinValue = Data.Kabelverluste.Min.RoundToDouble();
+            uNEVerluste.MaxValue = FileFunctions.RoundToDouble(Data.Kabelverluste.Max);
+            uNEVerluste.MinValue = FileFunctions.RoundToDouble(Data.Kabelverluste.Min);
             this.uNEVerluste.MaskInput = QuareTix.Properties.Resources.RS_MaskVerbraucher;
             this.uNEVerluste.PromptChar = ' ';
         }
