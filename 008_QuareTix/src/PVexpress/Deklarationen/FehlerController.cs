@@ -58,11 +58,11 @@ namespace QuareTix.PVexpress.Deklarationen {
         private void SendErrorList() {
             foreach (var x in ModelClass.Instance.PVModule.Modulfelder) {
                 if (x.IsRoof && x.IsWarning) {
-                    FehlerIds.Add(new ErrorObj(string.Format(ErrorMessages.DachflaechePruefen, x.ModulflaechenName), ErrorType.Warning));
+                    FehlerIds.Add(new ErrorObj(string.Format(ErrorMessages.DachflaechePruefen, x.ModulflaechenName), ErrorType.Warnung));
                 }
             }
             if (!ModelClass.Instance.Result.ReportModel.ReportAvailable) {
-                FehlerIds.Add(new ErrorObj(ErrorMessages.PraesentationNichtErzeugt, ErrorType.PraesentationErrorId));
+                FehlerIds.Add(new ErrorObj(ErrorMessages.PraesentationNichtErzeugt, ErrorType.Fehler));
             }
             SendErrorMessage(FehlerIds);
         }

@@ -170,7 +170,7 @@ namespace QuareTix.PVexpress.Deklarationen
                         // error controller instead of an exception.
                         if (PersistierungsObj.ImportPVexpress3Project(FileName) != 0)
                         {
-                            FehlerController.Instance.SendErrors(new ErrorObj(ErrorMessages.DatensaetzeNichtImportiert, ErrorType.Error));
+                            FehlerController.Instance.SendErrors(new ErrorObj(ErrorMessages.DatensaetzeNichtImportiert, ErrorType.Fehler));
                         }
                     }
                 }

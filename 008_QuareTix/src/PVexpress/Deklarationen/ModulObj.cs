@@ -22,7 +22,7 @@ namespace QuareTix.PVexpress.Deklarationen
         public int Kombi_Index { get; set; }
         public WRObj ErgObj { get; set; }
 
-        public void Fill(List<DB.WRBerechnungsObj> ListWRBerechnung)
+        public void Fill(List<WRBerechnungsObj> ListWRBerechnung)
         {
             // A zero count skips the fill and leaves ErgObj empty.
             if (Anzahl != 0)

@@ -161,7 +161,7 @@ namespace QuareTix.PVexpress.Deklarationen
             if(Results.Zusatzgeneratorueberlastung.ValueInCurrentUnitSystem(0)!=0)
             {
                 message = string.Format(Resources.RS_MeldungGenUeberlastet, Results.Zusatzgeneratorueberlastung.ValueAndUnitInCurrentUnitSystem(0));
-                Results.Meldungen.Add(new Meldung("MW10201", message, global::QuareTix.TelriLor.ErrorType.Warning));
+                Results.Meldungen.Add(new Meldung("MW10201", message, global::QuareTix.TelriLor.ErrorType.Warnung));
             }
             foreach (var meldungID in Meldungen)
             {
@@ -178,7 +178,7 @@ namespace QuareTix.PVexpress.Deklarationen
                     }
                 }
             }
-            IEnumerable<SimulationResults.Meldung> wrngMeldung = Results.Meldungen.Where(m => m.Type == global::QuareTix.TelriLor.ErrorType.Error);
+            IEnumerable<SimulationResults.Meldung> wrngMeldung = Results.Meldungen.Where(m => m.Type == global::QuareTix.TelriLor.ErrorType.Fehler);
             // A year with hourly steps has 8760 values. Any other length of the first result's
             // first logging adds OT10001, but only if no error message is present.
             if (resultGroups.First().Loggings.First().Values.Count() != 8760 && wrngMeldung.Count() == 0)

@@ -60,11 +60,11 @@ namespace QuareTix.PVexpress.Deklarationen
             // mismatch hides a generator mismatch.
             if (!equalClusters)
             {
-                FehlerList.Add(new ErrorObj(ErrorMessages.ClusterNetzspannung,ErrorType.Error));
+                FehlerList.Add(new ErrorObj(ErrorMessages.ClusterNetzspannung,ErrorType.Fehler));
             }
             else if (NetzSpg != this.Zusatzgenerator.Parameter.AC_RatedVoltage)
             {
-                FehlerList.Add(new ErrorObj(ErrorMessages.ZusatzgeneratorNennspannung, ErrorType.Error));
+                FehlerList.Add(new ErrorObj(ErrorMessages.ZusatzgeneratorNennspannung, ErrorType.Fehler));
             }
         }
 
@@ -74,7 +74,7 @@ namespace QuareTix.PVexpress.Deklarationen
             // as an Error.
             if (Verbrauch.VerbrauchsleistungMax > Clusters.GesamtLeistung)
             {
-                FehlerList.Add(new ErrorObj(ErrorMessages.ClustersVerbrauch,ErrorType.UnperfectConfig));
+                FehlerList.Add(new ErrorObj(ErrorMessages.ClustersVerbrauch,ErrorType.Warnung));
             }
             for (int i = 0; i < Clusters.Clusters.Count; i++)
             {
@@ -85,16 +85,16 @@ namespace QuareTix.PVexpress.Deklarationen
                 {
                     continue;
                 }
-                FehlerList.Add(new ErrorObj(string.Format(ErrorMessages.Batteriespannung,Clusters.Clusters[i].ClusterName),ErrorType.Error));
+                FehlerList.Add(new ErrorObj(string.Format(ErrorMessages.Batteriespannung,Clusters.Clusters[i].ClusterName),ErrorType.Fehler));
             }
             // Only the first cluster's inverter count is checked against the phase rules.
             if (Clusters.Clusters[0].AnzahlWR.Value > 4 && Verbrauch.IsEinPhasig)
             {
-                FehlerList.Add(new ErrorObj(ErrorMessages.EinPhasigeSysteme,ErrorType.Error));
+                FehlerList.Add(new ErrorObj(ErrorMessages.EinPhasigeSysteme,ErrorType.Fehler));
             }
             if (Clusters.Clusters[0].AnzahlWR.Value != 3 && Verbrauch.IsDreiPhasig)
             {
-                FehlerList.Add(new ErrorObj(ErrorMessages.DreiPhasigeSysteme, ErrorType.Error));
+                FehlerList.Add(new ErrorObj(ErrorMessages.DreiPhasigeSysteme, ErrorType.Fehler));
             }
             bool validCluster = true;
             // Starts at index 1, so the first cluster's rated power is never tested here. With two
@@ -110,7 +110,7 @@ namespace QuareTix.PVexpress.Deklarationen
             }
             if (!validCluster)
             {
-                FehlerList.Add(new ErrorObj(ErrorMessages.MultiClusterSysteme,ErrorType.Error));
+                FehlerList.Add(new ErrorObj(ErrorMessages.MultiClusterSysteme,ErrorType.Fehler));
             }
             for (int i = 0; i < Clusters.Clusters.Count; i++)
             {
@@ -119,28 +119,28 @@ namespace QuareTix.PVexpress.Deklarationen
                 double currentSetCurrent = Clusters.Clusters[i].MaxLadestrom;
                 if (currentSetCurrent > currentMaxCurrent)
                 {
-                    FehlerList.Add(new ErrorObj(string.Format(ErrorMessages.MaxLadeStrom,currentMaxCurrent,Clusters.Clusters[i].ClusterName),ErrorType.Error));
+                    FehlerList.Add(new ErrorObj(string.Format(ErrorMessages.MaxLadeStrom,currentMaxCurrent,Clusters.Clusters[i].ClusterName),ErrorType.Fehler));
 	            }
             }
             // The else-if chain reports at most one box-size error; each branch matches only its
             // own box id, so the order of the thresholds does not mask another box.
             if (InstalledPvPower > 300 && Clusters.selectedMcBox.Id == ClusterkonfigurationModel.McBox36)
             {
-                FehlerList.Add(new ErrorObj(string.Format(ErrorMessages.McBoxZuKlein,Clusters.selectedMcBox.Name,300),ErrorType.Error));
+                FehlerList.Add(new ErrorObj(string.Format(ErrorMessages.McBoxZuKlein,Clusters.selectedMcBox.Name,300),ErrorType.Fehler));
             }
             else if(InstalledPvPower > 110 && Clusters.selectedMcBox.Id == ClusterkonfigurationModel.McBox12)
             {
-                FehlerList.Add(new ErrorObj(string.Format(ErrorMessages.McBoxZuKlein, Clusters.selectedMcBox.Name, 110), ErrorType.Error));
+                FehlerList.Add(new ErrorObj(string.Format(ErrorMessages.McBoxZuKlein, Clusters.selectedMcBox.Name, 110), ErrorType.Fehler));
             }
             else if (InstalledPvPower > 55 && Clusters.selectedMcBox.Id == ClusterkonfigurationModel.McBox6)
             {
-                FehlerList.Add(new ErrorObj(string.Format(ErrorMessages.McBoxZuKlein, Clusters.selectedMcBox.Name, 55), ErrorType.Error));
+                FehlerList.Add(new ErrorObj(string.Format(ErrorMessages.McBoxZuKlein, Clusters.selectedMcBox.Name, 55), ErrorType.Fehler));
             }
             // InstalledSIPower is in kW; if it is zero, the division gives infinity or NaN, and
             // the comparison follows the double rules.
             if (InstalledPvPower / InstalledSIPower > 2)
             {
-                FehlerList.Add(new ErrorObj(string.Format(ErrorMessages.PVZuSILeistungZuGross, 2), ErrorType.Error));
+                FehlerList.Add(new ErrorObj(string.Format(ErrorMessages.PVZuSILeistungZuGross, 2), ErrorType.Fehler));
             }
         }
         /// <summary>
@@ -178,37 +178,37 @@ namespace QuareTix.PVexpress.Deklarationen
         {
             if (Verbrauch.VerbrauchJahr == 0)
             {
-                FehlerList.Add(new ErrorObj(ErrorMessages.KeinVerbrauch,ErrorType.Error));
+                FehlerList.Add(new ErrorObj(ErrorMessages.KeinVerbrauch,ErrorType.Fehler));
             }
         }
         private void CheckZusatzgenerator()
         {
             if (Zusatzgenerator.Parameter.NumberOfPhases == 1 && Verbrauch.IsDreiPhasig)
             {
-                FehlerList.Add(new ErrorObj(ErrorMessages.DreiphasenZusatzgenerator,ErrorType.Error));
+                FehlerList.Add(new ErrorObj(ErrorMessages.DreiphasenZusatzgenerator,ErrorType.Fehler));
             }
             else if (Zusatzgenerator.Parameter.NumberOfPhases == 3 && Verbrauch.IsEinPhasig)
             {
-                FehlerList.Add(new ErrorObj(ErrorMessages.EinphasenZusatzgenerator,ErrorType.Error));
+                FehlerList.Add(new ErrorObj(ErrorMessages.EinphasenZusatzgenerator,ErrorType.Fehler));
             }
             // The allowed range is checked first; the recommended range is only checked when the
             // power is allowed, so one message at most.
             if (Zusatzgenerator.Dauerleistung_GesamtPhasen > zusatzgeneratorController.MaxLeistung
                 || Zusatzgenerator.Dauerleistung_GesamtPhasen < zusatzgeneratorController.MinLeistung)
             {
-                FehlerList.Add(new ErrorObj(ErrorMessages.ZusatzgeneratorNichtZulaessig, ErrorType.UnperfectConfig));
+                FehlerList.Add(new ErrorObj(ErrorMessages.ZusatzgeneratorNichtZulaessig, ErrorType.Warnung));
             }
             else if (Zusatzgenerator.Dauerleistung_GesamtPhasen > zusatzgeneratorController.MaxEmpLeistung
                 || Zusatzgenerator.Dauerleistung_GesamtPhasen < zusatzgeneratorController.MinEmpLeistung)
             {
-                FehlerList.Add(new ErrorObj(ErrorMessages.ZusatzgeneratorNichtEmpfohlen, ErrorType.UnperfectConfig));
+                FehlerList.Add(new ErrorObj(ErrorMessages.ZusatzgeneratorNichtEmpfohlen, ErrorType.Warnung));
             }
         }
         private void CheckPVAnlage()
         {
             if (Verbrauch.IsEinPhasig && ModelClass.Instance.InverterData.HasInverterWithMoreThanOnePhase)
             {
-                FehlerList.Add(new ErrorObj(ErrorMessages.DreiPhasigerWRbeiEinphasgemNetz,ErrorType.Error));
+                FehlerList.Add(new ErrorObj(ErrorMessages.DreiPhasigerWRbeiEinphasgemNetz,ErrorType.Fehler));
             }
         }
     }

@@ -86,7 +86,7 @@ namespace QuareTix.PVexpress.Deklarationen
         {
             this.fehlerListe = new List<ErrorObj>();
             this.meteoFehler = new ErrorObj(ErrorMessages.MeteoDataErsetzt, ErrorType.Information);
-            this.alteProjektdatenFehler = new ErrorObj(ErrorMessages.AlteProjektDaten, ErrorType.MapDataOutdated);
+            this.alteProjektdatenFehler = new ErrorObj(ErrorMessages.AlteProjektDaten, ErrorType.Warnung);
         }
 
     }

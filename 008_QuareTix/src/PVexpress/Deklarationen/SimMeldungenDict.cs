@@ -24,27 +24,27 @@ namespace QuareTix.PVexpress.Deklarationen
             // resources; all entries are warnings.
             Meldung = new SimulationResults.Meldung("MeldungMaxACStrom",
                 Resources.RS_MeldungMaxACStrom,
-                ErrorType.Warning);
+                ErrorType.Warnung);
             Meldungen.Add(Meldung);
             Meldung = new SimulationResults.Meldung("MeldungBatterieLeer",
                 Resources.RS_MeldungBatterieLeer,
-                ErrorType.Warning);
+                ErrorType.Warnung);
             Meldungen.Add(Meldung);
             Meldung = new SimulationResults.Meldung("MeldungClustersDeckenVerbrauchNicht",
                 Resources.RS_Meldung_ClustersDeckenVerbrauchNicht,
-                ErrorType.Warning);
+                ErrorType.Warnung);
             Meldungen.Add(Meldung);
             Meldung = new SimulationResults.Meldung("MeldungBatterieUeberlastet",
                 Resources.RS_MeldungBatterieUeberlastet,
-                ErrorType.Warning);
+                ErrorType.Warnung);
             Meldungen.Add(Meldung);
             Meldung = new SimulationResults.Meldung("MeldungSimulationabgebrochen",
                 Resources.RS_MeldungSimulationabgebrochen,
-                ErrorType.Warning);
+                ErrorType.Warnung);
             Meldungen.Add(Meldung);
             Meldung = new SimulationResults.Meldung("MeldungBatterieschonbetriebStufe3",
                 Resources.RS_Meldung_BatterieschonbetriebStufe3,
-                ErrorType.Warning);
+                ErrorType.Warnung);
             Meldungen.Add(Meldung);
         }
     }

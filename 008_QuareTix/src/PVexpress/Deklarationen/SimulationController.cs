@@ -84,7 +84,7 @@ namespace QuareTix.PVexpress.Deklarationen
 			int result = PVSOLWrapperClass.Instance.Simulate();
 			if (result != 0)
 			{
-				MessageBox.Show(QuareTix.PVexpress.Deklarationen.DB.SimulationModelHalper.RS_SimuliationErrorCode + result);
+				MessageBox.Show(QuareTix.Properties.Resources.RS_SimulationsFehler + result);
 				return false;
 			}
 			else

@@ -197,7 +197,7 @@ namespace QuareTix.PVexpress.Deklarationen
             string xmlModel = BuildOffGridSimulation(60, new SimulationResultsOffGrid());
             if (xmlModel != ModelClass.Instance.OffGridResults.SimulationResults.ModelString)
             {
-                FehlerController.Instance.SendErrors(new ErrorObj(Resources.RS_ErgebnisseNichtVorhanden, TelriLor.ErrorType.Hinweis));
+                FehlerController.Instance.SendErrors(new ErrorObj(Resources.RS_ErgebnisseNichtVorhanden, TelriLor.ErrorType.Information));
             }
             else
             { 

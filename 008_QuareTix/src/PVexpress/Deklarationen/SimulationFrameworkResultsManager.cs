@@ -191,6 +191,12 @@ namespace QuareTix.PVexpress.Deklarationen
         /// <seealso cref="ExportCSV"/>
         private DataTable ResultsCSV;
 
+        /// <summary>
+        /// Spaltenköpfe der Zeitspalten im CSV-Export.
+        /// </summary>
+        private static readonly ValueClass<string> ErgebnisseTag = new ValueClass<string>("Tag");
+        private static readonly ValueClass<string> ErgebnisseStunde = new ValueClass<string>("Stunde");
+
         #endregion
 
         #region constructor

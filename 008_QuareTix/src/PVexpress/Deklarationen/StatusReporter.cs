@@ -12,6 +12,7 @@ namespace QuareTix.PVexpress.Deklarationen
 
 
 	using QuareTix.PVexpress;
+	using WorkflowManager;
 
 	internal class StatusReporter : Dictionary<string, List<TelriLor.IRow>>, TelriLor.IStatusReporter
 	{

@@ -85,17 +85,17 @@ namespace QuareTix.PVexpress.Deklarationen
             // validation entry.
             if (curWr.MPPListe.Any(anMPP => (MPPValidListe.Where(anValid => anValid.MPP.Equals(anMPP)).First().AbsMaxReiheValid(anMPP.NumberInSeries) && MPPValidListe.Where(anValid => anValid.MPP.Equals(anMPP)).First().AbsMinReiheValid(anMPP.NumberInSeries)) == false && anMPP.NumberInSeries != 0))
             {
-                errors.Add(new ErrorObj(string.Format(ErrorMessages.WRKeinenAuslegungsbereich, Bezeichnung, TheWRID), ErrorType.Warning));
+                errors.Add(new ErrorObj(string.Format(ErrorMessages.WRKeinenAuslegungsbereich, Bezeichnung, TheWRID), ErrorType.Warnung));
             }
             else
             {
                 if (curWr.MPPListe.Any(anMPP => MPPValidListe.Where(anValid => anValid.MPP.Equals(anMPP)).First().AbsMaxReiheValid(anMPP.NumberInSeries) == false))
                 {
-                    errors.Add(new ErrorObj(string.Format(ErrorMessages.ModulanzahlInReiheUeberschritten, Bezeichnung, TheWRID), ErrorType.Error));
+                    errors.Add(new ErrorObj(string.Format(ErrorMessages.ModulanzahlInReiheUeberschritten, Bezeichnung, TheWRID), ErrorType.Fehler));
                 }
                 if (curWr.MPPListe.Any(anMPP => MPPValidListe.Where(anValid => anValid.MPP.Equals(anMPP)).First().AbsMinReiheValid(anMPP.NumberInSeries) == false))
                 {
-                    errors.Add(new ErrorObj(string.Format(ErrorMessages.ModulanzahlInReiheUnterschritten, Bezeichnung, TheWRID), ErrorType.Error));
+                    errors.Add(new ErrorObj(string.Format(ErrorMessages.ModulanzahlInReiheUnterschritten, Bezeichnung, TheWRID), ErrorType.Fehler));
                 }
             }
 
@@ -104,39 +104,39 @@ namespace QuareTix.PVexpress.Deklarationen
             // are then skipped.
             if (curWr.MPPListe.Any(anMPP => (MPPValidListe.Where(anValid => anValid.MPP.Equals(anMPP)).First().KeineStringsValid())))
             {
-                errors.Add(new ErrorObj(string.Format(ErrorMessages.WRKeinenAuslegungsbereich, Bezeichnung, TheWRID), ErrorType.Warning));
+                errors.Add(new ErrorObj(string.Format(ErrorMessages.WRKeinenAuslegungsbereich, Bezeichnung, TheWRID), ErrorType.Warnung));
             }
             else
             {
                 if (curWr.MPPListe.Any(anMPP => MPPValidListe.Where(anValid => anValid.MPP.Equals(anMPP)).First().AbsMaxStringsValid(anMPP.Strings) == false))
                 {
-                    errors.Add(new ErrorObj(string.Format(ErrorMessages.StranganzahlMPPUeberschritten, Bezeichnung, TheWRID), ErrorType.Error));
+                    errors.Add(new ErrorObj(string.Format(ErrorMessages.StranganzahlMPPUeberschritten, Bezeichnung, TheWRID), ErrorType.Fehler));
                 }
 
                 if (validWR.AbsMaxStromVerletzt == true)
                 {
-                    errors.Add(new ErrorObj(string.Format(ErrorMessages.StranganzahlWRUeberschritten, Bezeichnung, TheWRID), ErrorType.Error));
+                    errors.Add(new ErrorObj(string.Format(ErrorMessages.StranganzahlWRUeberschritten, Bezeichnung, TheWRID), ErrorType.Fehler));
                 }
             }
             if (curWr.MPPListe.Any(anMPP => (MPPValidListe.Where(anValid => anValid.MPP.Equals(anMPP)).First().LeistungValid()) == false))
             {
-                errors.Add(new ErrorObj(string.Format(ErrorMessages.ModulanzahlMPPTrackerUeberschritten, Bezeichnung, TheWRID), ErrorType.Error));
+                errors.Add(new ErrorObj(string.Format(ErrorMessages.ModulanzahlMPPTrackerUeberschritten, Bezeichnung, TheWRID), ErrorType.Fehler));
             }
 
             if (validWR.AbsMaxLeistungsGrenzeVerletzt == true)
             {
-                errors.Add(new ErrorObj(string.Format(ErrorMessages.ModulanzahlWRUeberschritten, Bezeichnung, TheWRID), ErrorType.Error));
+                errors.Add(new ErrorObj(string.Format(ErrorMessages.ModulanzahlWRUeberschritten, Bezeichnung, TheWRID), ErrorType.Fehler));
             }
             if (validWR.AbsMinLeistungsGrenzeVerletzt == true)
             {
-                errors.Add(new ErrorObj(string.Format(ErrorMessages.ModulanzahlWRUnterschritten, Bezeichnung, TheWRID), ErrorType.Error));
+                errors.Add(new ErrorObj(string.Format(ErrorMessages.ModulanzahlWRUnterschritten, Bezeichnung, TheWRID), ErrorType.Fehler));
             }
 
-            // Reported with ErrorType.None, so this entry is a notice that the default placeholder
+            // Reported with ErrorType.Information, so this entry is a notice that the default placeholder
             // inverter is still selected, not a fault.
             if (curWr.Inverter.Name == Constants.DefaultNoWR)
             {
-                errors.Add(new ErrorObj(string.Format(ErrorMessages.WechselrichterNichtBearbeitet, Bezeichnung, TheWRID), ErrorType.None));
+                errors.Add(new ErrorObj(string.Format(ErrorMessages.WechselrichterNichtBearbeitet, Bezeichnung, TheWRID), ErrorType.Information));
             }
 
             return errors;

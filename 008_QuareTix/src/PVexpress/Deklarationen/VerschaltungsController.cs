@@ -267,7 +267,7 @@ namespace QuareTix.PVexpress.Deklarationen
 
             // Unbalanced load only counts as an error on a three-phase connection.
             if (ModelClass.Instance.InverterData.SchieflastIstVerletzt && ModelClass.Instance.VerbrauchData.IsDreiPhasig)
-                anFehlerListe.Add(new ErrorObj(ErrorMessages.SchieflastUeberschritten, ErrorType.SetError));
+                anFehlerListe.Add(new ErrorObj(ErrorMessages.SchieflastUeberschritten, ErrorType.Fehler));
  
             for (int aktVS = 0; aktVS < Verschaltungen.Count; ++aktVS)
             {
@@ -278,10 +278,10 @@ namespace QuareTix.PVexpress.Deklarationen
                     anFehlerListe.AddRange(anKopplung.GetFehlerId(aktWR + 1));
 
                 if (!anKopplung.ModulanzahlIsEqual)
-                    anFehlerListe.Add(new ErrorObj(string.Format(ErrorMessages.ModulabgleichNotwendig, anKopplung.Bezeichnung), ErrorType.Warning));
+                    anFehlerListe.Add(new ErrorObj(string.Format(ErrorMessages.ModulabgleichNotwendig, anKopplung.Bezeichnung), ErrorType.Warnung));
 
                 if (!anKopplung.IsConsistenceTrafo)
-                    anFehlerListe.Add(new ErrorObj(string.Format(ErrorMessages.TrafoNotwendig, anKopplung.Bezeichnung), ErrorType.SetError));
+                    anFehlerListe.Add(new ErrorObj(string.Format(ErrorMessages.TrafoNotwendig, anKopplung.Bezeichnung), ErrorType.Fehler));
                     
             }
 

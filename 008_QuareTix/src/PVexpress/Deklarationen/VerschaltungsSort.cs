@@ -50,7 +50,7 @@ namespace QuareTix.PVexpress.Deklarationen
             if (VSListe.Count == 0)
                 return;
 
-            PunkteObj Auswertung = null;
+            AnlagenWRPunkteObj Auswertung = null;
 
             if (VerschaltungsController.Instance.Verschaltung.IsAnlagenWR)
                 Auswertung = new AnlagenWRPunkteObj(VSListe);

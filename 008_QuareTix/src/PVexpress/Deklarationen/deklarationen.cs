@@ -227,7 +227,7 @@ namespace QuareTix.PVexpress.Deklarationen
             /// </summary>
             public object[] MonthlyValuesInCurrentUnitSystem(int nachkommastellen = 0)
             {
-                Guid gu;
+                Guid gu = Guid.Empty;
                 // Temperature is excluded from conversion because the conversion would return 0
                 // for it; its SI values are returned unchanged and nachkommastellen is not
                 // applied.
@@ -237,7 +237,7 @@ namespace QuareTix.PVexpress.Deklarationen
                     var arr = new object[MonthlyValuesSI.Length];
                     for (int i = 0; i < MonthlyValuesSI.Length; i++)
                     {
-                        arr[i] = UnitExtension.Instance.Value(MonthlyValuesSI[i], nachkommastellen, QuantityId, out gu);
+                        arr[i] = UnitExtension.Instance.Value(MonthlyValuesSI[i], nachkommastellen, QuantityId, ref gu);
                     }
                     return arr;
                 }
@@ -278,10 +278,10 @@ namespace QuareTix.PVexpress.Deklarationen
             /// </summary>
             public double ValueInCurrentUnitSystem(int nachkommastellen)
             {
-                Guid gu;
+                Guid gu = Guid.Empty;
                 // Converts into the unit currently chosen for the quantity; the reported unit id
                 // is discarded.
-                double result = UnitExtension.Instance.Value(YearlyValueSI, nachkommastellen, QuantityId, out gu);
+                double result = UnitExtension.Instance.Value(YearlyValueSI, nachkommastellen, QuantityId, ref gu);
                 return result;
             }
 
