@@ -330,47 +330,48 @@ namespace QuareTix.PVexpress.Deklarationen
                      )
                 );
             // The efficiency curve starts with a fixed 0 point, followed by the database values at
-            // 10 %, 10 %, 20 %, 30 %, 50 % and 100 % load, giving seven values in total. Only y5
-            // has no trailing ';', so the joined text ends without a separator.
+            // 5 %, 10 %, 20 %, 30 %, 50 % and 100 % load (EtaX is stored in percent), giving seven
+            // values in total. Only y5 has no trailing ';', so the joined text ends without a
+            // separator.
             string studt = Convert.ChangeType(0,
                                               typeof(string),
                                               CultureInfo.InvariantCulture) +
                            ";";
-            // EtaX is matched by exact double equality. A stored point that is not exactly 0.1
-            // after the cast finds nothing, and First() then throws InvalidOperationException.
+            // EtaX is matched by exact double equality. A load point missing from the database
+            // finds nothing, and First() then throws InvalidOperationException.
             string y = Convert.ChangeType(ModelClass.Instance.InverterData.Verschaltungen[Verschaltung][Inverter].
                                                       Inverter.DBInverter.InvEfficiencyPoints.
-                                                      Where(item => (double) item.EtaX == 0.1).First().EtaY,
+                                                      Where(item => (double) item.EtaX == 5).First().EtaY,
                                           typeof(string),
                                           CultureInfo.InvariantCulture
                                           ) + ";";
             string y1 = Convert.ChangeType(ModelClass.Instance.InverterData.Verschaltungen[Verschaltung][Inverter].
                                                        Inverter.DBInverter.InvEfficiencyPoints.
-                                                       Where(item => (double) item.EtaX == 0.1).First().EtaY,
+                                                       Where(item => (double) item.EtaX == 10).First().EtaY,
                                            typeof(string),
                                            CultureInfo.InvariantCulture
                                            ) + ";";
             string y2 = Convert.ChangeType(ModelClass.Instance.InverterData.Verschaltungen[Verschaltung][Inverter].
                                                        Inverter.DBInverter.InvEfficiencyPoints.
-                                                       Where(item => (double) item.EtaX == 0.2).First().EtaY,
+                                                       Where(item => (double) item.EtaX == 20).First().EtaY,
                                            typeof(string),
                                            CultureInfo.InvariantCulture
                                            ) + ";";
             string y3 = Convert.ChangeType(ModelClass.Instance.InverterData.Verschaltungen[Verschaltung][Inverter].
                                                        Inverter.DBInverter.InvEfficiencyPoints.
-                                                       Where(item => (double) item.EtaX == 0.3).First().EtaY,
+                                                       Where(item => (double) item.EtaX == 30).First().EtaY,
                                            typeof(string),
                                            CultureInfo.InvariantCulture
                                            ) + ";";
             string y4 = Convert.ChangeType(ModelClass.Instance.InverterData.Verschaltungen[Verschaltung][Inverter].
                                                        Inverter.DBInverter.InvEfficiencyPoints.
-                                                       Where(item => (double) item.EtaX == 0.5).First().EtaY,
+                                                       Where(item => (double) item.EtaX == 50).First().EtaY,
                                            typeof(string),
                                            CultureInfo.InvariantCulture
                                            ) + ";";
             string y5 = (string)Convert.ChangeType(ModelClass.Instance.InverterData.Verschaltungen[Verschaltung][Inverter].
                                                        Inverter.DBInverter.InvEfficiencyPoints.
-                                                       Where(item => (double) item.EtaX == 1).First().EtaY,
+                                                       Where(item => (double) item.EtaX == 100).First().EtaY,
                                            typeof(string),
                                            CultureInfo.InvariantCulture
                                            );

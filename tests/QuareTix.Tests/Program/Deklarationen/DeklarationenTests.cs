@@ -1,0 +1,188 @@
+using System;
+using System.Data.Entity;
+using System.Data.SqlServerCe;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using DBQuareTixDefaults = QuareTix.DB.PV.DBQuareTixDefaults;
+using DBVersionChecker = QuareTix.DB.PV.DBVersionChecker;
+using QuareTix.DB.PV3;
+using QuareTix.PVexpress.Deklarationen;
+using Xunit;
+
+namespace QuareTix.Tests.Program
+{
+    /// <summary>
+    /// A small grid-connected system (one module area of 2 x 10 modules of 250 Wp on one inverter,
+    /// the shipped meteo file) in the project model, on a fresh copy of the program's database that
+    /// holds these products under the default product IDs.
+    /// </summary>
+    public class DeklarationenTests
+    {
+        private static readonly Guid Modul = DBQuareTixDefaults.PvModule;
+        private static readonly Guid Wechselrichter = DBQuareTixDefaults.InvCalviVel;
+
+        static DeklarationenTests()
+        {
+            DbConfiguration.SetConfiguration(new SqlCeProviderConfiguration());
+        }
+
+        private static void Datenbank()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "QuareTix-" + Guid.NewGuid().ToString("N") + ".sdf");
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PVDB3.sdf"), file);
+            EntitiesAdapter.Instance().ConnectToSQLCompactFile(file, new DBVersionChecker { Version = Convert.ToInt32(ConfigManager.Instance.DBVersion) });
+            PVDB3Context context = EntitiesAdapter.Instance().Context;
+
+            Company company = context.NewCompany(DBQuareTixDefaults.Company);
+            company.Name = "Sunworks";
+
+            Products_PVModule module = context.NewPV_ModuleFromTemplate(Modul);
+            module.Name = "SW 250";
+            module.Company = company;
+            module.SpecifiedOutputPower = 250;
+            module.ModuleEfficiency = 0.153;
+            module.ShortCircuitCurrent = 8.8;
+            module.OpenCircuitVoltage = 37.5;
+            module.MPP_Current = 8.3;
+            module.MPP_Voltage = 30.1;
+            module.G2 = 200;
+            module.Isc2 = 1.76;
+            module.Uoc2 = 35.8;
+            module.Umpp2 = 29.5;
+            module.Impp2 = 1.64;
+            module.CurrentCoefficient = 4.4;
+            module.VoltageCoefficient = -120;
+            module.OutputpowerCoefficient = -0.0045;
+            module.IAM = 0.05;
+
+            Products_PVInvCalviVeln inverter = context.NewPV_InvCalviVelnFromTemplate(Wechselrichter);
+            inverter.Name = "SW 5000";
+            inverter.Company = company;
+            inverter.DC_PowerRating = 5.2;
+            inverter.AC_PowerRating = 5;
+            inverter.FeedInFrom = 0.01;
+            inverter.StandbyConsumption = 0.005;
+            inverter.NightConsumption = 0.0005;
+            inverter.MatchingEtaMPP20 = 0.99;
+            inverter.MatchingEtaMPP100 = 0.995;
+            inverter.MaxInputVoltageDC = 550;
+            inverter.MaxCurrentDC = 18;
+            inverter.NominalVoltageDC = 360;
+            inverter.NumberOfPhases = 1;
+            inverter.WithTransformer = false;
+            inverter.ChangeOfEtaDependentOnVoltage = 0;
+            InvMPP mpp = InvMPP.CreateInvMPP(Guid.NewGuid());
+            mpp.MaxCurrentPerMPP_Tracker = 18;
+            mpp.MaxPowerPerMPP_Tracker = 5.2;
+            mpp.U_MPP_Min = 125;
+            mpp.U_MPP_Max = 440;
+            mpp.Postion = 0;
+            inverter.InvMPP.Add(mpp);
+            double[] last = { 5, 10, 20, 30, 50, 100 }, eta = { 0.85, 0.91, 0.94, 0.955, 0.96, 0.955 };
+            for (int i = 0; i < last.Length; i++)
+            {
+                InvEfficiencyPoint point = InvEfficiencyPoint.CreateInvEfficiencyPoint(Guid.NewGuid());
+                point.EtaX = last[i];
+                point.EtaY = eta[i];
+                inverter.InvEfficiencyPoints.Add(point);
+            }
+            context.Commit();
+        }
+
+        /// <summary>
+        /// The one module area and its wiring: 2 strings of 10 modules on the inverter's tracker.
+        /// </summary>
+        private static void Anlage(int neigung, int ausrichtung, int strings, int inReihe, int haeufigkeit)
+        {
+            ModelClass model = ModelClass.Instance;
+            ModuleArea feld = model.PVModule.Modulfelder[0];
+            while (model.PVModule.Modulfelder.Count > 1)
+                model.PVModule.Modulfelder.RemoveAt(1);
+            feld.ModulID = Modul;
+            feld.Modulanzahl.Value = strings * inReihe * haeufigkeit;
+            feld.Modulneigung.Value = neigung;
+            feld.Modulausrichtung.Value = ausrichtung;
+            feld.Einbausituation.Value = 0;
+
+            PVSystemObj verschaltung = new PVSystemObj();
+            WRObj wr = new WRObj();
+            wr.Inverter = new InverterWrapper(Wechselrichter);
+            wr.Haeufigkeit = haeufigkeit;
+            wr.MPPListe.Add(new MPPTracker(strings, inReihe, feld.ModulfeldID, wr.WRGuid));
+            wr.AdaptMPPs();
+            verschaltung.Add(wr);
+            model.InverterData.Verschaltungen.Clear();
+            model.InverterData.Verschaltungen.Add(verschaltung);
+
+            model.KabelData.IsGesamtverlust = true;
+            model.KabelData.Gesamtverlust.Value = 0;
+            model.KabelData.init();
+            model.ProjectData.MeteoFile.Value = ConfigManager.Instance.DefaultMeteoFile;
+        }
+
+        [Fact]
+        public void TheAnnualYieldOfAGridConnectedSystemFollowsFromModulePowerAndRadiation()
+        {
+            Datenbank();
+            Anlage(30, 0, 2, 10, 1);
+            // Global horizontal irradiation of the meteo file (kWh/m²): the third column is W/m²
+            // for each hour.
+            double ghi = File.ReadAllLines(ConfigManager.Instance.DefaultMeteoFile)
+                .Where(l => l.Length > 0 && !l.StartsWith("#") && !l.Contains("="))
+                .Sum(l => double.Parse(l.Split(';')[1], CultureInfo.InvariantCulture)) / 1000.0;
+
+            new SimulationFrameworkController().SimulatePVOnGridPlant();
+
+            SimulationResults results = ModelClass.Instance.Result.SimulationResults;
+            double kWp = ModelClass.Instance.PVModule.GesamtGeneratorleistung;
+            Assert.Equal(5.0, kWp, 1);
+            // The horizontal irradiation on the module area (20 x 8.3 A x 30.1 V at 15.3 %) is the
+            // meteo file's.
+            double flaeche = 20 * 8.3 * 30.1 / 0.153 / 1000;
+            Assert.Equal(ghi, results.EinstrahlungHor.YearlyValueSI / 3.6e6 / flaeche, 0);
+            // A south-facing area tilted by 30° in Berlin gains some 10 % over the horizontal;
+            // generator and inverter keep 80 to 90 % of it.
+            double kWh = results.JaehrlicheNetzeinspeisung.YearlyValueSI / 3.6e6;
+            Assert.InRange(kWh / (kWp * ghi), 0.85, 1.0);
+            Assert.InRange(results.PR.YearlyValueSI, 0.75, 0.95);
+            Assert.Equal(kWh / kWp, results.SpezJahresErtrag.YearlyValueSI / 3.6e6, 1);
+        }
+
+        [Fact]
+        public void AProjectIsSavedAndLoadedBackWithTheSameValues()
+        {
+            Datenbank();
+            Anlage(25, -15, 2, 9, 2);
+            ModelClass model = ModelClass.Instance;
+            model.ProjectData.Projekttitel.Value = "Dach Süd";
+            model.KabelData.IsGesamtverlust = false;
+            model.KabelData.NetzSpannung.Value = 400;
+            model.KabelData.Kabelliste[0].KabellaengeAC.Value = 12.5;
+            string file = Path.Combine(Path.GetTempPath(), "QuareTix-" + Guid.NewGuid().ToString("N") + ".pvprj");
+
+            PersistierungsObj.SaveAll(file);
+            Anlage(40, 10, 1, 10, 1);
+            model.ProjectData.Projekttitel.Value = "anders";
+            model.KabelData.NetzSpannung.Value = 230;
+            PersistierungsObj.LoadAll(file);
+
+            Assert.Equal("Dach Süd", model.ProjectData.Projekttitel.Value);
+            ModuleArea feld = model.PVModule.Modulfelder.Single();
+            Assert.Equal(25, feld.Modulneigung.Value);
+            Assert.Equal(-15, feld.Modulausrichtung.Value);
+            Assert.Equal(36, feld.Modulanzahl.Value);
+            Assert.Equal(Modul, feld.ModulID);
+            WRObj wr = model.InverterData.Verschaltungen.Single().Single();
+            Assert.Equal(Wechselrichter, wr.Inverter.ID);
+            Assert.Equal(2, wr.Haeufigkeit);
+            MPPTracker mpp = wr.MPPListe.Single();
+            Assert.Equal(2, mpp.Strings);
+            Assert.Equal(9, mpp.NumberInSeries);
+            Assert.Equal(feld.ModulfeldID, mpp.ModuleAreaID);
+            Assert.False(model.KabelData.IsGesamtverlust);
+            Assert.Equal(400, model.KabelData.NetzSpannung.Value);
+            Assert.Equal(12.5, model.KabelData.Kabelliste[0].KabellaengeAC.Value);
+        }
+    }
+}
