@@ -83,7 +83,7 @@ namespace QuareTix.PVexpress.Deklarationen
             #region RefPVModul
             // The reference module must be created before KonstanteG, because its part name forms
             // the target port of the irradiance connection.
-            Part REFPVModul = AddPVRefModul(PVGen, "REFPVModul101", modulFeldID, "1");
+            Part REFPVModul = AddPVRefModul(PVGen, SimDict.PVGenerator[0], modulFeldID, "1");
             #endregion RefPVModul
             #region KonstanteG
             SimDict.ComponentClasses.TryGetValue(SimDict.KonstanteG[1], out ComponentClass);
@@ -112,19 +112,20 @@ namespace QuareTix.PVexpress.Deklarationen
             // This call must follow the creation of PVGen, because it reads PVGen.Name.
             KonstantenUndRefModul();
             #region PV-Feld
-            Part PVFeld = AddPVFeld(PVGen, 0, 0, 0, 1, "1.0");
+            Part PVFeld = AddPVFeld(PVGen, 0, 0, 0, 1, SimDict.PVGenerator[0]);
             base.FillPVFeld(PVGen, PVFeld, 1, 1, modulFeldID.ToString());
             #endregion
             #region KonstanteU
             SimDict.ComponentClasses.TryGetValue(SimDict.KonstanteU[1], out ComponentClass);
             Component konstU = new Component(SimDict.KonstanteU[0], ComponentClass.Type, ComponentClass.Library);
             // The constant voltage of 355 sets the operating voltage of the module field through
-            // its "_Refered_Voltage" port instead of using a tracker.
+            // its voltage port instead of using a tracker.
             konstU.ParameterInterfaces.Add(new Parameter(SimDict.pn_Wert, "355"));
             plant.ComponentInterfaces.Add(konstU);
             // The port name is built from the field part name, so renaming the part changes the
-            // target port.
-            AddConnection(konstU.Name, PVGen.Name, SimDict.port_Wert, PVFeld.Name + "_Refered_Voltage");
+            // target port. The field and the reference module are named after the generator, as
+            // SimulationFrameworkController reads their MPP and open-circuit voltages.
+            AddConnection(konstU.Name, PVGen.Name, SimDict.port_Wert, PVFeld.Name + SimDict.port_part_U);
             #endregion KonstanteU
             return plant;
         }
