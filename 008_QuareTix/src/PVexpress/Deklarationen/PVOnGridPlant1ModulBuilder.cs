@@ -51,7 +51,7 @@ namespace QuareTix.PVexpress.Deklarationen
             SimDict.ComponentClasses.TryGetValue(SimDict.MPPTracker[1], out ComponentClass);
             Component Tracker = new Component(Name, ComponentClass.Type, ComponentClass.Library);
 
-            AddParameterToComponent(Tracker, SimDict.pn_WRcheck, "0");
+            AddParameterToComponent(Tracker, SimDict.pn_WRcheck, "False");
             AddParameterToComponent(Tracker, SimDict.pn_Uwr_min, "240");
             AddParameterToComponent(Tracker, SimDict.pn_Uwr_max, "640");
             AddParameterToComponent(Tracker, SimDict.pn_AbweichungNennwirkungsgrad, "30");
