@@ -256,6 +256,204 @@ namespace QuareTix.Interfaces {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to \n\n.
+        /// </summary>
+        internal static string RS_CrashEnd {
+            get {
+                return ResourceManager.GetString("RS_CrashEnd", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Assembly version: .
+        /// </summary>
+        internal static string RS_CrashEndAssemblyVersion {
+            get {
+                return ResourceManager.GetString("RS_CrashEndAssemblyVersion", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to \n\nContext: .
+        /// </summary>
+        internal static string RS_CrashEndContext {
+            get {
+                return ResourceManager.GetString("RS_CrashEndContext", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to \n.
+        /// </summary>
+        internal static string RS_CrashEndContextEnding {
+            get {
+                return ResourceManager.GetString("RS_CrashEndContextEnding", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to yyyy-MM-dd HH:mm:ss.
+        /// </summary>
+        internal static string RS_CrashEndDateTimeFormate {
+            get {
+                return ResourceManager.GetString("RS_CrashEndDateTimeFormate", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to \nEnvironment version: .
+        /// </summary>
+        internal static string RS_CrashEndEnvironmentCurrentManagedThreadId {
+            get {
+                return ResourceManager.GetString("RS_CrashEndEnvironmentCurrentManagedThreadId", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to  (not translated)\n\n.
+        /// </summary>
+        internal static string RS_CrashEndErrorCodeNoTranslated {
+            get {
+                return ResourceManager.GetString("RS_CrashEndErrorCodeNoTranslated", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to \n\n.
+        /// </summary>
+        internal static string RS_CrashEndErrorMessage {
+            get {
+                return ResourceManager.GetString("RS_CrashEndErrorMessage", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Error code: .
+        /// </summary>
+        internal static string RS_CrashEndExceptionErrorCode {
+            get {
+                return ResourceManager.GetString("RS_CrashEndExceptionErrorCode", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to \nLoaded assemblies:.
+        /// </summary>
+        internal static string RS_CrashEndLoadedAssemblies {
+            get {
+                return ResourceManager.GetString("RS_CrashEndLoadedAssemblies", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to no version.
+        /// </summary>
+        internal static string RS_CrashEndNoVersion {
+            get {
+                return ResourceManager.GetString("RS_CrashEndNoVersion", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to \nProcessors: .
+        /// </summary>
+        internal static string RS_CrashEndProcessorCount {
+            get {
+                return ResourceManager.GetString("RS_CrashEndProcessorCount", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to QuareTix.
+        /// </summary>
+        internal static string RS_CrashEndProductName {
+            get {
+                return ResourceManager.GetString("RS_CrashEndProductName", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to \nPlatform: .
+        /// </summary>
+        internal static string RS_CrashEndRuntimeVersion {
+            get {
+                return ResourceManager.GetString("RS_CrashEndRuntimeVersion", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to \nOperating system: .
+        /// </summary>
+        internal static string RS_CrashEndRuntimeVersion2 {
+            get {
+                return ResourceManager.GetString("RS_CrashEndRuntimeVersion2", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to  .
+        /// </summary>
+        internal static string RS_CrashEndSpace {
+            get {
+                return ResourceManager.GetString("RS_CrashEndSpace", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to \nTime: .
+        /// </summary>
+        internal static string RS_CrashEndStartTime {
+            get {
+                return ResourceManager.GetString("RS_CrashEndStartTime", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to \n\t.
+        /// </summary>
+        internal static string RS_CrashEndTab {
+            get {
+                return ResourceManager.GetString("RS_CrashEndTab", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to \nShutting down: .
+        /// </summary>
+        internal static string RS_CrashEndTerminated {
+            get {
+                return ResourceManager.GetString("RS_CrashEndTerminated", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to no.
+        /// </summary>
+        internal static string RS_CrashEndTerminatedFalse {
+            get {
+                return ResourceManager.GetString("RS_CrashEndTerminatedFalse", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to yes.
+        /// </summary>
+        internal static string RS_CrashEndTerminatedTrue {
+            get {
+                return ResourceManager.GetString("RS_CrashEndTerminatedTrue", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Culture: .
+        /// </summary>
+        internal static string RS_Culture {
+            get {
+                return ResourceManager.GetString("RS_Culture", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to DCNennleistung.
         /// </summary>
         internal static string RS_DCNennleistung {
