@@ -1,0 +1,91 @@
+using System;
+using System.Collections.Generic;
+using System.Data.Entity;
+using System.Data.SqlServerCe;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using QuareTix.Common;
+using QuareTix.DB;
+using QuareTix.DB.PV;
+using QuareTix.DB.PV3;
+using Xunit;
+
+namespace QuareTix.Tests.Services
+{
+    /// <summary>
+    /// The update check at start (UpdatePresenter.UpdateReleaseAndDB through Ves_Updater), against
+    /// the local replacement of the update service (stubs/servers/update.py, started by .ci/run),
+    /// on a fresh copy of the default database. Compiles with the program (QuareTix.exe).
+    /// </summary>
+    public class UpdateTests
+    {
+        class Progress : IDBUpdateProgress
+        {
+            public readonly List<string> Infos = new List<string>();
+            public bool Terminated;
+            public bool IsDialogVisible { get; set; }
+            public void AddUpdateInfos(List<string> list) { Infos.AddRange(list); }
+            public void UpdateTerminated() { Terminated = true; }
+            public void _ShowDialog() { IsDialogVisible = true; }
+        }
+
+        static UpdateTests()
+        {
+            DbConfiguration.SetConfiguration(new SqlCeProviderConfiguration());
+        }
+
+        [Fact]
+        public void AnOlderDatabaseTakesOverTheOfferedOneAndTheNewestIsOfferedNothing()
+        {
+            string home = Path.Combine(Path.GetTempPath(), "QuareTixUpdate" + Guid.NewGuid().ToString("N"));
+            string oldHome = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", home);
+            string file = Path.Combine(home, "PVDB3.sdf");
+            Directory.CreateDirectory(home);
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PVDB3.sdf"), file);
+            EntitiesAdapter.Instance().ConnectToSQLCompactFile(file, null);
+            // The download reports back on the window thread, as in the program.
+            SynchronizationContext oldContext = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            int offers = 0;
+            var user = new System.Windows.Forms.Timer { Interval = 100 };
+            user.Tick += (s, e) =>
+            {
+                foreach (FormUpdateDialog dialog in Application.OpenForms.OfType<FormUpdateDialog>().ToList())
+                {
+                    offers++;
+                    dialog.DialogResult = DialogResult.OK;
+                }
+            };
+            user.Start();
+            try
+            {
+                var progress = new Progress();
+                IniObj.Instance.Update.IsOnceADay = true;
+                IniObj.Instance.Update.LastUpdate = DateTime.Today.AddDays(-1);
+                new UpdatePresenter(null, progress, EntitiesAdapter.Instance(), new ConstraintManager(), true).UpdateReleaseAndDB();
+
+                Assert.Equal(1, offers);
+                Assert.True(progress.Terminated);
+                Assert.Contains("Sunfield Modules", progress.Infos);
+                EntitiesAdapter.Instance().ConnectToSQLCompactFile(file, null);
+                var modules = EntitiesAdapter.Instance().Context.Products.OfType<Products_PVModule>().Where(m => m.Company.Name == "Sunfield Modules");
+                Assert.Equal(new[] { "SF 300 M", "SF 360 M" }, modules.Select(m => m.Name).OrderBy(n => n).ToArray());
+
+                // The next day's check sends the date of the database just taken over.
+                IniObj.Instance.Update.LastUpdate = DateTime.Today.AddDays(-1);
+                new UpdatePresenter(null, new Progress(), EntitiesAdapter.Instance(), new ConstraintManager(), true).UpdateReleaseAndDB();
+                Assert.Equal(1, offers);
+            }
+            finally
+            {
+                user.Dispose();
+                SynchronizationContext.SetSynchronizationContext(oldContext);
+                Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", oldHome);
+                Directory.Delete(home, true);
+            }
+        }
+    }
+}
