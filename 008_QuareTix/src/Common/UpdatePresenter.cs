@@ -1,4 +1,7 @@
+using System.Reflection;
+using System.Windows.Forms;
 using QuareTix.DB;
+using QuareTix.Properties;
 using QuareTix.PVexpress.Deklarationen;
 using QuareTix.TelriLor;
 
@@ -68,6 +71,49 @@ namespace QuareTix.Common
             }
             iDBUpdateProgress.UpdateTerminated();
 
+        }
+
+        /// <summary>
+        /// Asks the update service (the address of the program's settings) for a newer release or
+        /// database and, when the user agrees, downloads it; a database is imported with its
+        /// messages in the update progress view. At start the check runs once a day and tells
+        /// nothing; from the menu it tells the outcome when nothing was installed.
+        /// </summary>
+        public void UpdateReleaseAndDB()
+        {
+            using (Ves_Updater updater = new Ves_Updater())
+            {
+                updater.IsStartUp = IsStartUp;
+                updater.ProgramName = ProgramName;
+                updater.ProgamURL_ID = ConfigManager.Instance.GetCurrentCustomizationItem.ProgrammServerUpdateName;
+                updater.ProgramVersion = Assembly.GetExecutingAssembly().GetName().Version.ToString();
+                updater.IVESDataBase = IVESDataBase;
+                updater.DatabaseVersion = IVESDataBase.GetDBVersion();
+                updater.DatabaseDate = IVESDataBase.GetNewestEntry();
+                updater.Language = IniObj.Instance.Sprache;
+                updater.TempDir = ConfigManager.Instance.TempFolder;
+                updater.XMLStatusURL = Settings.Default.UpdateStatusURL;
+                updater.WebProxyURI = Ves_UpdateResult.DefaultWebProxyURI;
+                updater.UseProxy = IniObj.Instance.Update.IsProxy;
+                updater.ProxyURL = IniObj.Instance.Update.ProxyURL;
+                int proxyPort;
+                if (int.TryParse(IniObj.Instance.Update.ProxyPort, out proxyPort))
+                    updater.ProxyPort = proxyPort;
+                updater.FormUpdateDialog = new FormUpdateDialog { OnShowHelp = ShowInternetUpdate_Executed };
+                updater.FormDownloadProgress = new FormDownloadProgress();
+                updater.iIDBUpdateProgress = iDBUpdateProgress;
+                updater.UpdateProgressEvent = UpdateEventHandler;
+
+                int result = updater.DoUpdate();
+                if (IsStartUp) return;
+
+                if (result == Ves_UpdateResult.UD_DATABASE_IS_UPTODATE)
+                    MessageBox.Show(Resources.RS_DieInstallierteVersionVonPVSOLUndDieDatenbankSindAufDemAktuellenStand);
+                else if (result == Ves_UpdateResult.UD_NoInternetConnection)
+                    MessageBox.Show(Resources.RS_KeineVerbindungZumInternetVorhanden);
+                else if (result == Ves_UpdateResult.UD_NoServerConnection)
+                    MessageBox.Show(Resources.RS_ProgrammDatenbankUpdateNichtMoeglich);
+            }
         }
 
         #endregion

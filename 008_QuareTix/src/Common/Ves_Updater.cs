@@ -173,7 +173,7 @@ namespace QuareTix.Common
             var returnValue = true;
             try
             {
-                System.Net.IPHostEntry objFirstURL = System.Net.Dns.GetHostEntry("www.gardazo.de");
+                System.Net.IPHostEntry objFirstURL = System.Net.Dns.GetHostEntry(QuareTix.Properties.Settings.Default.UpdateCheckHost);
             }
             catch
             {

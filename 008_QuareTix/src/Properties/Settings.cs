@@ -3,8 +3,9 @@ namespace QuareTix.Properties {
     using System.Drawing;
 
     /// <summary>
-    /// The program's application settings: the colours of the pages and the edition name. The
-    /// values are the defaults below unless the program's .config overrides them.
+    /// The program's application settings: the colours of the pages, the edition name and the
+    /// addresses of the update check. The values are the defaults below unless the program's
+    /// .config overrides them.
     /// </summary>
     internal sealed partial class Settings : ApplicationSettingsBase {
 
@@ -13,6 +14,28 @@ namespace QuareTix.Properties {
         public static Settings Default {
             get {
                 return defaultInstance;
+            }
+        }
+
+        /// <summary>
+        /// The host whose name lookup tells Ves_Updater that the network is there.
+        /// </summary>
+        [ApplicationScopedSetting()]
+        [DefaultSettingValue("localhost")]
+        public string UpdateCheckHost {
+            get {
+                return ((string)(this["UpdateCheckHost"]));
+            }
+        }
+
+        /// <summary>
+        /// The address of the update status (the update service's local replacement, stubs/servers/update.py).
+        /// </summary>
+        [ApplicationScopedSetting()]
+        [DefaultSettingValue("http://127.0.0.1:18084/update/update.php")]
+        public string UpdateStatusURL {
+            get {
+                return ((string)(this["UpdateStatusURL"]));
             }
         }
 
