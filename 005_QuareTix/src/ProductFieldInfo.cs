@@ -185,6 +185,26 @@ public class ProductFieldInfo : IProductFieldInfo
     /// </summary>
     public int FieldID { get; set; }
 
+    /// <summary>
+    /// Unit of the field in the report's data sheets (ReportWriter's Unit constants); 0 when none.
+    /// </summary>
+    public int UnitID { get; set; }
+
+    /// <summary>
+    /// Section of the data sheet the field belongs to (ReportWriter's EnergieProdukt constants).
+    /// </summary>
+    public int ProductID { get; set; }
+
+    /// <summary>
+    /// Key by which the inverter data sheet of the report looks the field up (e.g. "MaxAC").
+    /// </summary>
+    public string FieldKey { get; set; }
+
+    /// <summary>
+    /// Name by which the MPP tracker block of the report looks the field up (e.g. "MPPTrackerPmax").
+    /// </summary>
+    public string Name { get; set; }
+
     public Type FieldType
     {
       get { return _FieldType; }
