@@ -9,6 +9,15 @@ namespace QuareTix.PVexpress.Deklarationen
         private readonly KabelSchnittstelle Kabelmodul = null;
         private static KabelWrapper KW = null;
 
+        private KabelWrapper()
+        {
+            Kabelmodul = new KabelSchnittstelle(QuareTix.Common.GUIConfigClass.Instance.GuiConfigInterface);
+            KabelSchnittstelle.LoadDefaultNetzSpannung = LoadDefaultNetzSpannung;
+            KabelSchnittstelle.SaveDefaultNetzSpannung = SaveDefaultNetzSpannung;
+            HelpHandler = ShowKabelHelp;
+            KabelSchnittstelle.OnShowHelp = HelpHandler;
+        }
+
         private double LoadDefaultNetzSpannung()
         {
             // The default line voltage is loaded into the shared model first and then read back
@@ -28,7 +37,6 @@ namespace QuareTix.PVexpress.Deklarationen
 
         public TelriLor.IUpdateStatus UpdateStatus
         {
-            // This throws a NullReferenceException while Kabelmodul is still null.
             set { Kabelmodul.UpdateStatus = value; }
         }
 
