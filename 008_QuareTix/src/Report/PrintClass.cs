@@ -174,32 +174,32 @@ namespace QuareTix.Report
             string Abschnitt = "";
             Zeilen.Clear();
             XElement projektEigenschaftenInVariablen = new XElement("Projekt",
-                            XMLDocument.Element("print").Elements("set"));
+                            XMLDocument.Element("content").Elements("VARIABLEN"));
             foreach (XElement setElement in projektEigenschaftenInVariablen.Elements())
             {
                 foreach (XElement element in setElement.Elements())
                 {
                     string elementName = element.Name.ToString();
-                    if (elementName == "abschnitt")
+                    if (elementName == "TYP")
                     {
-                        // The section name carries over to every later string or float element,
-                        // even in following set elements, until another abschnitt appears.
+                        // The section name carries over to every later FORMULARFELDER element,
+                        // even in following VARIABLEN elements, until another TYP appears.
                         Abschnitt = element.Value;
                     }
-                    if (elementName != "string" && elementName != "float")
+                    if (elementName != "FORMULARFELDER")
                     {
                         continue;
                     }
                     foreach (XElement variable in element.Elements())
                     {
                         ZeilenClass Zeile = new ZeilenClass(Abschnitt);
-                        Zeile.IsVariable = (elementName == "var");
+                        Zeile.IsVariable = (variable.Name.ToString() == "var");
                         foreach (XAttribute attribut in variable.Attributes())
                         {
                             string attributName = attribut.Name.ToString();
-                            if (attributName.StartsWith("name"))
+                            if (attributName.StartsWith("Name"))
                             {
-                                // For an attribute named "name12", removing the first four
+                                // For an attribute named "Name12", removing the first four
                                 // characters leaves 12 as idx. A suffix that is not numeric makes
                                 // Convert throw FormatException.
                                 Zeile.idx = Convert.ToInt32(attributName.Remove(0, 4));

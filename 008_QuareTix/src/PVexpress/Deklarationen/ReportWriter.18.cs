@@ -6,19 +6,23 @@ namespace QuareTix.PVexpress.Deklarationen
     {
         #region XML-Namen
 
-        // Elemente und Attribute des Report-Inhalts; Name, Wert und Art der Felder tragen bei
-        // mehreren Werten den Index (Name0, Wert0, Art0, ...), wie NewName und NextName.
-        private const string ELEM_VARIABLE = "Variable";
+        // Elemente und Attribute des Report-Inhalts, wie PrintClass.ReadXML sie liest: Name, Wert
+        // und Art der Felder tragen bei mehreren Werten den Index (Name0, val0, typ0, Name1, ...),
+        // wie NewName und NextName; eine Variable trägt einen Namen mit Index 0 und Wert und Art
+        // ohne Index. Nur Elemente ELEM_VARIABLE werden zu Variablen des Reports.
+        private const string ELEM_VARIABLE = "var";
         private const string ELEM_TABLEVALUE = "TableValue";
-        private const string ATTR_NAME = "Name";
-        private const string ATTR_WERT = "Wert";
-        private const string ATTR_ART = "Art";
+        private const string ATTR_NAME = "Name0";
+        private const string ATTR_WERT = "val";
+        private const string ATTR_ART = "typ";
 
-        // Arten der Werte.
-        private const string ART_TEXT = "Text";
-        private const string ART_BILD = "Bild";
-        private const string ART_BOOLEAN = "Boolean";
-        private const string ART_MONEY = "Money";
+        // Arten der Werte: die Namen, aus denen ZeilenClass.GetTypeId die Feldtypen von List & Label
+        // macht (Text, Boolean, Drawing für den Dateipfad eines Bildes, Numeric); Text ist "s",
+        // wie PrintClass.DefineBooleans ihn erkennt.
+        private const string ART_TEXT = "s";
+        private const string ART_BILD = "Matrix0016";
+        private const string ART_BOOLEAN = "KalenderTag";
+        private const string ART_MONEY = "Graph(Monatsratendiagramm)";
 
         #endregion
 
