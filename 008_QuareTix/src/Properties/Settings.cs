@@ -4,8 +4,8 @@ namespace QuareTix.Properties {
 
     /// <summary>
     /// The program's application settings: the colours of the pages, the edition name and the
-    /// addresses of the update check. The values are the defaults below unless the program's
-    /// .config overrides them.
+    /// addresses of the update check and the postal code search. The values are the defaults
+    /// below unless the program's .config overrides them.
     /// </summary>
     internal sealed partial class Settings : ApplicationSettingsBase {
 
@@ -36,6 +36,18 @@ namespace QuareTix.Properties {
         public string UpdateStatusURL {
             get {
                 return ((string)(this["UpdateStatusURL"]));
+            }
+        }
+
+        /// <summary>
+        /// The postal code search of GeoServices, with the country ({0}) and the postal code ({1});
+        /// the GeoNames service's local replacement, stubs/servers/geonames.py.
+        /// </summary>
+        [ApplicationScopedSetting()]
+        [DefaultSettingValue("http://127.0.0.1:18082/postalCodeSearchJSON?username=GEONAMES_USERNAME&country={0}&postalcode={1}")]
+        public string PostalCodeSearchURL {
+            get {
+                return ((string)(this["PostalCodeSearchURL"]));
             }
         }
 

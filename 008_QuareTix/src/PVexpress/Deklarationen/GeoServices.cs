@@ -10,7 +10,7 @@ namespace QuareTix.PVexpress.Deklarationen
     {
         public Uri GetPostalCodeSearchUri(string country, string plz)
         {
-            string url = "http://api.geonames.org/postalCodeSearchJSON?username=GEONAMES_USERNAME&country={0}&postalcode={1}";
+            string url = Settings.Default.PostalCodeSearchURL;
             Uri uri = new Uri(string.Format(url, country, plz));
             return uri;
         }
