@@ -57,7 +57,7 @@ namespace QuareTix.PVexpress.Deklarationen
     /// </summary>
     private static Func<ProductFieldInfo, bool> typFieldFilter = (p) =>
     {
-      return p.FieldName.Equals("S_Typ");
+      return p.FieldName.Equals("Name");
     };
 
     public static string TypenText(this DB.PV3.Products_PVModule aModul)
