@@ -8,7 +8,6 @@ using System.IO;
 using QuareTix;
 using QuareTix.Properties;
 using QuareTix.PVexpress.Deklarationen;
-using QuareTix.PVexpress.Business.Serviceable;
 
 namespace QuareTix.Controller
 {

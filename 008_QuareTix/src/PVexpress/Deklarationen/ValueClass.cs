@@ -1,3 +1,4 @@
+using QuareTix.Common;
 using QuareTix.Kabel.Schnittstelle;
 
 namespace QuareTix.PVexpress.Deklarationen
@@ -16,14 +17,25 @@ namespace QuareTix.PVexpress.Deklarationen
         }
 
         /// <summary>
-        /// Wert und Bezeichner; der Bezeichner ist zugleich die Beschriftung in der Eingabemaske.
+        /// Wert und Bezeichner; Beschriftung, Einheit und Grenzen kommen aus der GUI-Datendatei
+        /// (ValidatorList). Führt sie das Feld nicht, ist der Bezeichner die Beschriftung.
         /// </summary>
         public ValueClass(T aValue, string aId)
             : base(aValue, aId)
         {
-            Caption = aId;
-            ShortCaption = aId;
+            ValidatorList felder = ValidatorList.Instance;
+            Caption = felder.GetCaption(aId) == "" ? aId : felder.GetCaption(aId);
+            ShortCaption = felder.GetShortCaption(aId) == "" ? Caption : felder.GetShortCaption(aId);
+            Unit = felder.GetUnit(aId);
+            UnitGroupID = felder.GetUnitGroupID(aId);
+            Min = felder.GetMin(aId);
+            Max = felder.GetMax(aId);
         }
+
+        /// <summary>
+        /// Die Einheitengruppe (Guid als Text), in der Einheit und Wert umgerechnet werden.
+        /// </summary>
+        public string UnitGroupID { get; set; }
 
         /// <summary>
         /// Rechnungen lesen den Wert direkt, z. B. SOC1 / 100.
