@@ -35,7 +35,7 @@ namespace QuareTix.Common
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string IncludeSlash(string filename)
+        public static string IncludeSlash(this string filename)
         {
             string strOsDirSepa = Path.DirectorySeparatorChar.ToString();
 

@@ -37,8 +37,7 @@ namespace QuareTix.Common
                 Color farbe;
                 if (ModulFeldFarbe == null || !ModulFeldFarbe.TryGetValue(mpp.ModuleAreaID, out farbe))
                     farbe = ForeColor;
-                TextRenderer.DrawText(e.Graphics, Properties.Resources.RS_MPPTracker + " " + mpp.BezugsText + ": " + mpp.GetDescription(),
-                    Font, new Point(0, i * Zeilenhoehe), farbe);
+                TextRenderer.DrawText(e.Graphics, mpp.GetHint(), Font, new Point(0, i * Zeilenhoehe), farbe);
             }
         }
     }

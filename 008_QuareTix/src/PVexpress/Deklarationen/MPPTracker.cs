@@ -91,10 +91,47 @@ namespace QuareTix.PVexpress.Deklarationen
         }
 
         /// <summary>
-        /// Die Belegung als Eintrag der Auswahlliste, im Format von CalculationCoupler.ValidCombinations.
+        /// Übernimmt einen Eintrag der Auswahlliste (ValidCombinations): eine Belegung oder "nicht
+        /// belegt", Letzteres nur, wenn der Tracker frei werden darf (aDarfFreiWerden). Die
+        /// Überschriften der Liste und ein nicht erlaubtes "nicht belegt" werden nicht übernommen.
+        /// </summary>
+        public bool SetMPP(string anEintrag, bool aDarfFreiWerden)
+        {
+            if (anEintrag == Properties.Resources.RS_NichtBelegt)
+            {
+                if (!aDarfFreiWerden)
+                    return false;
+                Strings = 0;
+                NumberInSeries = 0;
+                return true;
+            }
+            int doppelpunkt = anEintrag.IndexOf(':');
+            if (anEintrag.StartsWith("|") || doppelpunkt < 1)
+                return false;
+            // Die Umkehrung von WriteMPPs: "Stränge:Strang-Text Anzahl Module-in-Reihe-Text".
+            int strings = Convert.ToInt32(anEintrag.Substring(0, doppelpunkt));
+            string rest = anEintrag.Substring(doppelpunkt + 1 + (strings == 1 ? Properties.Resources.RS_String : Properties.Resources.RS_Strings).Length).Trim();
+            NumberInSeries = Convert.ToInt32(rest.Substring(0, rest.IndexOf(' ')));
+            Strings = strings;
+            return true;
+        }
+
+        /// <summary>
+        /// Der Hinweis zum Tracker in der Verschaltung: seine MPP-Eingänge und seine Belegung.
+        /// </summary>
+        public string GetHint()
+        {
+            return Properties.Resources.RS_MPPTracker + " " + BezugsText + ": " + WriteMPPs();
+        }
+
+        /// <summary>
+        /// Die Belegung als Eintrag der Auswahlliste, im Format von CalculationCoupler.ValidCombinations;
+        /// ein freier Tracker ist deren Eintrag "nicht belegt".
         /// </summary>
         public string WriteMPPs()
         {
+            if (IsFree)
+                return Properties.Resources.RS_NichtBelegt;
             return Strings == 1 ?
                     Strings + ":" + Properties.Resources.RS_String + " " +
                     NumberInSeries + " " + Properties.Resources.RS_ModuleInReihe :

@@ -35,6 +35,14 @@ namespace QuareTix.PVexpress.Deklarationen
         }
 
         /// <summary>
+        /// Anzahl aller Wechselrichter, jeder so oft, wie er vorkommt.
+        /// </summary>
+        public int GesAnzahl
+        {
+            get { return this.Sum(anWR => anWR.Haeufigkeit); }
+        }
+
+        /// <summary>
         /// Alle verschalteten Module, jeder Wechselrichter so oft, wie er vorkommt.
         /// </summary>
         public int Modulanzahl
