@@ -47,6 +47,17 @@ namespace QuareTix.DB.PV3
             return query.Where(specification.SatisfiedBy()).ToList();
         }
 
+        /// <summary>
+        /// All products of type K, with the registered includes.
+        /// </summary>
+        public IEnumerable<K> GetAll<K>() where K : Product, new()
+        {
+            ObjectQuery<K> query = ((IMainModuleContext)Context).Products.OfType<K>();
+            foreach (string path in includesDictionary)
+                query = query.Include(path);
+            return query.ToList();
+        }
+
         public IEnumerable<Product> FindProductByProductInformation(ProductSpecification specification)
         {
             return GetBySpec(specification);
