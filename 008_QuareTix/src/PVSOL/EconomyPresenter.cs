@@ -16,7 +16,7 @@ namespace QuareTix.PVSOL
             // The table is rebuilt on every refresh, so this initial column exists only until
             // FillTable first runs, which the constructor triggers right away.
             ZahlungsfolgenTable = new DataTable();
-            ZahlungsfolgenTable.Columns.Add(Properties.Resources.RS_Zahlungen, typeof(float));
+            ZahlungsfolgenTable.Columns.Add(QuareTix.Properties.Resources.RS_Zahlungen, typeof(float));
             IEconomyView = iEconomyView;
             EconomyController = new EconomyController();
             ShowValues();
@@ -80,7 +80,7 @@ namespace QuareTix.PVSOL
                 Amortisationsdauer = string.Format("{0}", ModelClass.Instance.EconomyModel.EconomyResult.Amortisationszeit);
             }
 
-            IEconomyView.Amortisationsdauer = string.Format(Properties.Resources.RS_Jahre,
+            IEconomyView.Amortisationsdauer = string.Format(QuareTix.Properties.Resources.RS_Jahre,
                                                             Amortisationsdauer);
             var Waehrung = NumberFormatInfo.CurrentInfo.CurrencySymbol;
             IEconomyView.Kapitalwert = string.Format("{0}", System.Math.Round(ModelClass.Instance.EconomyModel.EconomyResult.Kapitalwert)) + " " + Waehrung;

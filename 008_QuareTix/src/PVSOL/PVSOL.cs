@@ -5,22 +5,16 @@ using QuareTix.PVexpress;
 using System.IO;
 using System.Text;
 using QuareTix.Common;
-using QuareTix.DB.PV.CommandsAndQueries;
 using System.Linq;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using System.Globalization;
 using QuareTix.DB.PV;
 using QuareTix.DB.PV3;
-using QuareTix.DB.PV3.CommandsAndQueries;
 using QuareTix.EvneVan;
-using QuareTix.PVStack.Manager;
-using QuareTix.PVStack.Model;
-using QuareTix.PVStack.Serialization;
 using QuareTix.TelriLor;
 using QuareTix.Simulation;
 using QuareTix.Simulation.ProgressWindow;
-using QuareTix.DB.PV.CommandHandler;
 namespace QuareTix.PVSOL
 {
     internal class PVSOLTypeConversion

@@ -95,18 +95,18 @@ namespace QuareTix.PVSOL
         public DataTable SetDataTable(double[] Werte)
         {
             DataTable DT = new DataTable("Data");
-            DT.Columns.Add(Properties.Resources.RS_Jan, typeof(Double));
-            DT.Columns.Add(Properties.Resources.RS_Feb, typeof(Double));
-            DT.Columns.Add(Properties.Resources.RS_Mar, typeof(Double));
-            DT.Columns.Add(Properties.Resources.RS_Apr, typeof(Double));
-            DT.Columns.Add(Properties.Resources.RS_Mai, typeof(Double));
-            DT.Columns.Add(Properties.Resources.RS_Jun, typeof(Double));
-            DT.Columns.Add(Properties.Resources.RS_Jul, typeof(Double));
-            DT.Columns.Add(Properties.Resources.RS_Aug, typeof(Double));
-            DT.Columns.Add(Properties.Resources.RS_Sep, typeof(Double));
-            DT.Columns.Add(Properties.Resources.RS_Okt, typeof(Double));
-            DT.Columns.Add(Properties.Resources.RS_Nov, typeof(Double));
-            DT.Columns.Add(Properties.Resources.RS_Dez, typeof(Double));
+            DT.Columns.Add(QuareTix.Properties.Resources.RS_Jan, typeof(Double));
+            DT.Columns.Add(QuareTix.Properties.Resources.RS_Feb, typeof(Double));
+            DT.Columns.Add(QuareTix.Properties.Resources.RS_Mar, typeof(Double));
+            DT.Columns.Add(QuareTix.Properties.Resources.RS_Apr, typeof(Double));
+            DT.Columns.Add(QuareTix.Properties.Resources.RS_Mai, typeof(Double));
+            DT.Columns.Add(QuareTix.Properties.Resources.RS_Jun, typeof(Double));
+            DT.Columns.Add(QuareTix.Properties.Resources.RS_Jul, typeof(Double));
+            DT.Columns.Add(QuareTix.Properties.Resources.RS_Aug, typeof(Double));
+            DT.Columns.Add(QuareTix.Properties.Resources.RS_Sep, typeof(Double));
+            DT.Columns.Add(QuareTix.Properties.Resources.RS_Okt, typeof(Double));
+            DT.Columns.Add(QuareTix.Properties.Resources.RS_Nov, typeof(Double));
+            DT.Columns.Add(QuareTix.Properties.Resources.RS_Dez, typeof(Double));
             object[] Rows = new object[Werte.Count()];
             for (int i = 0; i < Werte.Count(); i++)
             {

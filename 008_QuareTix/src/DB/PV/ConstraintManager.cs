@@ -13,6 +13,17 @@ namespace QuareTix.DB.PV
     /// </summary>
     public class ConstraintManager : IConstraintManager
     {
+        /// <summary>
+        /// The GUI elements of the product dialog that a constraints file can switch off, by
+        /// their number (G entries, and SubItems4 of a product type).
+        /// </summary>
+        public enum GuiID
+        {
+            ProductNew = 1,
+            ProductCopy = 2,
+            TabUserDefined = 3
+        }
+
         #region private Member
 
         /// <summary>

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Windows.Input;
-using QuareTix.DB.PV.Structures;
-using QuareTix.DB.PV.Entities;
 
 namespace QuareTix.DB.PV
 {

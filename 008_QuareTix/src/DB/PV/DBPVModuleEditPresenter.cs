@@ -154,7 +154,7 @@ namespace QuareTix.DB.PV
                 // FirstOrDefault gives null when no company has this ID, and GetObject is then
                 // called on null and throws. NewCompany refills the company table before it sets
                 // this.
-                PV_Module.Company = DBPVModuleController.GetAllCompanies(false, false).FirstOrDefault(c => c.ID.Equals(value)).GetObject() as Company;
+                PV_Module.Company = DBPVModuleController.GetAllCompanies(false, false).FirstOrDefault(c => c.ID.Equals(value)).GetObject() as PV3.Company;
             }
         }
 
@@ -454,7 +454,7 @@ namespace QuareTix.DB.PV
             // Only viewable float and int fields get a view binding; fields of other types and
             // fields without a type are skipped. The cast throws if the record type has no such
             // attribute.
-            Alsavex_Product3Attribute AttrVMPP = (Alsavex_Product3Attribute)Attribute.GetCustomAttribute(PV_Module.GetType(), typeof(Alsavex_Product3Attribute));
+            Ves_Product3Attribute AttrVMPP = (Ves_Product3Attribute)Attribute.GetCustomAttribute(PV_Module.GetType(), typeof(Ves_Product3Attribute));
             foreach (ProductFieldInfo info in AttrVMPP.GetFieldInfo())
             {
                 if (!info.CanUserViewField)

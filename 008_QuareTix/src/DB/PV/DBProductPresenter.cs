@@ -1004,16 +1004,18 @@ namespace QuareTix.DB.PV
 
         private void FillTreeViewModel(List<ICompany> list)
         {
-            // Looked up by tag, because the Selection node exists only when ShowSelection is on.
-            ITreeViewItemViewModel vmSelectionID = dbProductViewModel.TreeViewViewModel.FirstOrDefault(vm => vm.Tag.ToString().Equals("SelectionID"));
+            // Looked up by tag: the companies go under the Selection node when ShowSelection is
+            // on and under the all-companies node otherwise, the second root where the view
+            // looks for them.
+            ITreeViewItemViewModel vmSelectionID = dbProductViewModel.TreeViewViewModel.FirstOrDefault(vm => vm.Tag.ToString().Equals(DBProductPresenterConfiguration.ShowSelection ? "SelectionID" : "CompanyID"));
             ITreeViewItemViewModel vmFavoritenID = dbProductViewModel.TreeViewViewModel.FirstOrDefault(vm => vm.Tag.ToString().Equals("FavoritenID"));
             vmFavoritenID.Childs.Clear();
             vmSelectionID.Childs.Clear();
 
             foreach (ICompany item in list)
             {
-                // Every company goes under the Selection node. Favourite companies also get a
-                // separate node instance under Favorites.
+                // Every company goes under that node. Favourite companies also get a separate
+                // node instance under Favorites.
                 var viewModel = new TreeViewItemViewModel
                 {
                     Caption = item.Name,
@@ -1064,6 +1066,10 @@ namespace QuareTix.DB.PV
                 dataColumn = ProductTable.Columns.Add(item.FieldName, columnType);
                 dataColumn.Caption = item.FieldDescriptionWithUnit;
             }
+            // The keys the view selects rows by and the company selection reads; they are no
+            // fields of the product types, so they stay hidden.
+            ProductTable.Columns.Add("ID", typeof(Guid));
+            ProductTable.Columns.Add("ProductTable_CompanyID", typeof(Guid));
         }
 
         private void FillCompanyTable()
@@ -1119,6 +1125,8 @@ namespace QuareTix.DB.PV
                     var exists = DBProductPresenterConfiguration.SelectionList.Exists(id => id.Equals(prod.ID));
                     row["SelectionDS"] = exists;
                 }
+                row["ID"] = prod.ID;
+                row["ProductTable_CompanyID"] = prod._Company.ID;
 
                 foreach (ProductFieldInfo info in infoList)
                 {

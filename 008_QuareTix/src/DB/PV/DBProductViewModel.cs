@@ -1,4 +1,3 @@
-using PVSOL.UI.LocalPVModuleMapping;
 using System.Collections.Generic;
 using QuareTix.Common;
 

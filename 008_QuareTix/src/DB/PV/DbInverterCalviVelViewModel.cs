@@ -1,5 +1,4 @@
 using QuareTix.Common;
-using PVSOL.UI.LocalPVModuleMapping;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

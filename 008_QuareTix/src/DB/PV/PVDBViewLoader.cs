@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Data.SqlServerCe;
 using System.Windows;
 using System.Windows.Forms;
 using QuareTix.Common;
@@ -11,7 +10,7 @@ using QuareTix.PVexpress.Forms;
 using QuareTix.DB.PV3;
 using QuareTix.TelriLor;
 using QuareTix.PVexpress.Deklarationen;
-using System.Data.EntityClient;
+using System.Data.Entity.Core.EntityClient;
 using QuareTix.Common.Forms;
 using QuareTix.PVSOL.Domain;
 using QuareTix.PVSOL.Entities;
@@ -68,6 +67,18 @@ namespace QuareTix.DB.PV
             // it.
             presenter.Initialize();
             view.ShowDialog();
+        }
+
+        /// <summary>
+        /// Asks the update server for a newer program or database and takes the offered database
+        /// over through the import, showing its messages in the update window. At start
+        /// (isStartUp) the updater runs only once a day.
+        /// </summary>
+        public void UpdateProgramAndDB( bool isStartUp )
+        {
+            var presenter = new UpdatePresenter( null, CreateUpdateForm(), EntitiesAdapter.Instance(), GetConstraintManager(), isStartUp );
+            presenter.ProgramName = ConfigManager.Instance.ProductName;
+            presenter.UpdateReleaseAndDB();
         }
 
         public List<BatterieDb2Calc> LoadBatterieView( bool readOnly, List<Guid> selectedProductIDs, ref bool ok )
@@ -181,7 +192,7 @@ namespace QuareTix.DB.PV
 
                 // The map is set up before Mapper.Map is used in the loop below, since AutoMapper
                 // needs the map to exist before mapping.
-                Mapper.CreateMap<Products_Generator, GeneratorDb2Calc>();
+                Mapper.Reset(); Mapper.Initialize(cfg => cfg.CreateMap<Products_Generator, GeneratorDb2Calc>());
 
                 foreach ( IProduct current in sourceList )
                 {
@@ -230,7 +241,7 @@ namespace QuareTix.DB.PV
             prodConfig.IConstraintManager = GetConstraintManager();
 
             prodConfig.IdbViewLoader = this;
-            prodConfig.ProductTypeId = new Guid( DBProductTypeInfo.GeneratorID );
+            prodConfig.ProductTypeId = DBProductTypeInfo.GeneratorID;
             prodConfig.IProductRepository = prodRepo;
 
             if (selectedProductIDs.Count > 0)
@@ -257,7 +268,7 @@ namespace QuareTix.DB.PV
 			List<IProduct> resultList = LoadInvBatterieView(readOnly, selectedProductIDs, ref ok, null);
 
 		    // The map has to exist before the Mapper.Map call inside the loop.
-		    Mapper.CreateMap<Products_PVInvBidirectional, BatterieInvDb2Calc>();
+		    Mapper.Reset(); Mapper.Initialize(cfg => cfg.CreateMap<Products_PVInvBidirectional, BatterieInvDb2Calc>());
 
 			foreach (IProduct current in resultList)
 			{
@@ -309,7 +320,7 @@ namespace QuareTix.DB.PV
             prodConfig.IdbViewLoader = this;
             // Inverters already in use by the model are protected from deletion in this dialog.
             prodConfig.NotToDeleteProductList = ModelClass.Instance.InverterData.UsedInverterIDs;
-            prodConfig.ProductTypeId = new Guid( DBProductTypeInfo.PVInvBidirectionalID );
+            prodConfig.ProductTypeId = DBProductTypeInfo.PVInvBidirectionalID;
             prodConfig.IProductRepository = prodRepo;
 
             if ( selectedProductIDs.Count > 0 )

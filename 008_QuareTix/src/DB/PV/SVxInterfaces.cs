@@ -6,7 +6,6 @@ using System.Data;
 using System.Windows.Forms;
 using System.Collections;
 using Ionic.Zip;
-using QuareTix.Interfaces.Modul.Kategorie;
 using System.IO;
 using QuareTix.Common;
 
@@ -148,7 +147,7 @@ namespace QuareTix.DB.PV
 		/// </summary>
 		public XElement ToXML()
 		{
-			XElement favoriten = new XElement(DB.PV.Resources.Resources.favoriten);
+			XElement favoriten = new XElement(QuareTix.Properties.Resources.RS_Favoriten);
 			foreach (CompanyFavorites c in FavoritesCompanyList)
 			{
 				favoriten.Add(c.ToXML());

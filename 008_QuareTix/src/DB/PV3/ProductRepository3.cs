@@ -2,13 +2,13 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.EntityClient;
-using System.Data.Objects.DataClasses;
+using System.Data.Entity.Core.EntityClient;
+using System.Data.Entity.Core.Objects.DataClasses;
 using System.Diagnostics;
 using System.Linq;
 using System.Reflection;
 using System.Linq.Expressions;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using QuareTix.TelriLor;
 using System.Runtime.Serialization;
 using System.IO;
@@ -16,8 +16,6 @@ using QuareTix.Common;
 using QuareTix.DB;
 using QuareTix.DB.PV;
 using QuareTix.Properties;
-using ProgressWindow.Classes;
-using QuareTix.VES_Classes;
 namespace QuareTix.DB.PV3
 {
 	/// <summary>
@@ -455,7 +453,7 @@ namespace QuareTix.DB.PV3
 		/// </summary>
 		public QuareTix.DB.ICompany NewCompany()
 		{
-			System.Data.EntityClient.EntityConnection entityConnection = ((ObjectContext)Context).Connection as System.Data.EntityClient.EntityConnection;
+			System.Data.Entity.Core.EntityClient.EntityConnection entityConnection = ((ObjectContext)Context).Connection as System.Data.Entity.Core.EntityClient.EntityConnection;
 			Company pvc = new Company();
 			pvc.ID = Guid.NewGuid();
 			pvc.Name = Resources.RS_NeuesUnternehmen;

@@ -28,7 +28,7 @@ namespace QuareTix.PVSOL.Domain
             // First() throws when no bidirectional inverter has this ID, so callers must pass an
             // existing product ID.
             var batterieInv = batterieInvRepository.FindBatterieInvBySpecification(specification).First();
-            Mapper.CreateMap<DB.Products_PVInvBidirectional, ViewModels.DBBatterieInvViewModel>();
+            Mapper.Reset(); Mapper.Initialize(cfg => cfg.CreateMap<DB.Products_PVInvBidirectional, ViewModels.DBBatterieInvViewModel>());
             viewModel = Mapper.Map<DB.Products_PVInvBidirectional, ViewModels.DBBatterieInvViewModel>(batterieInv);
 
             viewModel.NumericEditViewModels = new Dictionary<string, ViewModels.NumericEditViewModel>();
@@ -196,7 +196,7 @@ namespace QuareTix.PVSOL.Domain
                 items = batterieInvRepository.GetAll<DB.Products_PVInvBidirectional>();
             }
 
-            Mapper.CreateMap<DB.Products_PVInvBidirectional, BatterieInvDb2Calc>();
+            Mapper.Reset(); Mapper.Initialize(cfg => cfg.CreateMap<DB.Products_PVInvBidirectional, BatterieInvDb2Calc>());
 
             foreach (var item in items)
             {

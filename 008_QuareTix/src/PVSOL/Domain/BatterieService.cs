@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using AutoMapper;
+using QuareTix.Common;
 using QuareTix.DB.PV;
 using QuareTix.DB.PV3;
 using QuareTix.Interfaces;
@@ -39,7 +40,7 @@ namespace QuareTix.PVSOL.Domain
         {
             var bList = new List<BatterieDb2Calc>();
             var fieldList = GetFieldInfoForType(typeof(Products_PVBattery));
-            AutoMapper.Mapper.CreateMap<Products_PVBattery, BatterieDb2Calc>();
+            AutoMapper.Mapper.Reset(); AutoMapper.Mapper.Initialize(cfg => cfg.CreateMap<Products_PVBattery, BatterieDb2Calc>());
             foreach (var prod in prodList)
             {
                 var bDb2Calc = AutoMapper.Mapper.Map<Products_PVBattery, BatterieDb2Calc>(prod);
@@ -119,7 +120,7 @@ namespace QuareTix.PVSOL.Domain
                 batterieRepository.GetBySpec(batterieSpecification)
                     .First();
 
-            AutoMapper.Mapper.CreateMap<Products_PVBattery, DBBatterieViewModel>();
+            AutoMapper.Mapper.Reset(); AutoMapper.Mapper.Initialize(cfg => cfg.CreateMap<Products_PVBattery, DBBatterieViewModel>());
             dto = AutoMapper.Mapper.Map<Products_PVBattery, DBBatterieViewModel>(prod);
 
             dto.NumericEditViewModels = new Dictionary<string, NumericEditViewModel>();
@@ -283,7 +284,7 @@ namespace QuareTix.PVSOL.Domain
             BatterieRepository batterieRepository = new BatterieRepository(context, traceManager);
             BatterieSpecification batterieSpecification = new BatterieSpecification { ProductID = dbBatterieViewModel.ID };
             var prod = batterieRepository.GetBySpec(batterieSpecification).First();
-            AutoMapper.Mapper.CreateMap<DBBatterieViewModel, Products_PVBattery>();
+            AutoMapper.Mapper.Reset(); AutoMapper.Mapper.Initialize(cfg => cfg.CreateMap<DBBatterieViewModel, Products_PVBattery>());
             AutoMapper.Mapper.Map(dbBatterieViewModel, prod);
             // The navigation entity is only replaced when the selected ID changed; if no row has
             // the selected ID, FirstOrDefault leaves the reference null.
@@ -379,32 +380,32 @@ namespace QuareTix.PVSOL.Domain
         private Dictionary<int, string> GetLocalizedAvailableAvailableConstructions()
         {
             var dict = new Dictionary<int, string>();
-            dict.Add(1, Properties.Resources.RS_Geschlossen_Elektroly);
-            dict.Add(2, Properties.Resources.RS_GeschlossenUmwaelzung);
-            dict.Add(3, Properties.Resources.RS_VerschlossenGel);
+            dict.Add(1, QuareTix.Properties.Resources.RS_Geschlossen_Elektroly);
+            dict.Add(2, QuareTix.Properties.Resources.RS_GeschlossenUmwaelzung);
+            dict.Add(3, QuareTix.Properties.Resources.RS_VerschlossenGel);
             return dict;
         }
         private Dictionary<int, string> GetLocalizedAvailableApplications()
         {
             var ApplicationDict = new Dictionary<int, string>();
-            ApplicationDict.Add(1, Properties.Resources.RS_Autobatterie);
-            ApplicationDict.Add(2, Properties.Resources.RS_Solarbatterie);
-            ApplicationDict.Add(3, Properties.Resources.RS_StationaerGeschlossen);
+            ApplicationDict.Add(1, QuareTix.Properties.Resources.RS_Autobatterie);
+            ApplicationDict.Add(2, QuareTix.Properties.Resources.RS_Solarbatterie);
+            ApplicationDict.Add(3, QuareTix.Properties.Resources.RS_StationaerGeschlossen);
             return ApplicationDict;
         }
 
         private Dictionary<int, string> GetLocalizedAvailableTypes()
         {
             var dict = new Dictionary<int, string>();
-            dict.Add(1, Properties.Resources.RS_Blei_Saeure);
-            dict.Add(2, Properties.Resources.RS_Ni_Cd);
+            dict.Add(1, QuareTix.Properties.Resources.RS_Blei_Saeure);
+            dict.Add(2, QuareTix.Properties.Resources.RS_Ni_Cd);
             return dict;
         }
         private Dictionary<int, string> GetLocalizedFenceConstructions()
         {
             var dict = new Dictionary<int, string>();
-            dict.Add(1, Properties.Resources.RS_Gitterplatte);
-            dict.Add(2, Properties.Resources.RS_Panzerplatte);
+            dict.Add(1, QuareTix.Properties.Resources.RS_Gitterplatte);
+            dict.Add(2, QuareTix.Properties.Resources.RS_Panzerplatte);
             return dict;
         }
     }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using QuareTix.Common;
+using QuareTix.Properties;
 using QuareTix.DB;
 using QuareTix.DB.PV;
 using QuareTix.DB.PV3;
@@ -49,7 +50,7 @@ namespace QuareTix.PVSOL.Domain
         {
             List<GeneratorDb2Calc> generatorList = new List<GeneratorDb2Calc>();
             // The map is registered again on every call, before any mapping in this method.
-            AutoMapper.Mapper.CreateMap<Products_Generator, GeneratorDb2Calc>();
+            AutoMapper.Mapper.Reset(); AutoMapper.Mapper.Initialize(cfg => cfg.CreateMap<Products_Generator, GeneratorDb2Calc>());
             List<ProductFieldInfo> fieldInfoList = GetFieldInfoForType(typeof(Products_Generator));
             foreach (Products_Generator genDB in prodList)
             {
@@ -113,7 +114,7 @@ namespace QuareTix.PVSOL.Domain
             Products_Generator generator = repoGenerator.GetBySpec(criteria).First();
 
             // Schreibe Tupel (wird durch Mapping nicht gemacht, weil nicht steuerbar)
-            AutoMapper.Mapper.CreateMap<DBGeneratorViewModel, Products_Generator>();
+            AutoMapper.Mapper.Reset(); AutoMapper.Mapper.Initialize(cfg => cfg.CreateMap<DBGeneratorViewModel, Products_Generator>());
             // The mapping copies the view model values onto the tracked entity. Nothing here
             // writes to the database; persisting is left to the caller of this method.
             AutoMapper.Mapper.Map(dbGeneratorViewModel, generator);
@@ -169,7 +170,7 @@ namespace QuareTix.PVSOL.Domain
             // Lade den DBEintrag
             Products_Generator generator = repoGenerator.GetBySpec(criteria).First();
 
-            AutoMapper.Mapper.CreateMap<Products_Generator, DBGeneratorViewModel>();
+            AutoMapper.Mapper.Reset(); AutoMapper.Mapper.Initialize(cfg => cfg.CreateMap<Products_Generator, DBGeneratorViewModel>());
             dbGeneratorViewModel = AutoMapper.Mapper.Map<Products_Generator, DBGeneratorViewModel>(generator);
             // The dictionary is replaced after mapping, so only the field infos below fill it,
             // keyed by field name. A duplicate field name would make Add throw.

@@ -5,7 +5,6 @@ using AutoMapper;
 using QuareTix.Common;
 using QuareTix.DB.PV3;
 using QuareTix.Interfaces;
-using QuareTix.base_db.built_in;
 
 namespace QuareTix.PVSOL.Domain
 {
@@ -24,7 +23,7 @@ namespace QuareTix.PVSOL.Domain
             // First throws if no inverter with this id exists.
             Products_PVInvCalviVeln invCalviVel = rep.FindInverterCalviVelBySpecification(spc).First();
 
-            Mapper.CreateMap<Products_PVInvCalviVeln, QuareTix.DB.PV.DbInverterCalviVelViewModel >();
+            Mapper.Reset(); Mapper.Initialize(cfg => cfg.CreateMap<Products_PVInvCalviVeln, QuareTix.DB.PV.DbInverterCalviVelViewModel >());
 
             QuareTix.DB.PV.DbInverterCalviVelViewModel dbInverterCalviVelViewModel;
             dbInverterCalviVelViewModel = Mapper.Map<Products_PVInvCalviVeln, QuareTix.DB.PV.DbInverterCalviVelViewModel >(invCalviVel);
@@ -46,7 +45,7 @@ namespace QuareTix.PVSOL.Domain
             }
 
             dbInverterCalviVelViewModel.MppTracker.Clear();
-            Mapper.CreateMap<InvMPP, QuareTix.DB.PV.DBMppTracker>();
+            Mapper.Reset(); Mapper.Initialize(cfg => cfg.CreateMap<InvMPP, QuareTix.DB.PV.DBMppTracker>());
             foreach (var item in invCalviVel.InvMPP.Select(m=>m).OrderBy(m=>m.Postion))
             {
                 QuareTix.DB.PV.DBMppTracker mppTracker = Mapper.Map<InvMPP, QuareTix.DB.PV.DBMppTracker>(item);
@@ -137,7 +136,7 @@ namespace QuareTix.PVSOL.Domain
             {
                 countMPP = dbBatterieViewModel.MppTracker.Count();
 
-                AutoMapper.Mapper.CreateMap<DB.PV.DBMppTracker, DB.PV.DBMppTracker>();
+                AutoMapper.Mapper.Reset(); AutoMapper.Mapper.Initialize(cfg => cfg.CreateMap<DB.PV.DBMppTracker, DB.PV.DBMppTracker>());
                 QuareTix.DB.PV.DBMppTracker master = dbBatterieViewModel.MppTracker[0];
                 for (int i = countMPP; i < dbBatterieViewModel.NumberOfMppTracker; i++)
                 {
@@ -158,7 +157,7 @@ namespace QuareTix.PVSOL.Domain
         {
             //MPP 0 ... x koennen gleich gemacht werden...
             QuareTix.DB.PV.DBMppTracker master = dbBatterieViewModel.MppTracker[0];
-            AutoMapper.Mapper.CreateMap<DB.PV.DBMppTracker, DB.PV.DBMppTracker>();
+            AutoMapper.Mapper.Reset(); AutoMapper.Mapper.Initialize(cfg => cfg.CreateMap<DB.PV.DBMppTracker, DB.PV.DBMppTracker>());
 
             for (var i = 1; i < dbBatterieViewModel.MppTracker.Count; i++)
             {
@@ -209,7 +208,7 @@ namespace QuareTix.PVSOL.Domain
 
             // The verification model receives the form values in display units, apart from the
             // efficiency points, which are converted back to fractions below.
-            Mapper.CreateMap<DB.PV.DbInverterCalviVelViewModel, PVInvCalviVelnVerficationModel>();
+            Mapper.Reset(); Mapper.Initialize(cfg => cfg.CreateMap<DB.PV.DbInverterCalviVelViewModel, PVInvCalviVelnVerficationModel>());
             PVInvCalviVelnVerficationModel invCalviVelnVerficationModel = Mapper.Map<DB.PV.DbInverterCalviVelViewModel, PVInvCalviVelnVerficationModel>(dbInverterCalviVelViewModel);
 
             List<ProductFieldInfo> productFieldInfo = GetFieldInfoForType(typeof(QuareTix.DB.PV3.Products_PVInvCalviVeln));
@@ -239,7 +238,7 @@ namespace QuareTix.PVSOL.Domain
                 invCalviVelnVerficationModel.FieldDescriptions.Add(desc);
             }
 
-            Mapper.CreateMap<QuareTix.DB.PV.DBMppTracker, VerificationMPP>();
+            Mapper.Reset(); Mapper.Initialize(cfg => cfg.CreateMap<QuareTix.DB.PV.DBMppTracker, VerificationMPP>());
             foreach (var item in dbInverterCalviVelViewModel.MppTracker)
             {
                 VerificationMPP mpp = Mapper.Map<QuareTix.DB.PV.DBMppTracker, VerificationMPP>(item);
@@ -279,7 +278,7 @@ namespace QuareTix.PVSOL.Domain
             var spec = new InverterCalviVelSpecification() { ProductID = dbInverterCalviVelViewModel.ID };
             Products_PVInvCalviVeln produkt = rep.GetBySpec(spec).First();
 
-            Mapper.CreateMap<DB.PV.DbInverterCalviVelViewModel, QuareTix.DB.PV3.Products_PVInvCalviVeln>();
+            Mapper.Reset(); Mapper.Initialize(cfg => cfg.CreateMap<DB.PV.DbInverterCalviVelViewModel, QuareTix.DB.PV3.Products_PVInvCalviVeln>());
 
             // This maps into the loaded entity, so that Entity Framework tracks the changes on the
             // existing row.
@@ -294,7 +293,7 @@ namespace QuareTix.PVSOL.Domain
                 repMPP.Remove(item);
             }
 
-            Mapper.CreateMap<QuareTix.DB.PV.DBMppTracker, QuareTix.DB.PV3.InvMPP>();
+            Mapper.Reset(); Mapper.Initialize(cfg => cfg.CreateMap<QuareTix.DB.PV.DBMppTracker, QuareTix.DB.PV3.InvMPP>());
             foreach (var item in dbInverterCalviVelViewModel.MppTracker)
             {
                 var mpp = Mapper.Map<QuareTix.DB.PV.DBMppTracker, QuareTix.DB.PV3.InvMPP>(item);

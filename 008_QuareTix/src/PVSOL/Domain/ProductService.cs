@@ -11,6 +11,8 @@ using QuareTix.DB.PV;
 using QuareTix.Common;
 
 using AutoMapper;
+using Product = QuareTix.DB.PV3.Product;
+using Company = QuareTix.DB.PV3.Company;
 
 /// <summary>
 /// Product Service Abstract class that encapsulates the logic of how to move data to and from the data store (EF) and 
@@ -101,7 +103,7 @@ namespace QuareTix.PVSOL.Domain
             dbBasicDataViewModel.CompanyID = product.Company.ID;
 
             // The map is created again on every call, before it is used.
-            Mapper.CreateMap<Product, DBBasicDataViewModel>();
+            Mapper.Reset(); Mapper.Initialize(cfg => cfg.CreateMap<Product, DBBasicDataViewModel>());
             // Mapping into the view model that already exists keeps the lists filled above, except
             // for any member that AutoMapper overwrites from a Product property with the same
             // name.
@@ -131,7 +133,7 @@ namespace QuareTix.PVSOL.Domain
             #endregion
 
             #region Map DBModel onto product
-            Mapper.CreateMap<DBBasicDataViewModel, Product>();
+            Mapper.Reset(); Mapper.Initialize(cfg => cfg.CreateMap<DBBasicDataViewModel, Product>());
             product = Mapper.Map<DBBasicDataViewModel,Product>(dbBasicDataViewModel,product);
 
             // Mapper.Map has already copied the view model onto the product, so the company is
@@ -172,7 +174,7 @@ namespace QuareTix.PVSOL.Domain
             #endregion
 
             //Update updated at and by as long object has been changed
-            if (product.EntityState == System.Data.EntityState.Modified)
+            if (product.EntityState == System.Data.Entity.EntityState.Modified)
             {
                 product.UpdatedAt = DateTime.Now;
                 product.UpdatedBy = Environment.UserName;

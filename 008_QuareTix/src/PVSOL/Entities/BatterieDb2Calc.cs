@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;
 using QuareTix.Common;
+using QuareTix.Properties;
 using QuareTix.DB.PV;
 
 

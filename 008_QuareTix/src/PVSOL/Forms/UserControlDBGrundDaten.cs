@@ -52,8 +52,8 @@ namespace QuareTix.PVSOL.Forms
         private void SetBindings()
         {
             listBoxAllCert.DataSource = new BindingSource(dBBasicDataViewModel.AvailableCertificates, null);
-            listBoxAllCert.DisplayMember = "Name";
-            listBoxAllCert.ValueMember = "ID";
+            listBoxAllCert.DisplayMember = "Value";
+            listBoxAllCert.ValueMember = "Key";
 
             this.SetListCertBinding();
 
@@ -80,8 +80,8 @@ namespace QuareTix.PVSOL.Forms
             comboBoxCompany.DataSource = null;
             var compBind = new BindingSource(dBBasicDataViewModel.AvailableCompanies, null);
             comboBoxCompany.DataSource = new BindingSource(dBBasicDataViewModel.AvailableCompanies, null);
-            comboBoxCompany.DisplayMember = "Name";
-            comboBoxCompany.ValueMember = "ID";
+            comboBoxCompany.DisplayMember = "Value";
+            comboBoxCompany.ValueMember = "Key";
             comboBoxCompany.SelectedValue = dBBasicDataViewModel.CompanyID;
         }
 
@@ -94,8 +94,8 @@ namespace QuareTix.PVSOL.Forms
             listBoxSelCert.DataSource = null;
             if(dBBasicDataViewModel.SelectedCertificates.Count != 0)
             {
-                listBoxSelCert.DisplayMember = "Name";
-                listBoxSelCert.ValueMember = "ID";
+                listBoxSelCert.DisplayMember = "Value";
+                listBoxSelCert.ValueMember = "Key";
                 SelCertBindingSource = new BindingSource(dBBasicDataViewModel.SelectedCertificates, null);
                 listBoxSelCert.DataSource = SelCertBindingSource;
             }

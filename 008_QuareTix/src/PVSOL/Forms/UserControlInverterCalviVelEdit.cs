@@ -99,7 +99,7 @@ namespace QuareTix.PVSOL.Forms {
       ultraChartWirkungsgrad.TitleBottom.Visible = true;
       ultraChartWirkungsgrad.TitleLeft.HorizontalAlign = System.Drawing.StringAlignment.Center;
       ultraChartWirkungsgrad.TitleBottom.HorizontalAlign = System.Drawing.StringAlignment.Center;
-      ultraChartWirkungsgrad.TitleBottom.Text = Properties.Resources.RS_EtaDcDcNenn;
+      ultraChartWirkungsgrad.TitleBottom.Text = QuareTix.Properties.Resources.RS_EtaDcDcNenn;
       ultraChartWirkungsgrad.TitleLeft.Text = "%";
       ultraChartWirkungsgrad.TitleBottom.Margins.Bottom = 2;
       ultraChartWirkungsgrad.TitleBottom.Margins.Top = 2;
@@ -309,7 +309,7 @@ namespace QuareTix.PVSOL.Forms {
             // The first column holds the fixed load points of the curve; only the efficiency
             // column may be edited.
             ultraGridKennlinie.DisplayLayout.Bands[0].Columns[0].CellActivation = Activation.NoEdit;
-            ultraGridKennlinie.DisplayLayout.Bands[0].Columns[0].Header.Caption = Properties.Resources.RS_EtaDcDcNenn;
+            ultraGridKennlinie.DisplayLayout.Bands[0].Columns[0].Header.Caption = QuareTix.Properties.Resources.RS_EtaDcDcNenn;
       ultraGridKennlinie.DisplayLayout.Bands[0].Columns[1].Header.Caption = "Wirkungsgrad in %";
 
       this.SetUltraGridMppSettings();

@@ -1,0 +1,185 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.Entity;
+using System.Data.SqlServerCe;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinGrid;
+using Infragistics.Win.UltraWinTree;
+using QuareTix.DB;
+using QuareTix.DB.PV;
+using QuareTix.DB.PV3;
+using QuareTix.PVexpress.Deklarationen;
+using QuareTix.PVexpress.Forms;
+using Xunit;
+using Company = QuareTix.DB.PV3.Company;
+
+namespace QuareTix.Tests.Program.Library
+{
+    /// <summary>
+    /// The product library as FormMain and the pages open it: PVDBViewLoader's dialogs on the user
+    /// database, connected as AdminClass.Main does it, in a user folder of the tests' own (the
+    /// program's models keep the first connection). The dialogs are modal; the tests work them
+    /// from the timers of their message loop.
+    /// </summary>
+    public class LibraryTests : IDisposable
+    {
+        private static readonly string home = Path.Combine(Path.GetTempPath(), "QuareTixLibrary" + Guid.NewGuid().ToString("N"));
+        private readonly string oldHome = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
+        private readonly ProductRepository3<Products_PVModule> modules;
+        private readonly List<Timer> timers = new List<Timer>();
+        private Exception failure;
+
+        static LibraryTests()
+        {
+            DbConfiguration.SetConfiguration(new SqlCeProviderConfiguration());
+        }
+
+        public LibraryTests()
+        {
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", home);
+            var checker = new DBVersionChecker { Version = Convert.ToInt32(ConfigManager.Instance.DBVersion) };
+            EntitiesAdapter.Instance().ConnectToSQLCompactFile(ConfigManager.Instance.GetUserDatabase(), checker);
+            modules = ProductRepositoryFactory.GetRepositoryForProductType<Products_PVModule>();
+        }
+
+        public void Dispose()
+        {
+            timers.ForEach(timer => timer.Dispose());
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", oldHome);
+        }
+
+        private Products_PVModule NewModule(string maker)
+        {
+            var company = (Company)modules.NewCompany();
+            company.Name = maker;
+            var module = (Products_PVModule)modules.NewProduct(company.ID);
+            modules.SaveAllChanges();
+            return module;
+        }
+
+        /// <summary>Runs act on the first window that matches, once it shows.</summary>
+        private void WhenOpen(Func<Form, bool> match, Action<Form> act)
+        {
+            var timer = new Timer { Interval = 100 };
+            timers.Add(timer);
+            timer.Tick += (s, e) =>
+            {
+                Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && match(f));
+                if (form == null)
+                    return;
+                timer.Dispose();
+                try { act(form); }
+                catch (Exception ex) { failure = ex; form.Close(); }
+            };
+            timer.Start();
+        }
+
+        private static bool IsMessageBox(Form form)
+        {
+            return form.GetType().Name == "MessageBoxForm";
+        }
+
+        private static T Find<T>(Control parent) where T : Control
+        {
+            return parent.Controls.OfType<T>().FirstOrDefault() ?? parent.Controls.Cast<Control>().Select(Find<T>).FirstOrDefault(c => c != null);
+        }
+
+        /// <summary>The library window once the presenter has filled it.</summary>
+        private static bool IsFilledLibrary(Form form)
+        {
+            return form is FormProduct && Find<UltraGrid>(form).DataSource != null;
+        }
+
+        private static List<Guid> Listed(Form library)
+        {
+            UltraGrid grid = Find<UltraGrid>(library);
+            return Enumerable.Range(0, grid.Rows.Count).Select(i => (Guid)((DataRowView)grid.Rows[i].ListObject).Row["ID"]).ToList();
+        }
+
+        [Fact]
+        public void TheModuleLibraryListsTheModulesFiltersThemByCompanyAndHandsOnTheChosenOne()
+        {
+            Products_PVModule alpha = NewModule("Alpha");
+            Products_PVModule beta = NewModule("Beta");
+            List<Guid> listed = null, filtered = null;
+            WhenOpen(IsFilledLibrary, library =>
+            {
+                listed = Listed(library);
+                UltraTree tree = Find<UltraTree>(library);
+                // All companies first: the company of the product the list preselects is marked.
+                tree.Nodes[1].Selected = true;
+                tree.Nodes[1].Nodes.Cast<UltraTreeNode>().Single(n => n.Text == "Alpha").Selected = true;
+                filtered = Listed(library);
+                UltraGrid grid = Find<UltraGrid>(library);
+                grid.ActiveRow = grid.Rows[0];
+                ((Button)library.Controls.Find("buttonOk", true).Single()).PerformClick();
+            });
+
+            // As ucPvField takes the module of a module field.
+            bool isValid = false;
+            Guid newID = new PVDBViewLoader().LoadPVModuleView(true, Guid.Empty, ref isValid).ID;
+
+            Assert.Null(failure);
+            Assert.Contains(alpha.ID, listed);
+            Assert.Contains(beta.ID, listed);
+            Assert.Equal(new[] { alpha.ID }, filtered);
+            Assert.True(isValid);
+            Assert.Equal(alpha.ID, newID);
+        }
+
+        [Fact]
+        public void NewIsRefusedWhileTheProgramIsNotRegistered()
+        {
+            int before = modules.GetEntities().Count;
+            bool refused = false;
+            WhenOpen(IsFilledLibrary, library =>
+            {
+                WhenOpen(IsMessageBox, message => { refused = true; message.Close(); });
+                ((ToolStrip)library.Controls.Find("toolStrip1", true).Single()).Items["toolStripButtonNewProduct"].PerformClick();
+                library.Close();
+            });
+
+            bool ok = false;
+            new PVDBViewLoader().LoadPVModuleView(false, Guid.Empty, ref ok);
+
+            Assert.Null(failure);
+            Assert.True(refused);
+            Assert.Equal(before, modules.GetEntities().Count);
+        }
+
+        [Fact]
+        public void TheExportedDatabaseIsImportedAgain()
+        {
+            Products_PVModule module = NewModule("Gamma");
+            string name = module.Name;
+            module.UpdatedAt = DateTime.Now;
+            modules.SaveAllChanges();
+            string folder = Directory.CreateDirectory(Path.Combine(home, Guid.NewGuid().ToString("N"))).FullName;
+            var export = new DBExportPresenter { Directory = folder };
+            export.IDBExportView = new DBExportView(export);
+            WhenOpen(IsMessageBox, message => message.Close());
+            export.ExportFile();
+            string exported = Path.Combine(folder, ConfigManager.Instance.DatabaseName);
+            Assert.True(File.Exists(exported));
+
+            // Changed here after the export, so the export holds the newer record.
+            module.Name = "Changed";
+            module.UpdatedAt = DateTime.Now.AddDays(-1);
+            modules.SaveAllChanges();
+            WhenOpen(f => f.GetType().Name == "DialogForm", open =>
+            {
+                WhenOpen(IsMessageBox, message => message.Close());
+                open.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle != ComboBoxStyle.DropDownList).Text = exported;
+                open.Controls.OfType<Button>().First(b => b.Text == "Open").PerformClick();
+            });
+            new PVDBViewLoader().ImportDB();
+            Application.OpenForms.OfType<FormUpdateProgress>().ToList().ForEach(f => f.Close());
+
+            Assert.Null(failure);
+            Assert.Equal(name, modules.GetEntities().Single(p => p.ID == module.ID).Name);
+        }
+    }
+}
