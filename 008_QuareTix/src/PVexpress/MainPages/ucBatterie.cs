@@ -9,6 +9,7 @@ using QuareTix.Interfaces;
 using QuareTix.PVexpress.Deklarationen;
 using QuareTix.Properties;
 using QuareTix.PVexpress.Forms;
+using QuareTix.PVSOL;
 using QuareTix.PVSOL.Entities;
 using QuareTix.DB.PV;
 
