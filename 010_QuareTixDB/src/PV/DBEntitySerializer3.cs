@@ -87,7 +87,7 @@ namespace QuareTix.DB.PV
                 throw new System.Exception("No connection to the database!");
 
             //check for Product object
-            XElement objectXML = parentXML.Elements().FirstOrDefault(x => x.Name.LocalName.Equals("Product_PVModule"));
+            XElement objectXML = parentXML.Elements().FirstOrDefault(x => x.Name.LocalName.Equals("Products_PVModule"));
             // If no Product_PVModule element exists, a null element reaches the reader and the
             // import throws.
             Products_PVModule anObj = SerializeEntitiyObjectFromXML<Products_PVModule>(objectXML);
@@ -116,7 +116,7 @@ namespace QuareTix.DB.PV
                 throw new System.Exception("No connection to the database!");
 
             //check for Product object
-            XElement objectXML = parentXML.Elements().FirstOrDefault(x => x.Name.LocalName.Equals("Product_Generator"));
+            XElement objectXML = parentXML.Elements().FirstOrDefault(x => x.Name.LocalName.Equals("Products_Generator"));
             Products_Generator anObj = this.SerializeEntitiyObjectFromXML<Products_Generator>(objectXML);
 
             // Load optional values
@@ -154,7 +154,7 @@ namespace QuareTix.DB.PV
                 throw new System.Exception("No connection to the database!");
 
             //check for Product object
-            XElement objectXML = parentXML.Elements().FirstOrDefault(x => x.Name.LocalName.Equals("Product_PVBattery"));
+            XElement objectXML = parentXML.Elements().FirstOrDefault(x => x.Name.LocalName.Equals("Products_PVBattery"));
             Products_PVBattery anObj = SerializeEntitiyObjectFromXML<Products_PVBattery>(objectXML);
 
             // Load optional values
@@ -189,7 +189,7 @@ namespace QuareTix.DB.PV
                 throw new System.Exception("No connection to the database!");
 
             //check for Product object
-            XElement objectXML = parentXML.Elements().FirstOrDefault(x => x.Name.LocalName.Equals("Product_PVInvCalviVeln"));
+            XElement objectXML = parentXML.Elements().FirstOrDefault(x => x.Name.LocalName.Equals("Products_PVInvCalviVeln"));
             Products_PVInvCalviVeln anObj = SerializeEntitiyObjectFromXML<Products_PVInvCalviVeln>(objectXML);
 
             // Load optional values
@@ -232,7 +232,7 @@ namespace QuareTix.DB.PV
         private void ProductFromXML(PV3.Product anObj, XElement parentXML)
         {
             // 1.1 Load and save optional properties values.
-            XElement objectXML = parentXML.Elements().FirstOrDefault(x => x.Name.LocalName.Equals("QuareTix.DB.PVDB.Company"));
+            XElement objectXML = parentXML.Elements().FirstOrDefault(x => x.Name.LocalName.Equals("Company"));
             // A missing company element passes null to the reader, which throws, so every product
             // import needs a company element.
             PV3.Company comp = this.SerializeEntitiyObjectFromXML<PV3.Company>(objectXML);

@@ -22,7 +22,7 @@ namespace QuareTix.PVexpress.Deklarationen
         public void RefreshClusterModelWithBatterie(BatterieDb2Calc batterieDb2Calc)
         {
             // The self-map must be registered before Mapper.Map is called for this type pair.
-            Mapper.Initialize(cfg => cfg.CreateMap<BatterieDb2Calc, BatterieDb2Calc>());
+            Mapper.Reset(); Mapper.Initialize(cfg => cfg.CreateMap<BatterieDb2Calc, BatterieDb2Calc>());
             foreach (var cluster in Clusters)
             {
                 // Every cluster using this battery gets its own mapped copy, so later changes to

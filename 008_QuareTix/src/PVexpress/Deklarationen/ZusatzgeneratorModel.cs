@@ -48,7 +48,7 @@ namespace QuareTix.PVexpress.Deklarationen
         {
             // Creates a map from the type to itself so that Map returns a separate copy rather
             // than the caller's instance.
-            AutoMapper.Mapper.Initialize(cfg => cfg.CreateMap<GeneratorDb2Calc, GeneratorDb2Calc>());
+            AutoMapper.Mapper.Reset(); AutoMapper.Mapper.Initialize(cfg => cfg.CreateMap<GeneratorDb2Calc, GeneratorDb2Calc>());
             // Goes through the setter, so GeneratorId is taken from the copied set.
             Parameter = AutoMapper.Mapper.Map<GeneratorDb2Calc, GeneratorDb2Calc>(generatorDb2Calc);
         }

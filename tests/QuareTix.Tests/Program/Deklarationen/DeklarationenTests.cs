@@ -5,7 +5,6 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using DBQuareTixDefaults = QuareTix.DB.PV.DBQuareTixDefaults;
-using DBVersionChecker = QuareTix.DB.PV.DBVersionChecker;
 using QuareTix.DB.PV3;
 using QuareTix.PVexpress.Deklarationen;
 using Xunit;
@@ -14,8 +13,8 @@ namespace QuareTix.Tests.Program
 {
     /// <summary>
     /// A small grid-connected system (one module area of 2 x 10 modules of 250 Wp on one inverter,
-    /// the shipped meteo file) in the project model, on a fresh copy of the program's database that
-    /// holds these products under the default product IDs.
+    /// the shipped meteo file) in the project model, with the default module and inverter of a
+    /// fresh copy of the program's database.
     /// </summary>
     public class DeklarationenTests
     {
@@ -25,69 +24,6 @@ namespace QuareTix.Tests.Program
         static DeklarationenTests()
         {
             DbConfiguration.SetConfiguration(new SqlCeProviderConfiguration());
-        }
-
-        private static void Datenbank()
-        {
-            string file = Path.Combine(Path.GetTempPath(), "QuareTix-" + Guid.NewGuid().ToString("N") + ".sdf");
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PVDB3.sdf"), file);
-            EntitiesAdapter.Instance().ConnectToSQLCompactFile(file, new DBVersionChecker { Version = Convert.ToInt32(ConfigManager.Instance.DBVersion) });
-            PVDB3Context context = EntitiesAdapter.Instance().Context;
-
-            Company company = context.NewCompany(DBQuareTixDefaults.Company);
-            company.Name = "Sunworks";
-
-            Products_PVModule module = context.NewPV_ModuleFromTemplate(Modul);
-            module.Name = "SW 250";
-            module.Company = company;
-            module.SpecifiedOutputPower = 250;
-            module.ModuleEfficiency = 0.153;
-            module.ShortCircuitCurrent = 8.8;
-            module.OpenCircuitVoltage = 37.5;
-            module.MPP_Current = 8.3;
-            module.MPP_Voltage = 30.1;
-            module.G2 = 200;
-            module.Isc2 = 1.76;
-            module.Uoc2 = 35.8;
-            module.Umpp2 = 29.5;
-            module.Impp2 = 1.64;
-            module.CurrentCoefficient = 4.4;
-            module.VoltageCoefficient = -120;
-            module.OutputpowerCoefficient = -0.0045;
-            module.IAM = 0.05;
-
-            Products_PVInvCalviVeln inverter = context.NewPV_InvCalviVelnFromTemplate(Wechselrichter);
-            inverter.Name = "SW 5000";
-            inverter.Company = company;
-            inverter.DC_PowerRating = 5.2;
-            inverter.AC_PowerRating = 5;
-            inverter.FeedInFrom = 0.01;
-            inverter.StandbyConsumption = 0.005;
-            inverter.NightConsumption = 0.0005;
-            inverter.MatchingEtaMPP20 = 0.99;
-            inverter.MatchingEtaMPP100 = 0.995;
-            inverter.MaxInputVoltageDC = 550;
-            inverter.MaxCurrentDC = 18;
-            inverter.NominalVoltageDC = 360;
-            inverter.NumberOfPhases = 1;
-            inverter.WithTransformer = false;
-            inverter.ChangeOfEtaDependentOnVoltage = 0;
-            InvMPP mpp = InvMPP.CreateInvMPP(Guid.NewGuid());
-            mpp.MaxCurrentPerMPP_Tracker = 18;
-            mpp.MaxPowerPerMPP_Tracker = 5.2;
-            mpp.U_MPP_Min = 125;
-            mpp.U_MPP_Max = 440;
-            mpp.Postion = 0;
-            inverter.InvMPP.Add(mpp);
-            double[] last = { 5, 10, 20, 30, 50, 100 }, eta = { 0.85, 0.91, 0.94, 0.955, 0.96, 0.955 };
-            for (int i = 0; i < last.Length; i++)
-            {
-                InvEfficiencyPoint point = InvEfficiencyPoint.CreateInvEfficiencyPoint(Guid.NewGuid());
-                point.EtaX = last[i];
-                point.EtaY = eta[i];
-                inverter.InvEfficiencyPoints.Add(point);
-            }
-            context.Commit();
         }
 
         /// <summary>
@@ -124,7 +60,7 @@ namespace QuareTix.Tests.Program
         [Fact]
         public void TheAnnualYieldOfAGridConnectedSystemFollowsFromModulePowerAndRadiation()
         {
-            Datenbank();
+            ProgramDatabase.Connect();
             Anlage(30, 0, 2, 10, 1);
             // Global horizontal irradiation of the meteo file (kWh/m²): the third column is W/m²
             // for each hour.
@@ -149,10 +85,10 @@ namespace QuareTix.Tests.Program
             Assert.Equal(kWh / kWp, results.SpezJahresErtrag.YearlyValueSI / 3.6e6, 1);
         }
 
-        [Fact(Skip = "pending: the serializer detaches a product that is not attached")]
+        [Fact]
         public void AProjectIsSavedAndLoadedBackWithTheSameValues()
         {
-            Datenbank();
+            ProgramDatabase.Connect();
             Anlage(25, -15, 2, 9, 2);
             ModelClass model = ModelClass.Instance;
             model.ProjectData.Projekttitel.Value = "Dach Süd";

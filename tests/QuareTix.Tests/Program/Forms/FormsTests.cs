@@ -26,9 +26,10 @@ namespace QuareTix.Tests.Program.Forms
         }
 
         /// <summary>A fresh copy of the default database, connected as AdminClass.Main does it, with
-        /// what the main window and the address dialog read from it: an inverter and a country.</summary>
+        /// what the main window reads from it: an inverter.</summary>
         static void ConnectFreshDatabase()
         {
+            ProgramDatabase.Connect();
             string file = Path.Combine(Path.GetTempPath(), "QuareTix-" + Guid.NewGuid().ToString("N") + ".sdf");
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PVDB3.sdf"), file);
             using (PVDB3Context context = PVDB3Context.NewInstance(file))
@@ -36,7 +37,6 @@ namespace QuareTix.Tests.Program.Forms
                 Products_PVInvCalviVeln inverter = context.NewPV_InvCalviVelnFromTemplate(Guid.NewGuid());
                 inverter.Name = "SW 5000";
                 inverter.Company = context.CompanySet.First();
-                context.CountrySet.AddObject(new Country { ID = 1, Name = "Deutschland", IsoCode = "DEU", IsoCode2 = "DE", UpdatedAt = DateTime.Now });
                 context.SaveChanges();
             }
             EntitiesAdapter.Instance().ConnectToSQLCompactFile(file, new DBVersionChecker { Version = Convert.ToInt32(ConfigManager.Instance.DBVersion) });

@@ -40,6 +40,7 @@ namespace QuareTix.Tests.Program.Library
         public LibraryTests()
         {
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", home);
+            ProgramDatabase.Connect();
             var checker = new DBVersionChecker { Version = Convert.ToInt32(ConfigManager.Instance.DBVersion) };
             EntitiesAdapter.Instance().ConnectToSQLCompactFile(ConfigManager.Instance.GetUserDatabase(), checker);
             modules = ProductRepositoryFactory.GetRepositoryForProductType<Products_PVModule>();
@@ -150,7 +151,7 @@ namespace QuareTix.Tests.Program.Library
             Assert.Equal(before, modules.GetEntities().Count);
         }
 
-        [Fact(Skip = "pending: the default database has no cell types for the import")]
+        [Fact]
         public void TheExportedDatabaseIsImportedAgain()
         {
             Products_PVModule module = NewModule("Gamma");
