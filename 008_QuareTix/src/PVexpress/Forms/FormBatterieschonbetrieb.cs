@@ -161,12 +161,12 @@ namespace QuareTix.PVexpress.Forms
         /// </summary>
         private void loadMinMax()
         {
-            uNESOCStufe1.DataBindings.Add(new Binding("MinValue", Cluster.BattWechselrichter.SOCStufe1, "MinValue"));
-            uNESOCStufe2.DataBindings.Add(new Binding("MinValue", Cluster.BattWechselrichter.SOCStufe2, "MinValue"));
-            uNESOCStufe3.DataBindings.Add(new Binding("MinValue", Cluster.BattWechselrichter.SOCStufe3, "MinValue"));
-            uNESOCStufe1.DataBindings.Add(new Binding("MaxValue", Cluster.BattWechselrichter.SOCStufe1, "MaxValue"));
-            uNESOCStufe2.DataBindings.Add(new Binding("MaxValue", Cluster.BattWechselrichter.SOCStufe2, "MaxValue"));
-            uNESOCStufe3.DataBindings.Add(new Binding("MaxValue", Cluster.BattWechselrichter.SOCStufe3, "MaxValue"));
+            uNESOCStufe1.DataBindings.Add(new Binding("MinValue", Cluster.BattWechselrichter.SOCStufe1, "Min"));
+            uNESOCStufe2.DataBindings.Add(new Binding("MinValue", Cluster.BattWechselrichter.SOCStufe2, "Min"));
+            uNESOCStufe3.DataBindings.Add(new Binding("MinValue", Cluster.BattWechselrichter.SOCStufe3, "Min"));
+            uNESOCStufe1.DataBindings.Add(new Binding("MaxValue", Cluster.BattWechselrichter.SOCStufe1, "Max"));
+            uNESOCStufe2.DataBindings.Add(new Binding("MaxValue", Cluster.BattWechselrichter.SOCStufe2, "Max"));
+            uNESOCStufe3.DataBindings.Add(new Binding("MaxValue", Cluster.BattWechselrichter.SOCStufe3, "Max"));
         }
 
         /// <summary>

@@ -125,24 +125,24 @@ namespace QuareTix.PVexpress.Forms
 
 		private void SetMinMaxValues()
 		{
-			uNEULadeFloat.DataBindings.Add(new Binding("Value", this.Cluster.Batterie.ULadeFloat, "Max"));      
-			uNEULadeBoost.DataBindings.Add(new Binding("Value", this.Cluster.Batterie.ULade1, "Max")); 
-			uNEULadeFull.DataBindings.Add(new Binding("Value", this.Cluster.Batterie.ULade2, "Max")); 
-			uNEULadeEqualizing.DataBindings.Add(new Binding("Value", this.Cluster.Batterie.ULade3, "Max")); 
-			uNETimeBoost.DataBindings.Add(new Binding("Value", this.Cluster.Batterie.TLade1, "Max"));
-			uNETimeFull.DataBindings.Add(new Binding("Value", this.Cluster.Batterie.TLade2, "Max"));
-			uNETimeEqualizing.DataBindings.Add(new Binding("Value", this.Cluster.Batterie.TLade3, "Max"));
-			uNEHFull.DataBindings.Add(new Binding("Value", this.Cluster.Batterie.Zyklus2, "Max"));
-			uNEHEqualizing.DataBindings.Add(new Binding("Value", this.Cluster.Batterie.Zyklus3, "Max"));
-			uNEULadeFloat.DataBindings.Add(new Binding("Value", this.Cluster.Batterie.ULadeFloat, "Min"));      
-			uNEULadeBoost.DataBindings.Add(new Binding("Value", this.Cluster.Batterie.ULade1, "Min")); 
-			uNEULadeFull.DataBindings.Add(new Binding("Value", this.Cluster.Batterie.ULade2, "Min")); 
-			uNEULadeEqualizing.DataBindings.Add(new Binding("Value", this.Cluster.Batterie.ULade3, "Min")); 
-			uNETimeBoost.DataBindings.Add(new Binding("Value", this.Cluster.Batterie.TLade1, "Min"));
-			uNETimeFull.DataBindings.Add(new Binding("Value", this.Cluster.Batterie.TLade2, "Min"));
-			uNETimeEqualizing.DataBindings.Add(new Binding("Value", this.Cluster.Batterie.TLade3, "Min"));
-			uNEHFull.DataBindings.Add(new Binding("Value", this.Cluster.Batterie.Zyklus2, "Min"));
-			uNEHEqualizing.DataBindings.Add(new Binding("Value", this.Cluster.Batterie.Zyklus3, "Min"));
+			uNEULadeFloat.DataBindings.Add(new Binding("MaxValue", this.Cluster.Batterie.ULadeFloat, "Max"));      
+			uNEULadeBoost.DataBindings.Add(new Binding("MaxValue", this.Cluster.Batterie.ULade1, "Max")); 
+			uNEULadeFull.DataBindings.Add(new Binding("MaxValue", this.Cluster.Batterie.ULade2, "Max")); 
+			uNEULadeEqualizing.DataBindings.Add(new Binding("MaxValue", this.Cluster.Batterie.ULade3, "Max")); 
+			uNETimeBoost.DataBindings.Add(new Binding("MaxValue", this.Cluster.Batterie.TLade1, "Max"));
+			uNETimeFull.DataBindings.Add(new Binding("MaxValue", this.Cluster.Batterie.TLade2, "Max"));
+			uNETimeEqualizing.DataBindings.Add(new Binding("MaxValue", this.Cluster.Batterie.TLade3, "Max"));
+			uNEHFull.DataBindings.Add(new Binding("MaxValue", this.Cluster.Batterie.Zyklus2, "Max"));
+			uNEHEqualizing.DataBindings.Add(new Binding("MaxValue", this.Cluster.Batterie.Zyklus3, "Max"));
+			uNEULadeFloat.DataBindings.Add(new Binding("MinValue", this.Cluster.Batterie.ULadeFloat, "Min"));      
+			uNEULadeBoost.DataBindings.Add(new Binding("MinValue", this.Cluster.Batterie.ULade1, "Min")); 
+			uNEULadeFull.DataBindings.Add(new Binding("MinValue", this.Cluster.Batterie.ULade2, "Min")); 
+			uNEULadeEqualizing.DataBindings.Add(new Binding("MinValue", this.Cluster.Batterie.ULade3, "Min")); 
+			uNETimeBoost.DataBindings.Add(new Binding("MinValue", this.Cluster.Batterie.TLade1, "Min"));
+			uNETimeFull.DataBindings.Add(new Binding("MinValue", this.Cluster.Batterie.TLade2, "Min"));
+			uNETimeEqualizing.DataBindings.Add(new Binding("MinValue", this.Cluster.Batterie.TLade3, "Min"));
+			uNEHFull.DataBindings.Add(new Binding("MinValue", this.Cluster.Batterie.Zyklus2, "Min"));
+			uNEHEqualizing.DataBindings.Add(new Binding("MinValue", this.Cluster.Batterie.Zyklus3, "Min"));
 		}
 
 		private void EanbleLoadingParameters(bool enable)

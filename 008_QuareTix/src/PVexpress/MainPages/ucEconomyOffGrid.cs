@@ -135,23 +135,6 @@ namespace QuareTix.PVexpress.MainPages
             uNESonstigeKosten.DataBindings.Add("Double", this.Data.SonstigeKosten, "Value");
           
 
-            //So works it too
-            uNEArbeit.DataBindings.Add("Double", this.Data.Arbeitskosten, "Value");
-            // Adding a binding for a property that is already bound makes
-            // ControlBindingsCollection throw an ArgumentException.
-            uNEBetrachtung.DataBindings.Add("Double", this.Data.Betrachtungszeitraum, "Value");
-            uNEDiesel.DataBindings.Add("Double", this.Data.Brennstoffkosten, "Value");
-            uNEKapital.DataBindings.Add("Double", this.Data.Kapitalzins, "Value");
-            uNEKabel.DataBindings.Add("Double", this.Data.Kabelkosten, "Value");
-            uNESonstigeKosten.DataBindings.Add("Double", this.Data.SonstigeKosten, "Value");
-
-            //So works it too
-            uNEArbeit.DataBindings.Add("Double", this.Data.Arbeitskosten, "Value");
-            uNEBetrachtung.DataBindings.Add("Double", this.Data.Betrachtungszeitraum, "Value");
-            uNEDiesel.DataBindings.Add("Double", this.Data.Brennstoffkosten, "Value");
-            uNEKapital.DataBindings.Add("Double", this.Data.Kapitalzins, "Value");
-            uNEKabel.DataBindings.Add("Double", this.Data.Kabelkosten, "Value");
-            uNESonstigeKosten.DataBindings.Add("Double", this.Data.SonstigeKosten, "Value");
 
         }
 
