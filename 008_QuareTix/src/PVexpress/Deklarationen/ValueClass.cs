@@ -38,6 +38,16 @@ namespace QuareTix.PVexpress.Deklarationen
         public string UnitGroupID { get; set; }
 
         /// <summary>
+        /// Der Wert als Text, wie ihn ein Eingabefeld zeigt (Datenbindung).
+        /// </summary>
+        public string FormattedValue { get { return System.Convert.ToString(Value); } }
+
+        /// <summary>
+        /// Ein gesperrter Wert wird nur angezeigt (Datenbindung an ReadOnly).
+        /// </summary>
+        public bool IsLocked { get; set; }
+
+        /// <summary>
         /// Rechnungen lesen den Wert direkt, z. B. SOC1 / 100.
         /// </summary>
         public static implicit operator T(ValueClass<T> aValueClass)
