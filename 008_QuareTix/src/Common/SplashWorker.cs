@@ -109,9 +109,10 @@ namespace QuareTix.Common
             {
                 screenDc = Win32.GetDC(IntPtr.Zero);
             }
-            catch (DllNotFoundException)
+            catch (TypeLoadException)
             {
-                // Without user32 (Mono) the window shows the bitmap as a plain background.
+                // Without user32 or its GetDC (Mono) the window shows the bitmap as a plain
+                // background.
                 BackgroundImage = bitmap;
                 return;
             }

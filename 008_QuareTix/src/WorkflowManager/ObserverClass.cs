@@ -4,8 +4,8 @@ using System.Reflection;
 namespace QuareTix.WorkflowManager
 {
     /// <summary>
-    /// Turns an aspect name into a call to the public method of that name on the wrapped object;
-    /// names with no such method are silently ignored.
+    /// Turns an aspect name into a call to the public method of that name and parameter count on
+    /// the wrapped object; names with no such method are silently ignored.
     /// </summary>
     public class ObserverClass : IObserver
     {
@@ -30,8 +30,10 @@ namespace QuareTix.WorkflowManager
             {
                 // hollt sich den Typ.... 
                 Type t = m_obj.GetType();
-                // holt sich die Methodinfo....
-                MethodInfo m = t.GetMethod(anAspectSymbol);
+                // holt sich die Methodinfo.... (the one of that name that takes as many
+                // parameters as are sent, since a receiver such as ButtonManager is overloaded)
+                MethodInfo m = Array.Find(t.GetMethods(), mi => mi.Name == anAspectSymbol
+                    && mi.GetParameters().Length == (Parameters == null ? 0 : Parameters.Length));
                 //
                 // prüft ob Method gefunden wurde... 
                 //

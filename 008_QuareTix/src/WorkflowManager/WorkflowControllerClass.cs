@@ -137,8 +137,8 @@ namespace QuareTix.WorkflowManager {
 
             if (index == 0)
             {
-                m_subject.Changed("BackwardsCMIEnableDisable", true);
-                m_subject.Changed("ForwardCMIEnableDisable", false);
+                m_subject.Changed("BackwardsCMIEnableDisable", false);
+                m_subject.Changed("ForwardCMIEnableDisable", true);
             }
             else {
                 m_subject.Changed("BackwardsCMIEnableDisable", true);
@@ -156,6 +156,39 @@ namespace QuareTix.WorkflowManager {
                     m_subject.Changed("MenuForwardCMIEnableDisable", true);
                 }
             }
+        }
+
+        /// <summary>
+        /// A page button of the button panel (and the start, for the first page) selects its page.
+        /// </summary>
+        public void BtnPanel_Changed(string aSymbol) {
+            GoToSelectedItem(aSymbol);
+        }
+
+        /// <summary>
+        /// The main view goes back to the first page, e.g. before another project is opened.
+        /// </summary>
+        public void kiN_Startseite(string aReason) {
+            GoToSelectedItem(ViewItemClass.Instance().First().Identifier);
+        }
+
+        /// <summary>
+        /// The texts were translated, or the main menu changed the cluster's battery or generator:
+        /// the current page is built again.
+        /// </summary>
+        public void GuiTranslated(string aReason) {
+            m_subject.Changed("ChangeView", CurrentView);
+        }
+
+        public void ClusterConfiguration(string aReason) {
+            m_subject.Changed("ChangeView", CurrentView);
+        }
+
+        /// <summary>
+        /// The status bar's answer to "ChangeAllowed": whether its messages allow the change.
+        /// </summary>
+        public void IsChangePossible(bool ChangeAllowed) {
+            SetFalse(ChangeAllowed);
         }
 
         /// <summary>

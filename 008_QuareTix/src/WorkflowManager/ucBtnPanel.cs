@@ -287,7 +287,52 @@ namespace QuareTix.WorkflowManager
 				visibleButtons[i].Location = new Point(visibleButtons[i - 1].Location.X + visibleButtons[i - 1].Width + X, visibleButtons[i].Location.Y);
 		}
 
-		
+
+		/// <summary>
+		/// Receivers of the workflow controller's aspects. ButtonManager with a page id marks the
+		/// page's button as the active one; with a flag it shows or hides a page's button, and
+		/// ReportChange then packs the buttons that are shown.
+		/// </summary>
+		public void ButtonManager(string id)
+		{
+			activeID = id;
+			ActivateButton(id);
+		}
+
+		public void ButtonManager(string id, bool isVisible)
+		{
+			SetButtonVisibility(id, isVisible);
+			BtnDict[id].Button.Visible = isVisible;
+		}
+
+		public void ReportChange()
+		{
+			ArrangeButtons();
+		}
+
+		public void ForwardCMIEnableDisable(bool isEnabled)
+		{
+			SetStatus_btnNext(isEnabled);
+		}
+
+		public void BackwardsCMIEnableDisable(bool isEnabled)
+		{
+			SetStatus_btnBack(isEnabled);
+		}
+
+		/// <summary>
+		/// Forward and back are both open while the workflow moves; once it stands on the first or
+		/// the last page, the way beyond it closes.
+		/// </summary>
+		public void AccessbilityManager(bool isAccessible)
+		{
+			int index = ViewItemClass.Instance().IndexOfClass(activeID);
+			SetStatus_btnBack(isAccessible || index > 0);
+			SetStatus_btnNext(isAccessible || index < ViewItemClass.Instance().ItemCount - 1);
+		}
+
+		private string activeID;
+
 		private void btnBack_Click(object sender, EventArgs e)
 		{
 			m_subject.Changed(QuareTix.WorkflowManager.Events.EXECUTE_BTN_BACK, null);

@@ -96,6 +96,26 @@ namespace QuareTix.WorkflowManager
             SetBlink(IsBeforeSimulation);
         }
 
+        /// <summary>
+        /// Receivers: the workflow controller asks before a page change (for a page before or
+        /// after the simulation), the error controller before the simulation, and the error
+        /// controller sends its messages.
+        /// </summary>
+        public void ChangeAllowed(bool IsBeforeSimulation)
+        {
+            AllowChange(IsBeforeSimulation);
+        }
+
+        public void SetChangeAllowed(bool IsBeforeSimulation)
+        {
+            AllowChange(IsBeforeSimulation);
+        }
+
+        public void SendErrorMessage(List<QuareTix.TelriLor.ErrorObj> FehlerCode)
+        {
+            GetErrorMessage(FehlerCode);
+        }
+
         public void GetErrorMessage(List<QuareTix.TelriLor.ErrorObj> FehlerCode)
         {
             // After a language change the list is emptied first, so the comparison below fails and

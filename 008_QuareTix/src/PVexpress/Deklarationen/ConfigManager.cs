@@ -18,7 +18,7 @@ namespace QuareTix.PVexpress.Deklarationen
     /// folder of the program's assembly (config, Meteo, Images, Default, Help, the database); the user's
     /// files lie below the user's application data folder, where the folders the ini names
     /// take the place of the standard ones. Temporary files go to a folder of their own below
-    /// the system's temp folder. Paths are joined with backslashes, as the callers do.
+    /// the system's temp folder.
     /// </summary>
     public class ConfigManager : IVesConfiguration
     {
@@ -654,9 +654,13 @@ namespace QuareTix.PVexpress.Deklarationen
             return new ConstraintSerializer().Load(ConstraintsFileName).IsUSEconomy();
         }
 
+        /// <summary>
+        /// Joins with the system's separator: the images are opened by GDI+, which takes the path
+        /// as it is.
+        /// </summary>
         private static string Join(string folder, string name)
         {
-            return folder.TrimEnd('\\', '/') + "\\" + name;
+            return Path.Combine(folder.TrimEnd('\\', '/'), name);
         }
     }
 }

@@ -108,6 +108,13 @@ namespace QuareTix.PVexpress.Deklarationen {
             return m_ChangeAllowed;
         }
 
+        /// <summary>
+        /// The status bar's answer to "SetChangeAllowed": whether its messages allow the simulation.
+        /// </summary>
+        public void IsChangePossible(bool ChangeAllowed) {
+            SetFalse(ChangeAllowed);
+        }
+
         public void SetFalse(bool ChangeAllowed) {
             m_ChangeAllowed = ChangeAllowed;
         }

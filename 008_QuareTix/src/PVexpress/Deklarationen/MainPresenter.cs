@@ -100,9 +100,9 @@ namespace QuareTix.PVexpress.Deklarationen
 
             ViewItemClass M_SelectedItem = ViewItemClass.Instance().ItemForIdentifier(UcSymbol);
 
-            // The class name from the workflow manager must name a type in this namespace and
-            // assembly; otherwise Type.GetType returns null and the next line throws.
-            string ClassNameString = "QuareTix.PVexpress.Forms." + M_SelectedItem.ClassName;
+            // The class name from the workflow manager must name a page of this assembly;
+            // otherwise Type.GetType returns null and the next line throws.
+            string ClassNameString = "QuareTix.PVexpress.MainPages." + M_SelectedItem.ClassName;
             Type type = Type.GetType(ClassNameString);
             // Every control loaded this way needs a public constructor taking (string,
             // IUpdateStatus); without it GetConstructor returns null and Invoke throws.

@@ -128,6 +128,22 @@ namespace QuareTix.PVexpress.Forms
             this.Presenter.CreateUC(UcSymbol);
         }
 
+        /// <summary>
+        /// Receiver of the workflow controller: shows the page it changed to.
+        /// </summary>
+        public void ChangeView(string UcSymbol)
+        {
+            this.CreateUC(UcSymbol);
+        }
+
+        /// <summary>
+        /// Receiver of the project status panel: it was opened or closed.
+        /// </summary>
+        public void IsProjectStatus()
+        {
+            this.ShrinkOrGrowProjectStatus();
+        }
+
         private void datenbankexportToolStripMenuItem_Click(object sender, EventArgs e)
         {
             new PVDBViewLoader().ExportDB();
