@@ -175,6 +175,60 @@ namespace QuareTix.PVexpress.Deklarationen
 				Environment.Exit(-1);
 			}
 
+			FormMain formMain = CreateMainForm(Constraints);
+
+			// The splash screen is closed only after the main form is fully wired, so it covers
+			// the whole setup.
+			SplashScreen.Close();
+			SplashScreen.Dispose();
+
+			if (IniObj.Instance.Update.IsOnceADay)
+			{
+				loader.UpdateProgramAndDB(true);
+			}
+
+			// A project file given as the first argument is loaded only if it exists and passes
+			// the version test. Load errors are swallowed, so the program still starts with an
+			// empty project.
+			if (args.Length > 0)
+			{
+				if (System.IO.File.Exists(args[0]))
+				{
+					try
+					{
+						if (PersistierungsObj.TestFileVersion(args[0]))
+						{
+							PersistierungsObj.LoadAll(args[0]);
+							ModelClass.Instance.FileName = args[0];
+							formMain.SetMainFormText();
+						}
+					}
+					catch (System.Exception)
+					{
+					}
+				}
+			}
+
+            Application.Run(formMain);
+            // Runs after the main window closes, before configuration cleanup and the release of
+            // the single-instance mutex.
+            PVSOL_DllWrapper.RefreshMeteoFiles(new StringBuilder(ConfigManager.Instance.MeteoFolder(),1000), new StringBuilder(ConfigManager.Instance.GetConfigPath()));
+            GetAllAssembliesinPvsol();
+            GetKClassesinPvsol();
+			ConfigManager.Instance.CleanUp();
+			if (mutex != null)
+			{
+				mutex.Dispose();
+			}
+		}
+
+		/// <summary>
+		/// The main window with its pages, page buttons, status bar and project status, joined to
+		/// the workflow as the start joins them, on the first page of the view XML.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static FormMain CreateMainForm(IConstraintManager Constraints)
+		{
 			ViewItemClass.Instance().XmlFile = ConfigManager.Instance.ConfigFile;
 			ISimulationController SimulationController = new SimulationController();
 			WorkflowControllerClass TemporaryView = new WorkflowControllerClass(SimulationController);
@@ -221,49 +275,7 @@ namespace QuareTix.PVexpress.Deklarationen
 
 			TemporaryView.EnableFeatures();
 
-			// The splash screen is closed only after the main form is fully wired, so it covers
-			// the whole setup.
-			SplashScreen.Close();
-			SplashScreen.Dispose();
-
-			if (IniObj.Instance.Update.IsOnceADay)
-			{
-				loader.UpdateProgramAndDB(true);
-			}
-
-			// A project file given as the first argument is loaded only if it exists and passes
-			// the version test. Load errors are swallowed, so the program still starts with an
-			// empty project.
-			if (args.Length > 0)
-			{
-				if (System.IO.File.Exists(args[0]))
-				{
-					try
-					{
-						if (PersistierungsObj.TestFileVersion(args[0]))
-						{
-							PersistierungsObj.LoadAll(args[0]);
-							ModelClass.Instance.FileName = args[0];
-							formMain.SetMainFormText();
-						}
-					}
-					catch (System.Exception)
-					{
-					}
-				}
-			}
-
-            Application.Run(formMain);
-            // Runs after the main window closes, before configuration cleanup and the release of
-            // the single-instance mutex.
-            PVSOL_DllWrapper.RefreshMeteoFiles(new StringBuilder(ConfigManager.Instance.MeteoFolder(),1000), new StringBuilder(ConfigManager.Instance.GetConfigPath()));
-            GetAllAssembliesinPvsol();
-            GetKClassesinPvsol();
-			ConfigManager.Instance.CleanUp();
-			if (mutex != null)
-			{
-				mutex.Dispose();
-			}
+			return formMain;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
