@@ -275,9 +275,8 @@ namespace QuareTix.PVexpress.Deklarationen
 
         public bool LeistungValid()
         {
-            // True when the product from GetProd is strictly above AbsMaxAnzahlModuleProMPP; equal
-            // to the limit counts as false.
-            return MPP.GetProd() > Grenzen.AbsMaxAnzahlModuleProMPP; 
+            // True while the tracker's modules (GetProd) stay within AbsMaxAnzahlModuleProMPP.
+            return MPP.GetProd() <= Grenzen.AbsMaxAnzahlModuleProMPP; 
         }
 
         public bool AbsMaxStringsValid(int strings)
