@@ -103,6 +103,9 @@ namespace Infragistics.Win.UltraWinEditors
 
     public class UltraTextEditor : TextEditorBase
     {
+        /// <summary>The text as a value, as the pages bind it.</summary>
+        public object Value { get { return Text; } set { Show(value == null ? "" : value.ToString()); } }
+
         protected override bool TakeText(string text) { return true; }
     }
 

@@ -591,7 +591,7 @@ namespace QuareTix.PVexpress.Deklarationen
 
         public string GetRoofTempFileName() { return TempFolder + "DachDialog.xml"; }
 
-        public string GetRoofGraficFileName(int index) { return TempFolder + "Dach" + index + MyFileExtension; }
+        public string GetRoofGraficFileName(int index) { return Join(TempFolder, "Dach" + index + MyFileExtension); }
 
         /// <summary>
         /// The consumption files of the off-grid priorities, named as the consumption pages name
@@ -611,7 +611,7 @@ namespace QuareTix.PVexpress.Deklarationen
 
         public string GetPhotoPlanFolder() { return TempFolder + "PhotoPlan\\"; }
 
-        public string GetTempImageName() { return TempFolder + "Projektabbildung.png"; }
+        public string GetTempImageName() { return Join(TempFolder, "Projektabbildung.png"); }
 
         /// <summary>
         /// Files exchanged with the calculation library.
@@ -656,7 +656,7 @@ namespace QuareTix.PVexpress.Deklarationen
 
         /// <summary>
         /// Joins with the system's separator: the images are opened by GDI+, which takes the path
-        /// as it is.
+        /// as it is (the folders end with a backslash, as the callers split them).
         /// </summary>
         private static string Join(string folder, string name)
         {
