@@ -10,9 +10,10 @@
  * - GetMeteoData, GetOrtsKoordinaten, GetMeteoLocation and GetHoehenWinkel read the selected
  *   meteo file (the plain hourly text file described at read_meteo below) and hand its values
  *   back in the buffers the callers parse;
- * - the file export, the old-version conversion, Simulate_XML, getModulParameter_XML,
- *   Export2dRoofAsBmp and StartEconomyCalculation_NET(_OhneGui) do nothing and return the
- *   failure code their callers check.
+ * - Export2dRoofAsBmp writes a blank placeholder picture;
+ * - the file export, the old-version conversion, Simulate_XML, getModulParameter_XML and
+ *   StartEconomyCalculation_NET(_OhneGui) do nothing and return the failure code their callers
+ *   check.
  *
  * Built by stubs/native/QuareTix.Native.targets into libpvsoldll.so; QuareTix.PVSOL.dll.config
  * maps ".\DLL\Pvsoldll.dll" to it with <dllmap>.
@@ -376,11 +377,40 @@ int GetMeteoData(char *selectedFilename, char *latitude, char *longitude, char *
 
 /* ---- jobs of the real engine this stand-in cannot do: the failure code ---- */
 
+/* The roof picture: a blank white placeholder bitmap (24 bits, ROOF_W x ROOF_H) where the
+   page reads it; the roof itself is not drawn. */
+#define ROOF_W 200
+#define ROOF_H 150
+
 int Export2dRoofAsBmp(char *xmlInputFile, char *bmpFileName)
 {
+    unsigned char h[54] = {'B', 'M'};
+    unsigned char row[ROOF_W * 3];
+    unsigned int size = 54 + sizeof(row) * ROOF_H;
+    char *p, *c;
+    FILE *f;
+    int y;
+
     (void)xmlInputFile;
-    (void)bmpFileName;
-    return RC_FAILED;
+    if (bmpFileName == NULL || (p = strdup(bmpFileName)) == NULL)
+        return RC_FAILED;
+    for (c = p; *c; c++)
+        if (*c == '\\')
+            *c = '/';
+    f = fopen(p, "wb");
+    free(p);
+    if (f == NULL)
+        return RC_FAILED;
+    h[2] = size; h[3] = size >> 8; h[4] = size >> 16;
+    h[10] = 54; h[14] = 40;
+    h[18] = ROOF_W; h[19] = ROOF_W >> 8; h[22] = ROOF_H; h[23] = ROOF_H >> 8;
+    h[26] = 1; h[28] = 24;
+    memset(row, 0xFF, sizeof(row));
+    fwrite(h, 1, sizeof(h), f);
+    for (y = 0; y < ROOF_H; y++)
+        fwrite(row, 1, sizeof(row), f);
+    fclose(f);
+    return 0;
 }
 
 int StartEconomyCalculation_NET_OhneGui(char *xmlInputFile)
