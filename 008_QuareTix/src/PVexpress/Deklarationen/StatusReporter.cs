@@ -79,7 +79,7 @@ namespace QuareTix.PVexpress.Deklarationen
 			// Each section is keyed by the screen's ClassName; if no view item with that name is
 			// registered, the section is skipped. Add throws on a duplicate key, which the Clear
 			// at the start of StatusContent prevents.
-			var VIList = ViewItemClass.Instance().viewList.Where(anVI => anVI.ClassName == "PVexpress.Projekteingangsdaten").ToList();
+			var VIList = ViewItemClass.Instance().viewList.Where(anVI => anVI.ClassName == "ucProject").ToList();
 			if (VIList.Count == 0) return;
 			var VI = VIList[0];
 			List<TelriLor.IRow> RowData = new List<TelriLor.IRow>();
@@ -99,7 +99,7 @@ namespace QuareTix.PVexpress.Deklarationen
 
 		public void WritePVGeneratorData()
 		{
-			var VIList = ViewItemClass.Instance().viewList.Where(anVI => anVI.ClassName == "PVexpress.PVGeneratorformController").ToList();
+			var VIList = ViewItemClass.Instance().viewList.Where(anVI => anVI.ClassName == "ucPvField").ToList();
 			if (VIList.Count == 0) return;
 			var VI = VIList[0];
 			List<TelriLor.IRow> RowData = new List<TelriLor.IRow>();
@@ -125,7 +125,7 @@ namespace QuareTix.PVexpress.Deklarationen
 
 		public void WriteInverterData()
 		{
-			var VIList = ViewItemClass.Instance().viewList.Where(anVI => anVI.ClassName == "PVexpress.WRformController").ToList();
+			var VIList = ViewItemClass.Instance().viewList.Where(anVI => anVI.ClassName == "ucInverters").ToList();
 			if (VIList.Count == 0) return;
 			var VI = VIList[0];
 			List<TelriLor.IRow> RowData = new List<TelriLor.IRow>();
@@ -156,7 +156,7 @@ namespace QuareTix.PVexpress.Deklarationen
 
 		public void WriteKabelData()
 		{
-			var VIList = ViewItemClass.Instance().viewList.Where(anVI => anVI.ClassName == "PVexpress.KabelformController").ToList();
+			var VIList = ViewItemClass.Instance().viewList.Where(anVI => anVI.ClassName == "ucKabel").ToList();
 			if (VIList.Count == 0) return;
 			var VI = VIList[0];
 			List<TelriLor.IRow> RowData = new List<TelriLor.IRow>();
@@ -169,7 +169,7 @@ namespace QuareTix.PVexpress.Deklarationen
 
 		public void WriteZusatzgeneratorData()
 		{
-			var VIList = ViewItemClass.Instance().viewList.Where(anVI => anVI.ClassName == "PVexpress.ZusatzgeneratorformController").ToList();
+			var VIList = ViewItemClass.Instance().viewList.Where(anVI => anVI.ClassName == "ucZusatzgenerator").ToList();
 			if (VIList.Count == 0) return;
 
 			var VI = VIList[0];
@@ -184,7 +184,7 @@ namespace QuareTix.PVexpress.Deklarationen
 
 		public void WriteVerbrauchData()
 		{
-			var VIList = ViewItemClass.Instance().viewList.Where(anVI => anVI.ClassName == "PVexpress.VerbrauchformController").ToList();
+			var VIList = ViewItemClass.Instance().viewList.Where(anVI => anVI.ClassName == "ucVerbrauchOffGrid").ToList();
 			if (VIList.Count == 0) return;
 
 			var VI = VIList[0];
@@ -205,7 +205,7 @@ namespace QuareTix.PVexpress.Deklarationen
 
 		public void WriteClustersData()
 		{
-			var VIList = ViewItemClass.Instance().viewList.Where(anVI => anVI.ClassName == "PVexpress.CLUmanaformController").ToList();
+			var VIList = ViewItemClass.Instance().viewList.Where(anVI => anVI.ClassName == "ucClusters").ToList();
 			if (VIList.Count == 0) return;
 
 			var VI = VIList[0];
