@@ -45,7 +45,8 @@ namespace QuareTix.Common
 
     /// <summary>
     /// A unit group (a quantity); it stands for its ID wherever a unit group's Guid is asked for.
-    /// The basic unit of each group is the metric unit the program keeps its values in.
+    /// The basic unit of each group is the unit the program keeps its values in: the SI unit of the
+    /// simulation's results (J, J/m², J/kWp, W, a fraction), metres, m², litres, kg and °C.
     /// </summary>
     public sealed class VES_UnitGroups
     {
@@ -122,12 +123,12 @@ namespace QuareTix.Common
             Add(VES_UnitGroups.Masse, new Guid("7a3e2b90-6c1d-4e8f-b0a4-2d9c5e1f3b09"), "lb", 1 / 0.45359237, 0, us);
             Add(VES_UnitGroups.Temperatur, VES_Units.gradC, "°C", 1, 0, metric);
             Add(VES_UnitGroups.Temperatur, new Guid("7a3e2b90-6c1d-4e8f-b0a4-2d9c5e1f3b0b"), "°F", 1.8, 32, us);
-            Add(VES_UnitGroups.Energie, new Guid("7a3e2b90-6c1d-4e8f-b0a4-2d9c5e1f3b0c"), "kWh", 1, 0, all);
-            Add(VES_UnitGroups.EnergieProFläche, VES_Units.kWhProQm, "kWh/m²", 1, 0, metric);
-            Add(VES_UnitGroups.EnergieProFläche, new Guid("7a3e2b90-6c1d-4e8f-b0a4-2d9c5e1f3b0e"), "kWh/ft²", 0.3048 * 0.3048, 0, us);
-            Add(VES_UnitGroups.EnergieProPeakLeistung, new Guid("7a3e2b90-6c1d-4e8f-b0a4-2d9c5e1f3b0f"), "kWh/kWp", 1, 0, all);
-            Add(VES_UnitGroups.Leistung, new Guid("7a3e2b90-6c1d-4e8f-b0a4-2d9c5e1f3b10"), "kW", 1, 0, all);
-            Add(VES_UnitGroups.Prozent, new Guid("7a3e2b90-6c1d-4e8f-b0a4-2d9c5e1f3b11"), "%", 1, 0, all);
+            Add(VES_UnitGroups.Energie, new Guid("7a3e2b90-6c1d-4e8f-b0a4-2d9c5e1f3b0c"), "kWh", 1 / 3.6e6, 0, all);
+            Add(VES_UnitGroups.EnergieProFläche, VES_Units.kWhProQm, "kWh/m²", 1 / 3.6e6, 0, metric);
+            Add(VES_UnitGroups.EnergieProFläche, new Guid("7a3e2b90-6c1d-4e8f-b0a4-2d9c5e1f3b0e"), "kWh/ft²", 0.3048 * 0.3048 / 3.6e6, 0, us);
+            Add(VES_UnitGroups.EnergieProPeakLeistung, new Guid("7a3e2b90-6c1d-4e8f-b0a4-2d9c5e1f3b0f"), "kWh/kWp", 1 / 3.6e6, 0, all);
+            Add(VES_UnitGroups.Leistung, new Guid("7a3e2b90-6c1d-4e8f-b0a4-2d9c5e1f3b10"), "kW", 1 / 1000.0, 0, all);
+            Add(VES_UnitGroups.Prozent, new Guid("7a3e2b90-6c1d-4e8f-b0a4-2d9c5e1f3b11"), "%", 100, 0, all);
         }
 
         private void Add(Guid unitGroup, Guid unit, string sign, double factor, double offset, params UnitEnum[] inSystems)

@@ -76,13 +76,15 @@ namespace QuareTix.Tests.Program
             // The horizontal irradiation on the module area (20 x 8.3 A x 30.1 V at 15.3 %) is the
             // meteo file's.
             double flaeche = 20 * 8.3 * 30.1 / 0.153 / 1000;
-            Assert.Equal(ghi, results.EinstrahlungHor.YearlyValueSI / 3.6e6 / flaeche, 0);
+            Assert.Equal(ghi, results.EinstrahlungHor.ValueInCurrentUnitSystem(5) / flaeche, 0);
             // A south-facing area tilted by 30° in Berlin gains some 10 % over the horizontal;
-            // generator and inverter keep 80 to 90 % of it.
-            double kWh = results.JaehrlicheNetzeinspeisung.YearlyValueSI / 3.6e6;
+            // generator and inverter keep 80 to 90 % of it. The results page shows kWh and %.
+            double kWh = results.JaehrlicheNetzeinspeisung.ValueInCurrentUnitSystem(0);
+            Assert.Equal(kWh + " kWh", results.JaehrlicheNetzeinspeisung.ValueAndUnitInCurrentUnitSystem(0));
             Assert.InRange(kWh / (kWp * ghi), 0.85, 1.0);
-            Assert.InRange(results.PR.YearlyValueSI, 0.75, 0.95);
-            Assert.Equal(kWh / kWp, results.SpezJahresErtrag.YearlyValueSI / 3.6e6, 1);
+            Assert.InRange(results.PR.ValueInCurrentUnitSystem(2), 75, 95);
+            Assert.EndsWith(" %", results.PR.ValueAndUnitInCurrentUnitSystem(2));
+            Assert.Equal(kWh / kWp, results.SpezJahresErtrag.ValueInCurrentUnitSystem(1), 0);
         }
 
         [Fact]
