@@ -225,6 +225,9 @@ namespace Infragistics.Win.UltraWinEditors
     public class UltraCurrencyEditor : UltraNumericEditorBase
     {
         public UltraCurrencyEditor() { NumericType = NumericType.Decimal; }
+
+        /// <summary>The amount as the pages bind it.</summary>
+        public object EditFormattedValue { get { return Value; } set { Value = value; } }
     }
 
     /// <summary>Combo box; ValueChanged follows the selection.</summary>

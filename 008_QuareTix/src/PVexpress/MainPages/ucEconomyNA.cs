@@ -146,7 +146,7 @@ namespace QuareTix.PVexpress.MainPages {
 			}
 
 			uCE_System.MaxValue = 1000000000;
-			uCE_System.DataBindings.Add(new System.Windows.Forms.Binding("EditFormattedValue", Data, "Cost_System"));
+			uCE_System.DataBindings.Add(new System.Windows.Forms.Binding("EditFormattedValue", Data, "SystemCosts"));
 
 
 			num_SystemLife.Maximum = 30;
@@ -155,10 +155,10 @@ namespace QuareTix.PVexpress.MainPages {
 			num_SystemLife.DataBindings.Add(new   System.Windows.Forms.Binding("text", Data, "SystemLive"));
 
 			uCE_OM.MaxValue = 1000000;
-			uCE_OM.DataBindings.Add(new   System.Windows.Forms.Binding("EditFormattedValue", Data, "Cost_OM"));
+			uCE_OM.DataBindings.Add(new   System.Windows.Forms.Binding("EditFormattedValue", Data, "MaitainanceCosts"));
 
 			uCE_Replacement.MaxValue = 1000000000;
-			uCE_Replacement.DataBindings.Add(new   System.Windows.Forms.Binding("EditFormattedValue", Data, "Cost_Replacement"));
+			uCE_Replacement.DataBindings.Add(new   System.Windows.Forms.Binding("EditFormattedValue", Data, "ReplacementCosts"));
 
 			// The replacement cycle must be shorter than the system life: with a life of 20 years
 			// the cycle is capped at 19. The model value is clamped before binding so the spinner
@@ -185,15 +185,15 @@ namespace QuareTix.PVexpress.MainPages {
 
 
 			uCE_Bill.MaxValue = 1000000000;
-			uCE_Bill.DataBindings.Add(new   System.Windows.Forms.Binding("EditFormattedValue", Data, "ElectricityBill"));
+			uCE_Bill.DataBindings.Add(new   System.Windows.Forms.Binding("EditFormattedValue", Data, "ElecricityBill"));
 
 			uNE_Escalation.MaxValue = 1000;
 			uNE_Escalation.MinValue = -100;
 			// Escalation is a percentage per year, allowed from -100 to 1000.
-			uNE_Escalation.DataBindings.Add(new   System.Windows.Forms.Binding("Value", Data, "Escalation"));
+			uNE_Escalation.DataBindings.Add(new   System.Windows.Forms.Binding("Value", Data, "PriceEscalation"));
 
 			uCE_Income.MaxValue = 100000000000;
-			uCE_Income.DataBindings.Add(new   System.Windows.Forms.Binding("EditFormattedValue", Data, "Income"));
+			uCE_Income.DataBindings.Add(new   System.Windows.Forms.Binding("EditFormattedValue", Data, "YearlyIncome"));
 
 			// A stored tax index beyond the current list throws from SelectedIndex; it falls back
 			// to the first entry.
