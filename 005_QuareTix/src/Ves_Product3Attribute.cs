@@ -665,6 +665,8 @@ public partial class Ves_Product3Attribute : Attribute
     /// <summary>
     /// Fields of a grid inverter: visible ratings first, then the hidden per-MPP-tracker fields,
     /// efficiency and flags, then hidden file references.
+    /// FieldKey and Name are the keys by which the report's inverter data sheet and MPP tracker
+    /// block (ReportWriter) find the fields whose description and unit they print.
     /// </summary>
     private void GetFieldsForInv(ref List<ProductFieldInfo> l)
     {
@@ -692,6 +694,7 @@ public partial class Ves_Product3Attribute : Attribute
         l.Add(new ProductFieldInfo
         {
             FieldName = Name_iAnzMPPT,
+            Name = "MPPTrackerNumber",
             FieldDescription = Resource.RS_AnzahlMPPTracker,
             FieldDefault = "-1",
             FieldMax = float.MaxValue.ToString(),
@@ -705,6 +708,7 @@ public partial class Ves_Product3Attribute : Attribute
         l.Add(new ProductFieldInfo
         {
             FieldName = Name_iNennleistungDC,
+            FieldKey = "NominalPowerDC",
             FieldDescription = Resource.RS_DCNennleistung,
             FieldDefault = "10000",
             FieldUnit = SUnit_W,
@@ -719,6 +723,7 @@ public partial class Ves_Product3Attribute : Attribute
         l.Add(new ProductFieldInfo
         {
             FieldName = Name_iNennleistungAC,
+            FieldKey = "MaxInputVoltageAC",
             FieldDescription = Resource.RS_ACNennleistung,
             FieldDefault = "10000",
             FieldUnit = SUnit_W,
@@ -733,6 +738,7 @@ public partial class Ves_Product3Attribute : Attribute
         l.Add(new ProductFieldInfo
         {
             FieldName = Name_iMaxDCLeistung,
+            FieldKey = "MaxDC",
             FieldDescription = Resource.RS_MaxDCLeistung,
             FieldDefault = "12000",
             FieldUnit = SUnit_W,
@@ -748,6 +754,7 @@ public partial class Ves_Product3Attribute : Attribute
         l.Add(new ProductFieldInfo
         {
             FieldName = Name_iMaxACLeistung,
+            FieldKey = "MaxAC",
             FieldDescription = Resource.RS_MaxACLeistung,
             FieldDefault = "12000",
             FieldUnit = SUnit_VA,
@@ -762,6 +769,7 @@ public partial class Ves_Product3Attribute : Attribute
         l.Add(new ProductFieldInfo
         {
             FieldName = Name_iStandByVerbrauch,
+            FieldKey = "Standby",
             FieldDescription = Resource.RS_StandByVerbrauch,
             FieldDefault = "10",
             FieldUnit = SUnit_W,
@@ -778,6 +786,7 @@ public partial class Ves_Product3Attribute : Attribute
         l.Add(new ProductFieldInfo
         {
             FieldName = Name_iMinACLeistung,
+            FieldKey = "FeedInFrom",
             FieldDescription = Resource.RS_EinspeisungAb,
             FieldDefault = "50",
             FieldUnit = SUnit_W,
@@ -793,6 +802,7 @@ public partial class Ves_Product3Attribute : Attribute
         l.Add(new ProductFieldInfo
         {
             FieldName = Name_iNachtVerbrauch,
+            FieldKey = "Night",
             FieldDescription = Resource.RS_Nachtverbrauch,
             FieldDefault = "5",
             FieldUnit = SUnit_W,
@@ -808,6 +818,7 @@ public partial class Ves_Product3Attribute : Attribute
         l.Add(new ProductFieldInfo
         {
             FieldName = Name_iMaxInputVolt,
+            FieldKey = "MaxInputVoltageDC",
             FieldDescription = Resource.RS_MaxEingangsspannung,
             FieldDefault = "600",
             FieldUnit = SUnit_V,
@@ -822,6 +833,7 @@ public partial class Ves_Product3Attribute : Attribute
         l.Add(new ProductFieldInfo
         {
             FieldName = Name_iMaxInputI,
+            FieldKey = "MaxCurrentDC",
             FieldDescription = Resource.RS_MaxEingangsstrom,
             FieldDefault = "25",
             FieldUnit = SUnit_A,
@@ -836,6 +848,7 @@ public partial class Ves_Product3Attribute : Attribute
         l.Add(new ProductFieldInfo
         {
             FieldName = Name_iNennspgDC,
+            FieldKey = "NominalVoltageDC",
             FieldDescription = Resource.RS_DCNennspannung,
             FieldDefault = "600",
             FieldUnit = SUnit_V,
@@ -851,6 +864,7 @@ public partial class Ves_Product3Attribute : Attribute
         l.Add(new ProductFieldInfo
         {
             FieldName = Name_iAnzDC,
+            FieldKey = "DCInputCount",
             FieldDescription = Resource.RS_AnzahlDCEingaenge,
             FieldDefault = "1",
             FieldMax = float.MaxValue.ToString(),
@@ -877,6 +891,7 @@ public partial class Ves_Product3Attribute : Attribute
         l.Add(new ProductFieldInfo
         {
             FieldName = Name_iMaxInputICmprt,
+            Name = "MPPTrackerImax",
             FieldDescription = Resource.RS_MaxEingangsstromProMPPTracker,
             FieldDefault = "25",
             FieldUnit = SUnit_A,
@@ -891,6 +906,7 @@ public partial class Ves_Product3Attribute : Attribute
         l.Add(new ProductFieldInfo
         {
             FieldName = Name_iMaxRecInputPPerMpp,
+            Name = "MPPTrackerPmax",
             FieldDescription = Resource.RS_MaxEmpfohleneEingangsleistungProMPPTracker,
             FieldDefault = "10000",
             FieldUnit = SUnit_W,
@@ -909,6 +925,7 @@ public partial class Ves_Product3Attribute : Attribute
         l.Add(new ProductFieldInfo
         {
             FieldName = Name_iMinMppVltg,
+            Name = "MPPTrackerUMPPmin",
             FieldDescription = Resource.RS_MinMPPSpannung,
             FieldDefault = "60",
             FieldUnit = SUnit_V,
@@ -923,6 +940,7 @@ public partial class Ves_Product3Attribute : Attribute
         l.Add(new ProductFieldInfo
         {
             FieldName = Name_iMaxMppVltg,
+            Name = "MPPTrackerUMPPmax",
             FieldDescription = Resource.RS_MaxMPPSpannung,
             FieldDefault = "600",
             FieldUnit = SUnit_V,
@@ -940,6 +958,7 @@ public partial class Ves_Product3Attribute : Attribute
         l.Add(new ProductFieldInfo
         {
             FieldName = Name_iWirkungsgradInPercent,
+            FieldKey = "MatchingEtaMPP20",
             FieldDescription = Resource.RS_Leistungsbereich20DerNennleistung,
             FieldDefault = "80",
             FieldUnit = SUnit_Prozent,
@@ -955,6 +974,7 @@ public partial class Ves_Product3Attribute : Attribute
         l.Add(new ProductFieldInfo
         {
             FieldName = Name_iWirkungsgradInPercent1,
+            FieldKey = "MatchingEtaMPP100",
             FieldDescription = Resource.RS_LeistungsbereichDerNennleistung,
             FieldDefault = "85",
             FieldUnit = SUnit_Prozent,
@@ -972,6 +992,7 @@ public partial class Ves_Product3Attribute : Attribute
         l.Add(new ProductFieldInfo
         {
             FieldName = Name_gMitTrafo,
+            FieldKey = "WithTransformer",
             FieldDescription = Resource.RS_Mit_Trafo,
             FieldDefault = SFalse,
             FieldType = typeof(bool),
@@ -983,6 +1004,7 @@ public partial class Ves_Product3Attribute : Attribute
         l.Add(new ProductFieldInfo
         {
             FieldName = Name_iUDC_AC_Wirkungsgradfaktor,
+            FieldKey = "ChangeOfEta",
             FieldDescription = Resource.RS_AenderungDesWirkungsgradesBeiAbweichungDerEingangsspannungVonDerNennspannung,
             FieldDefault = "0.06",
             FieldUnit = SUnit_Prozent,
@@ -1009,6 +1031,7 @@ public partial class Ves_Product3Attribute : Attribute
         l.Add(new ProductFieldInfo
         {
             FieldName = Name_iLieferbar,
+            FieldKey = "InvertorTransformator",
             FieldDescription = Resource.RS_Lieferbar,
             FieldDefault = STrue,
             ShowAsDefault = true,
@@ -1066,7 +1089,10 @@ public partial class Ves_Product3Attribute : Attribute
 
     /// <summary>
     /// Fields of a PV module: visible electrical ratings first, then test-condition values and
-    /// coefficients, then hidden file and reference entries.
+    /// coefficients, then hidden file and reference entries. UnitID and ProductID are the unit (1 kWp,
+    /// 2 W, 3 V, 4 A, 5 bool, 7 %, 8 %/K, 9 kWp/m²) and the section (1 electrical properties,
+    /// 2 parameters, 3 characteristic, 4 optimisation, 5 energy assist) under which the report's
+    /// module data sheet (ReportWriter) finds the field.
     /// </summary>
     private void GetFieldsForPVMod(ref List<ProductFieldInfo> l)
     {
@@ -1093,6 +1119,7 @@ public partial class Ves_Product3Attribute : Attribute
         l.Add(new ProductFieldInfo
         {
             FieldName = Name_PVNennleistung,
+            UnitID = 1, ProductID = 5,
             FieldDescription = Resource.RS_Nennleistung,
             FieldDefault = "75",
             FieldUnit = SUnit_WP,
@@ -1107,6 +1134,7 @@ public partial class Ves_Product3Attribute : Attribute
         l.Add(new ProductFieldInfo
         {
             FieldName = Name_MPPSpg,
+            UnitID = 3, ProductID = 1,
             FieldDescription = Resource.RS_SpannungImMPP,
             FieldDefault = "25",
             FieldUnit = SUnit_V,
@@ -1121,6 +1149,7 @@ public partial class Ves_Product3Attribute : Attribute
         l.Add(new ProductFieldInfo
         {
             FieldName = Name_MPPStrm,
+            UnitID = 4, ProductID = 1,
             FieldDescription = Resource.RS_StromImMPP,
             FieldDefault = "3",
             FieldUnit = SUnit_A,
@@ -1136,6 +1165,7 @@ public partial class Ves_Product3Attribute : Attribute
         l.Add(new ProductFieldInfo
         {
             FieldName = Name_PVWirkungsgrad,
+            UnitID = 2, ProductID = 1,
             FieldDescription = Resource.RS_Wirkungsgrad,
             FieldDefault = "15.39",
             FieldUnit = SUnit_Prozent,
@@ -1153,6 +1183,7 @@ public partial class Ves_Product3Attribute : Attribute
         l.Add(new ProductFieldInfo
         {
             FieldName = Name_LeerlaufSpg,
+            UnitID = 3, ProductID = 2,
             FieldDescription = Resource.RS_Leerlaufspannung,
             FieldDefault = "50",
             FieldUnit = SUnit_V,
@@ -1167,6 +1198,7 @@ public partial class Ves_Product3Attribute : Attribute
         l.Add(new ProductFieldInfo
         {
             FieldName = Name_KurzSchlussStrm,
+            UnitID = 4, ProductID = 2,
             FieldDescription = Resource.RS_Kurzschlussstrom,
             FieldDefault = "4",
             FieldUnit = SUnit_A,
@@ -1293,6 +1325,7 @@ public partial class Ves_Product3Attribute : Attribute
         l.Add(new ProductFieldInfo
         {
             FieldName = Name_MPPTestTemp,
+            UnitID = 5, ProductID = 4,
             FieldDescription = Resource.RS_LeerlaufspannungBeiTeillast,
             FieldDefault = "50",
             FieldUnit = SUnit_V,
@@ -1307,6 +1340,7 @@ public partial class Ves_Product3Attribute : Attribute
         l.Add(new ProductFieldInfo
         {
             FieldName = Name_IscTestTemp,
+            UnitID = 3, ProductID = 4,
             FieldDescription = Resource.KurzschlussstromBeiTeillast,
             FieldDefault = "4",
             FieldUnit = SUnit_V,
@@ -1321,6 +1355,7 @@ public partial class Ves_Product3Attribute : Attribute
         l.Add(new ProductFieldInfo
         {
             FieldName = Name_TestInso_MPPV,
+            UnitID = 4, ProductID = 4,
             FieldDescription = Resource.RS_SpannungImMPPBeiTeillast,
             FieldDefault = "25",
             FieldUnit = SUnit_A,
@@ -1335,6 +1370,7 @@ public partial class Ves_Product3Attribute : Attribute
         l.Add(new ProductFieldInfo
         {
             FieldName = Name_TestInso_MPPA,
+            UnitID = 2, ProductID = 4,
             FieldDescription = Resource.RS_StromImMPPBeiTeillast,
             FieldDefault = "3",
             FieldUnit = SUnit_V,
@@ -1351,6 +1387,7 @@ public partial class Ves_Product3Attribute : Attribute
         l.Add(new ProductFieldInfo
         {
             FieldName = VoltageULrcf,
+            UnitID = 8, ProductID = 2,
             FieldDescription = Resource.RS_Spannungskoeffizient,
             FieldDefault = "0.001",
             FieldUnit = SUnit_empty,
@@ -1409,6 +1446,7 @@ public partial class Ves_Product3Attribute : Attribute
         l.Add(new ProductFieldInfo
         {
             FieldName = INVMaxVoltage,
+            UnitID = 3, ProductID = 3,
             FieldDescription = Resource.RS_MaximaleSystemspannung,
             FieldDefault = "1000",
             FieldUnit = SUnit_V,
@@ -1424,6 +1462,7 @@ public partial class Ves_Product3Attribute : Attribute
         l.Add(new ProductFieldInfo
         {
             FieldName = PVSpecHeat,
+            UnitID = 9, ProductID = 3,
             FieldDescription = Resource.RS_SpezWaermekapazitaet,
             FieldDefault = "879",
             FieldUnit = "J/m*K",
@@ -1440,6 +1479,7 @@ public partial class Ves_Product3Attribute : Attribute
         l.Add(new ProductFieldInfo
         {
             FieldName = TestInsoAbsorptionCoefficient,
+            UnitID = 7, ProductID = 3,
             FieldDescription = Resource.RS_Absorptionskoeffizient,
             FieldDefault = "0.9",
             FieldUnit = SUnit_Prozent,
@@ -1571,6 +1611,7 @@ public partial class Ves_Product3Attribute : Attribute
         l.Add(new ProductFieldInfo
         {
             FieldName = PVStandardpLTVerhalten,
+            UnitID = 7, ProductID = 4,
             FieldDescription = Resource.RS_StandardTeillastverhalten,
             FieldDefault = STrue,
             CanUserViewField = true,
