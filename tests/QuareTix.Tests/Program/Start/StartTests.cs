@@ -1,3 +1,4 @@
+using System;
 using System.Data.Entity;
 using System.Data.SqlServerCe;
 using System.Linq;
@@ -7,6 +8,8 @@ using QuareTix.DB.PV;
 using QuareTix.PVexpress.Deklarationen;
 using QuareTix.PVexpress.Forms;
 using QuareTix.PVexpress.MainPages;
+using QuareTix.PVSOL;
+using QuareTix.WorkflowManager;
 using Xunit;
 
 namespace QuareTix.Tests.Program.Start
@@ -22,19 +25,34 @@ namespace QuareTix.Tests.Program.Start
             DbConfiguration.SetConfiguration(new SqlCeProviderConfiguration());
         }
 
-        [Fact]
-        public void MainWindowOpensOnTheWelcomePageAndForwardShowsTheProjectData()
+        /// <summary>Runs a test on the main window; the closed window's status bar then leaves the
+        /// error controller, which outlives it, as the program's one window never does.</summary>
+        private static void MainWindow(Action<FormMain> test)
         {
             ProgramDatabase.Connect();
             // The user's default project as the program ships it, whatever an earlier run left.
             ConfigManager.Instance.ForceCopyDefaultFile();
             MethodInfo createMainForm = typeof(FormMain).Assembly.GetType("QuareTix.PVexpress.Deklarationen.AdminClass")
                 .GetMethod("CreateMainForm", BindingFlags.NonPublic | BindingFlags.Static);
-
-            using (var form = (FormMain)createMainForm.Invoke(null, new object[] { PVDBViewLoader.GetConstraintManager() }))
+            var form = (FormMain)createMainForm.Invoke(null, new object[] { PVDBViewLoader.GetConstraintManager() });
+            try
             {
                 form.Show();
                 Application.DoEvents();
+                test(form);
+            }
+            finally
+            {
+                FehlerController.Instance.Subject.RemoveDependent(form.PnStatusBar.Controls.OfType<ucStatusBar>().Single().observer);
+                form.Dispose();
+            }
+        }
+
+        [Fact]
+        public void MainWindowOpensOnTheWelcomePageAndForwardShowsTheProjectData()
+        {
+            MainWindow(form =>
+            {
                 Button back = (Button)form.PnNavigation.Controls.Find("btnBack", true).Single();
                 Button next = (Button)form.PnNavigation.Controls.Find("btnNext", true).Single();
                 Assert.IsType<ucWelcomePicture>(form.M_CurrentView);
@@ -47,7 +65,33 @@ namespace QuareTix.Tests.Program.Start
                 Assert.IsType<ucProject>(form.M_CurrentView);
                 Assert.True(back.Enabled);
                 Assert.True(next.Enabled);
-            }
+            });
+        }
+
+        /// <summary>The economy page's button shows the results of the economy calculation; a
+        /// cancelled economy input (the engine's dialog) leaves them as they are.</summary>
+        [Fact]
+        public void TheEconomyPageShowsTheResultsAndKeepsThemWhenTheInputIsCancelled()
+        {
+            MainWindow(form =>
+            {
+                EconomyResult result = ModelClass.Instance.EconomyModel.EconomyResult;
+                result.Rendite = 0.25f;
+                result.Amortisationszeit = 12;
+                result.Kapitalwert = 1234.4f;
+                ((Button)form.Controls.Find("ultraButtonEconomy", true).Single()).PerformClick();
+                Application.DoEvents();
+
+                var page = Assert.IsType<ucEconomy>(form.M_CurrentView);
+                string Text(string name) => page.Controls.Find(name, true).Single().Text;
+                Assert.Equal("25 %", Text("lblRendite"));
+                Assert.Equal("12 Jahre", Text("lblAmortisationsdauer"));
+                Assert.StartsWith("1234 ", Text("lblKapitalwert"));
+
+                ((Button)page.Controls.Find("btnBearbeiten", true).Single()).PerformClick();
+                Assert.Equal("25 %", Text("lblRendite"));
+                Assert.Equal("12 Jahre", Text("lblAmortisationsdauer"));
+            });
         }
     }
 }
