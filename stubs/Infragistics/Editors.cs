@@ -149,8 +149,10 @@ namespace Infragistics.Win.UltraWinEditors
             }
         }
 
-        public object MinValue { get { return minValue ?? Limit(false); } set { minValue = value == null ? null : Coerce(value); } }
-        public object MaxValue { get { return maxValue ?? Limit(true); } set { maxValue = value == null ? null : Coerce(value); } }
+        // The limits are kept as given and read in the NumericType the box has then: callers set
+        // them before the type.
+        public object MinValue { get { return minValue == null ? Limit(false) : Coerce(minValue); } set { minValue = value; } }
+        public object MaxValue { get { return maxValue == null ? Limit(true) : Coerce(maxValue); } set { maxValue = value; } }
         public void ResetMinValue() { minValue = null; }
         public void ResetMaxValue() { maxValue = null; }
 

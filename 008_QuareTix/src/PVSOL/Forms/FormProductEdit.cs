@@ -82,6 +82,11 @@ namespace QuareTix.PVSOL.Forms
         private void treeViewPages_AfterSelect(object sender, TreeViewEventArgs e)
         {
             dbProductEditViewModel.TreeViewSelectCommand.Execute(e.Node.Tag);
+            // The product control shows the page the view model now names (Mono's bindings do not
+            // follow PropertyChanged, so they are read again).
+            foreach (Control productControl in panelProduct.Controls)
+                foreach (Binding binding in productControl.DataBindings)
+                    binding.ReadValue();
         }
 
         private void buttonOk_Click(object sender, EventArgs e)

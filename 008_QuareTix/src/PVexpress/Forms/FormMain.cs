@@ -781,8 +781,9 @@ namespace QuareTix.PVexpress.Forms
             if (settingsDlg.ShowDialog() == DialogResult.OK)
             {
                 // The current view is rebuilt only when the settings dialog is confirmed with OK,
-                // so units, paths and similar changes show straight away.
-                this.Presenter.CreateUC("Uc" + this.m_CurrentView.Name);
+                // so units, paths and similar changes show straight away. Its symbol is the view
+                // item of its class.
+                this.Presenter.CreateUC(QuareTix.WorkflowManager.ViewItemClass.Instance().ItemForClassName(this.m_CurrentView.Name).Identifier);
             }
         }
 

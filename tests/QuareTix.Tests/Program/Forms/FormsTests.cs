@@ -16,7 +16,8 @@ namespace QuareTix.Tests.Program.Forms
 {
     /// <summary>The main window and the address dialog as the program opens them: the main window
     /// with its presenter and the constraints, the address dialog through AnschriftPresenter on a
-    /// fresh copy of the default database.</summary>
+    /// fresh copy of the default database, its postal code search against the local GeoNames
+    /// replacement (stubs/servers/geonames.py).</summary>
     public class FormsTests
     {
         static FormsTests()
@@ -96,8 +97,8 @@ namespace QuareTix.Tests.Program.Forms
                 Find<ComboBox>(view, "comboCountry").SelectedItem = germany;
                 Find<Control>(view, "TextAdresse").Text = "Hauptstr. 5";
                 Find<Control>(view, "TextZIPCode").Text = "10115";
-                Find<Control>(view, "TextStadt").Text = "Berlin";
-                Find<Control>(view, "TextBundesland").Text = "Berlin";
+                // City and state from the postal code search (the GeoNames replacement).
+                Find<Button>(view, "buttonZipcodesearch").PerformClick();
                 Find<Button>(view, "button1").PerformClick();
             });
 
@@ -106,6 +107,7 @@ namespace QuareTix.Tests.Program.Forms
             Assert.Equal("Hauptstr. 5", customer.RoadAndNumber.Value);
             Assert.Equal("10115", customer.ZIPCode.Value);
             Assert.Equal("Berlin", customer.City.Value);
+            Assert.Equal("Berlin", customer.State.Value);
             // The whole address follows the template of its country.
             Assert.Contains("Hauptstr. 5", customer.Anschrift.Value);
             Assert.Contains("10115", customer.Anschrift.Value);
@@ -151,6 +153,17 @@ namespace QuareTix.Tests.Program.Forms
             Assert.False(limits.NEC_Temperatures);
             // The general limit in place of the location's: 70 °C for the minimum MPP voltage.
             Assert.Equal(70.0, limits.TMinMPP_U.Value, 3);
+        }
+
+        [Fact]
+        public void ChoosingClimateDataWithoutTheMeteoModuleAsksToInstallIt()
+        {
+            // The project page's climate data choice: the module's ini (kernel32's ini calls, the
+            // stand-in under Mono) names no installed module.
+            var meteo = new MeteoSynWrapper("old.met");
+
+            Assert.Null(meteo.GetSelectedLocation());
+            Assert.Equal(QuareTix.Properties.Resources.RS_BitteInstallierenSieDasMeteoSynModul, meteo.LastErrorMessage);
         }
     }
 }

@@ -79,11 +79,22 @@ namespace QuareTix.WebServices.GeoNames
             if (criteria == null)
                 throw new ArgumentNullException("criteria");
 
-            GeoPostalCodeListResponse result = Channel.SearchPostalCodes(criteria.PostalCode,
-            criteria.PostalCodeStartsWith, criteria.PlaceName, criteria.PlaceNameStartsWith,
-            criteria.Country, criteria.CountryBias, criteria.Style, criteria.MaxRows);
+            // Mono's HTTP channel completes the request on the caller's synchronization context:
+            // called from a form, it would wait for itself until the timeout, so it runs without.
+            System.Threading.SynchronizationContext context = System.Threading.SynchronizationContext.Current;
+            System.Threading.SynchronizationContext.SetSynchronizationContext(null);
+            try
+            {
+                GeoPostalCodeListResponse result = Channel.SearchPostalCodes(criteria.PostalCode,
+                criteria.PostalCodeStartsWith, criteria.PlaceName, criteria.PlaceNameStartsWith,
+                criteria.Country, criteria.CountryBias, criteria.Style, criteria.MaxRows);
 
-            return result;
+                return result;
+            }
+            finally
+            {
+                System.Threading.SynchronizationContext.SetSynchronizationContext(context);
+            }
         }
     }
 
