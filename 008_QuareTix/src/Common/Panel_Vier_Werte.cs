@@ -23,7 +23,8 @@ namespace QuareTix.Common
             TableLayoutPanel table = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 6, RowCount = 1 };
             table.Controls.AddRange(new Control[] { lbText1, uNE1, lbUnit1, lbText2, uNE2, lbUnit2 });
             Controls.Add(table);
-            Height = 30;
+            // Wide enough for both captions, editors and units on their line.
+            Size = new System.Drawing.Size(420, 30);
             GUIConfigClass.Instance.ConfigureControls(this);
         }
 

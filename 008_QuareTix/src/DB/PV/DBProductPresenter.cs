@@ -115,7 +115,8 @@ namespace QuareTix.DB.PV
             if (DBProductPresenterConfiguration.ShowSelection)
             {
                  _allVisibleColumnsDict.Add(selectionID, "AlleUnternehmen");
-                 _visibleColumnsDict.Add(selectionID, "");
+                 // Shown under the name of its column in the product table.
+                 _visibleColumnsDict.Add(selectionID, selectionDS);
             }
 
 

@@ -147,8 +147,8 @@ namespace QuareTix.PVexpress.Deklarationen
          {
              get
              {
-                 // Throws if the product has no field named "NorwegianAcceptedType".
-                 return ProductFieldList.Where(p => p.FieldName.Equals("NorwegianAcceptedType")).ElementAt(0).FieldDescription + "\n" + Name;
+                 // The caption of the inverter's type field (its name), then the name.
+                 return ProductFieldList.Where(p => p.FieldName.Equals(Ves_Product3Attribute.Name_iStName)).ElementAt(0).FieldDescription + "\n" + Name;
              }
          }
 

@@ -380,7 +380,11 @@ namespace QuareTix.PVexpress.Forms
 
             try
             {
-                var loc = gs.SearchLocationFor(ModelClass.Instance.ProjectData.AnlagenStandort.Country.Value, ModelClass.Instance.ProjectData.AnlagenStandort.ZIPCode.Value);
+                // The address keeps the country's ISO code; the postal code search takes its
+                // two-letter code.
+                string country = ModelClass.Instance.ProjectData.AnlagenStandort.Country.Value;
+                QuareTix.DB.ICountry iso = QuareTix.DB.PV3.ProductRepositoryFactory.GetRepositoryForProductType<QuareTix.DB.PV3.Products_PVModule>().GetAllCountries().FirstOrDefault(c => c.IsoCode == country);
+                var loc = gs.SearchLocationFor(iso == null ? country : iso.IsoCode2, ModelClass.Instance.ProjectData.AnlagenStandort.ZIPCode.Value);
                 double lon = loc.Lon;
                 double lat = loc.Lat;
 

@@ -75,7 +75,9 @@ namespace QuareTix.PVexpress.Forms
             // SprachenDialog
             // 
             this.AcceptButton = this.btnOk;
-            this.ClientSize = new Size(280, 175);
+            // Room below the Ok button for a caption the window may lose (X without window
+            // manager takes it from the client area).
+            this.ClientSize = new Size(280, 195);
             this.ControlBox = false;
             this.Controls.Add(this.Lb_Sprache);
             this.Controls.Add(this.lB_Sprachen);
