@@ -149,6 +149,9 @@ namespace Infragistics.Win.UltraWinEditors
             }
         }
 
+        /// <summary>The value as a double, as the pages bind it.</summary>
+        public double Double { get { return this.value == null ? 0 : Convert.ToDouble(this.value, CultureInfo.CurrentCulture); } set { Value = value; } }
+
         // The limits are kept as given and read in the NumericType the box has then: callers set
         // them before the type.
         public object MinValue { get { return minValue == null ? Limit(false) : Coerce(minValue); } set { minValue = value; } }

@@ -209,7 +209,7 @@ namespace QuareTix.SimulationElectricalSystems
             double SOC_neu = SOC.Value - (Ibatt * LadeWKmom + Iv) * info.StepSize / 3600 / Cbatt;
 
             //Fehler berechnen, weil sich innerhalb des Steps der SOC um mehr als 3% aendert
-            if (SOC_neu - SOC.Value > 0.03)
+            if (System.Math.Abs(SOC_neu - SOC.Value) > 0.03)
             {
                 ReqStepsize = info.MinStepSize;
                 RequestTimeStepReduction = true;

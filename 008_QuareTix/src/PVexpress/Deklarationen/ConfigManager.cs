@@ -52,9 +52,13 @@ namespace QuareTix.PVexpress.Deklarationen
 
         #region Program and maker
 
+        /// <summary>
+        /// The program's edition, as the program's setting Application names it (QuareTix, or
+        /// QuareTixOffGrid for the off-grid systems); the user's files are kept per edition.
+        /// </summary>
         public string ProductName
         {
-            get { return "QuareTix"; }
+            get { return Settings.Default.Application; }
         }
 
         /// <summary>
@@ -231,6 +235,17 @@ namespace QuareTix.PVexpress.Deklarationen
             return Join(GetExeFolder(), "config");
         }
 
+        /// <summary>
+        /// The folder of the files that make up an edition (view XML, constraints, default
+        /// project): the program's own one for QuareTix, one of the edition's name below it for
+        /// any other.
+        /// </summary>
+        private string EditionFolder(string folder)
+        {
+            string path = Join(GetExeFolder(), folder);
+            return ProductName == "QuareTix" ? path : Join(path, ProductName);
+        }
+
         public string GetDefaultIniFile()
         {
             return Join(GetConfigPath(), "Default.ini");
@@ -241,12 +256,12 @@ namespace QuareTix.PVexpress.Deklarationen
         /// </summary>
         public string ConfigFile
         {
-            get { return Join(GetConfigPath(), "ViewConfig.xml"); }
+            get { return Join(EditionFolder("config"), "ViewConfig.xml"); }
         }
 
         public string ConstraintsFileName
         {
-            get { return Join(GetConfigPath(), "Constraints.xml"); }
+            get { return Join(EditionFolder("config"), "Constraints.xml"); }
         }
 
         public string AdressFormate()
@@ -277,7 +292,7 @@ namespace QuareTix.PVexpress.Deklarationen
         /// </summary>
         public string DefaultValues
         {
-            get { return Join(GetExeFolder(), "Default\\Default.pvprj"); }
+            get { return Join(EditionFolder("Default"), "Default.pvprj"); }
         }
 
         public string DefaultMeteoFile

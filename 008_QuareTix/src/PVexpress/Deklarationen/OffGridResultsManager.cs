@@ -31,7 +31,7 @@ namespace QuareTix.PVexpress.Deklarationen
             {
                 SimulationResult BatterieSOC = new SimulationResult();
                 BatterieSOC.DirectResultsList.Add(Results.SOC[i], CalculateAverage);
-                BatterieSOC.Loggings.Add(new Logging(SimDict.Batterie[0] + i, SimDict.port_OutSOC, SimDict.Batterie[0] + i + " (" +Resources.RS_SOC+")"));
+                BatterieSOC.Loggings.Add(new Logging(SimDict.Batterie[0] + i, SimDict.var_SOC, SimDict.Batterie[0] + i + " (" +Resources.RS_SOC+")"));
                 resultGroups.Add(BatterieSOC);
             }
             #endregion

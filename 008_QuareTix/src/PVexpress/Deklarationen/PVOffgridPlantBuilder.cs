@@ -97,12 +97,12 @@ namespace QuareTix.PVexpress.Deklarationen
             // line throws.
             SimDict.ComponentClasses.TryGetValue(SimDict.PVGenerator[1],out Classes);
              PVGen = new Component(SimDict.PVGenerator[0], Classes.Type, Classes.Library);
-             // These are fixed loss factors for the generator: datasheet 1.0, diodes 0.99, soiling
-             // 0.98 and total cabling 0.97, giving about 0.941 together.
-             AddParameterToComponent(PVGen, SimDict.pn_Ver_Herstellerangaben, "1.0");
-            AddParameterToComponent(PVGen, SimDict.pn_Ver_Dioden, "0.99");
-            AddParameterToComponent(PVGen, SimDict.pn_Ver_Verschmutzung, "0.98");
-            AddParameterToComponent(PVGen, SimDict.pn_Ver_Kabel_Gesamt, "0.97");
+             // These are fixed losses of the generator, which adds them up: datasheet 0, diodes 1 %,
+             // soiling 2 % and total cabling 3 %, 6 % together.
+             AddParameterToComponent(PVGen, SimDict.pn_Ver_Herstellerangaben, "0");
+            AddParameterToComponent(PVGen, SimDict.pn_Ver_Dioden, "0.01");
+            AddParameterToComponent(PVGen, SimDict.pn_Ver_Verschmutzung, "0.02");
+            AddParameterToComponent(PVGen, SimDict.pn_Ver_Kabel_Gesamt, "0.03");
 
             //Verteiler für PVAnlage -> Sekundärer Ansatz mehr als TW Meter Kabellänge als GesamtDC Kabelstrecke betrachten
             SimDict.ComponentClasses.TryGetValue(SimDict.Verteiler[1],out Classes);

@@ -37,12 +37,12 @@ namespace QuareTix.PVexpress.Deklarationen
         public static string[] PVGenerator = new string[] {"SubGenerator", "PVGenerator"};
         public static string[] Zusatzgenerator = new string[] {"Spannung_Nennwert", "Zusatzgenerator"};
         public static string[] Verteiler = new string[] {"Anzahl_Ausgaenge", "Verteiler" };
-        public static string[] Verbraucher = new string[] {"Spannung_U0", "U1" };
+        public static string[] Verbraucher = new string[] {"Spannung_U0", "VerbraucherZeitreiheP" };
         public static string[] Verschaltungverteiler = new string[] {"Verschaltung", "Verteiler" };
         public static string[] KonstanteT = new string[] {"KonstanteT", "KonstanteT"};
         public static string[] KonstanteG = new string[] {"KonstanteG", "KonstanteG"};
         public static string[] KonstanteU = new string[] {"KonstanteU", "KonstanteU"};
-        public static string[] Batterie = new string[] {"Batterie", "Batterie" };
+        public static string[] Batterie = new string[] {"Batterie", "Batterie_U" };
 
         public static string[] RefPVModul = new string[] { "Auslegungsdatum", "RefPVModul" };
         public static string[] PVFeld = new string[] { "Aufstellwinkel", "PVFeld" };
@@ -164,21 +164,21 @@ namespace QuareTix.PVexpress.Deklarationen
 
         public static string pn_Auslastung = "Auslastung";
         public static string pn_AnzahlPhasen = "AnzahlPhasen";
-        public static string pn_Dynamisch = "R_dynamisch";
-        public static string pn_Schaltung = "Schaltung";
-        public static string pn_Schaltzeitpunkt = "Schaltzeitpunkt";
+        public static string pn_Dynamisch = "Dynamisch";
+        public static string pn_Schaltung = "zeitReihe";
+        public static string pn_Schaltzeitpunkt = "verbrauch";
 
         public static string pn_ReihenZellen = "ReihenZellen";
         public static string pn_ParallelZellen = "ParallelZellen";
-        public static string pn_ReihenBatterien = "Reihen_Batterien";
-        public static string pn_ParallelBatterien = "Parallel_Batterien";
+        public static string pn_ReihenBatterien = "ReihenBatterien";
+        public static string pn_ParallelBatterien = "ParallelBatterien";
         public static string pn_LadeWK = "LadeWK";
         public static string pn_EntladeWK = "EntladeWK";
         public static string pn_Selbstentladung = "Selbstentladung";
         public static string pn_C_y = "C_y";
         public static string pn_I_x = "I_x";
-        public static string pn_U0_nenn = "Ruhespannung";
-        public static string pn_Ri_nenn = "Innenwiderstand";
+        public static string pn_U0_nenn = "U0_nenn";
+        public static string pn_Ri_nenn = "Ri_nenn";
         public static string pn_h = "h";
         public static string pn_Cm = "Cm";
         public static string pn_m = "m";
@@ -187,7 +187,7 @@ namespace QuareTix.PVexpress.Deklarationen
         public static string pn_Hoehe = "Hoehe";
         public static string pn_Laenge = "Laenge";
         public static string pn_Breite = "Breite";
-        public static string pn_Zyklen = "Anz_Vollzyklen";
+        public static string pn_Zyklen = "Zyklen";
         public static string pn_Norm = "Norm";
         public static string pn_Technologie = "Technologie";
 
@@ -302,17 +302,21 @@ namespace QuareTix.PVexpress.Deklarationen
         public static string port_part_OutUmpp = "_Umpp";
         public static string port_part_OutU0 = ".OutU0";
         public static string port_OutUgen = "OutUgen";
-        public static string port_OutIgen_ist = "Igen_ist_out";
+        /// <summary>
+        /// The off-grid network's voltage at its additional generator.
+        /// </summary>
+        public static string port_Ugen = "Ugen";
+        public static string port_OutIgen_ist = "Igen_ist";
         public static string port_InUmpp = "InUmpp";
         public static string port_InIgen = "InIgen";
-        public static string port_InIpv_soll = "Ipv_soll_in";
-        public static string port_OutUpv = "Upv_out";
+        public static string port_InIpv_soll = "Ipv_soll";
+        public static string port_OutUpv = "Upv";
 
         public static string port_OutUnetz = "OutUnetz";
         public static string port_InInetz = "InInetz";
 
-        public static string port_InIver = "Iver_in";
-        public static string port_OutUver = "Uver_out";
+        public static string port_InIver = "Iver{0}_soll";
+        public static string port_OutUver = "Uver";
 
         public static string port_Epv_geregelt = "Epv_geregelt";
         public static string port_Ppv_geregelt = "Ppv_geregelt";
@@ -324,7 +328,7 @@ namespace QuareTix.PVexpress.Deklarationen
         public static string port_Pver_ungeregelt = "Pver_ungeregelt";
         
         public static string port_Ever_geregelt = "Ever_geregelt";
-        public static string port_Pver_geregelt = "Pver_geregelt";
+        public static string port_Pver_geregelt = "Per_geregelt";
 
         public static string port_Pverluste = "Pverluste";
         public static string port_Everluste = "Everluste";
@@ -341,7 +345,7 @@ namespace QuareTix.PVexpress.Deklarationen
         public static string port_InU = "InU";
         public static string port_InUbatt = "InUbatt";
 
-        public static string port_OutU = "U_out";
+        public static string port_OutU = "Inn";
         public static string port_OutI = "OutI";
         public static string port_InI = "InI";
 

@@ -242,10 +242,10 @@ namespace QuareTix.PVexpress.Deklarationen
                 SetLogging(SimDict.Cluster[0] + i, SimDict.var_Meldungen);
             }
 
-            // Only the inner XML of the first SimulationComponents node is kept. This is the
+            // Only the inner XML of the System node (components and connections) is kept. This is the
             // string compared in CheckOffGridSimulation. The schrittweite argument is not used
             // here.
-            string offGridModel = this.manager.GetXML().DocumentElement.SelectNodes("SimulationComponents")[0].InnerXml;
+            string offGridModel = this.manager.GetXML().DocumentElement.SelectNodes("System")[0].InnerXml;
 
             return offGridModel;
         }

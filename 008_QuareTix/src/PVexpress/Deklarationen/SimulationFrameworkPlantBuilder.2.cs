@@ -29,7 +29,7 @@ namespace QuareTix.PVexpress.Deklarationen
 
             // The remaining parameters are passed as strings. InvariantCulture keeps a '.' decimal
             // separator whatever the UI culture is.
-            AddParameterToComponent(comp, SimDict.pn_Dynamisch, "0");
+            AddParameterToComponent(comp, SimDict.pn_Dynamisch, "False");
             AddParameterToComponent(comp, SimDict.pn_ReihenBatterien, cl.AnzahlBattReihe.ToString());
             AddParameterToComponent(comp, SimDict.pn_ParallelBatterien, cl.AnzahlBattStraenge.ToString());
             AddParameterToComponent(comp, SimDict.pn_Bauart, Convert.ChangeType(cl.Batterie.Parameter.ConstructionId, typeof(string), CultureInfo.InvariantCulture).ToString());
@@ -39,20 +39,20 @@ namespace QuareTix.PVexpress.Deklarationen
             AddParameterToComponent(comp, SimDict.pn_Selbstentladung, Convert.ChangeType(cl.Batterie.Parameter.Selfdischarge, typeof(string), CultureInfo.InvariantCulture).ToString());
             AddParameterToComponent(comp, SimDict.pn_Technologie, Convert.ChangeType(cl.Batterie.Parameter.BatteryTypeId, typeof(string), CultureInfo.InvariantCulture).ToString());
 
-            // The model expects both axes of the capacity-current curve as " | "-separated lists
+            // The model expects both axes of the capacity-current curve as ';'-separated lists
             // of equal length, with no trailing separator.
             string I_x = "";
             string C_y = "";
             List<TupelViewModel<double, double>> Ia_Kurve = cl.Batterie.Parameter.CapacityCurrentCurve1;
 
             // Every point except the last gets a trailing separator. The last point is appended on
-            // its own below. With points (1,100) and (5,80), I_x becomes "1 | 5" and C_y becomes
-            // "100 | 80".
+            // its own below. With points (1,100) and (5,80), I_x becomes "1 ; 5" and C_y becomes
+            // "100 ; 80".
             for (int i = 0; i <= Ia_Kurve.Count-2; i++)
             {
                 TupelViewModel<double, double> tupel = Ia_Kurve.ElementAt(i);
-                I_x += Convert.ChangeType(tupel.Value1, typeof(string), CultureInfo.InvariantCulture).ToString() + " | ";
-                C_y += Convert.ChangeType(tupel.Value2, typeof(string), CultureInfo.InvariantCulture).ToString() + " | ";
+                I_x += Convert.ChangeType(tupel.Value1, typeof(string), CultureInfo.InvariantCulture).ToString() + " ; ";
+                C_y += Convert.ChangeType(tupel.Value2, typeof(string), CultureInfo.InvariantCulture).ToString() + " ; ";
             }
             // The curve needs at least one point. An empty list makes ElementAt(-1) throw an
             // ArgumentOutOfRangeException.
@@ -141,7 +141,7 @@ namespace QuareTix.PVexpress.Deklarationen
             AddParameterToComponent(comp, SimDict.pn_Prio1_SOC2, Convert.ChangeType(verb.Prio1.Prio.SOC2 / 100, typeof(string), CultureInfo.InvariantCulture).ToString());
             AddParameterToComponent(comp, SimDict.pn_Prio1_SOC3, Convert.ChangeType(verb.Prio1.Prio.SOC3 / 100, typeof(string), CultureInfo.InvariantCulture).ToString());
             AddParameterToComponent(comp, SimDict.pn_Prio1_SOC4, Convert.ChangeType(verb.Prio1.Prio.SOC4 / 100, typeof(string), CultureInfo.InvariantCulture).ToString());
-            AddParameterToComponent(comp, SimDict.pn_Prio1_Last, Convert.ChangeType(verb.Prio1.Prio.LastStart, typeof(string), CultureInfo.InvariantCulture).ToString());
+            AddParameterToComponent(comp, SimDict.pn_Prio1_Last, Convert.ChangeType(verb.Prio1.Prio.LastStart.Value, typeof(string), CultureInfo.InvariantCulture).ToString());
             // Start and stop load thresholds are multiplied by 1000. For example, 2.5 becomes
             // 2500.
             AddParameterToComponent(comp, SimDict.pn_Prio1_Last_obere, Convert.ChangeType(verb.Prio1.Prio.StartLastschwelle * 1000, typeof(string), CultureInfo.InvariantCulture).ToString());
@@ -153,7 +153,7 @@ namespace QuareTix.PVexpress.Deklarationen
             AddParameterToComponent(comp, SimDict.pn_Prio2_SOC2, Convert.ChangeType(verb.Prio2.Prio.SOC2 / 100, typeof(string), CultureInfo.InvariantCulture).ToString());
             AddParameterToComponent(comp, SimDict.pn_Prio2_SOC3, Convert.ChangeType(verb.Prio2.Prio.SOC3 / 100, typeof(string), CultureInfo.InvariantCulture).ToString());
             AddParameterToComponent(comp, SimDict.pn_Prio2_SOC4, Convert.ChangeType(verb.Prio2.Prio.SOC4 / 100, typeof(string), CultureInfo.InvariantCulture).ToString());
-            AddParameterToComponent(comp, SimDict.pn_Prio2_Last, Convert.ChangeType(verb.Prio2.Prio.LastStart, typeof(string), CultureInfo.InvariantCulture).ToString());
+            AddParameterToComponent(comp, SimDict.pn_Prio2_Last, Convert.ChangeType(verb.Prio2.Prio.LastStart.Value, typeof(string), CultureInfo.InvariantCulture).ToString());
             AddParameterToComponent(comp, SimDict.pn_Prio2_Last_obere, Convert.ChangeType(verb.Prio2.Prio.StartLastschwelle * 1000, typeof(string), CultureInfo.InvariantCulture).ToString());
             AddParameterToComponent(comp, SimDict.pn_Prio2_Last_untere, Convert.ChangeType(verb.Prio2.Prio.StoppLastschwelle * 1000, typeof(string), CultureInfo.InvariantCulture).ToString());
 
@@ -165,7 +165,7 @@ namespace QuareTix.PVexpress.Deklarationen
             AddParameterToComponent(comp, SimDict.pn_Gen_SOC2, Convert.ChangeType(zgen.SOCStart.SOC2 / 100, typeof(string), CultureInfo.InvariantCulture).ToString());
             AddParameterToComponent(comp, SimDict.pn_Gen_SOC3, Convert.ChangeType(zgen.SOCStart.SOC3 / 100, typeof(string), CultureInfo.InvariantCulture).ToString());
             AddParameterToComponent(comp, SimDict.pn_Gen_SOC4, Convert.ChangeType(zgen.SOCStart.SOC4 / 100, typeof(string), CultureInfo.InvariantCulture).ToString());
-            AddParameterToComponent(comp, SimDict.pn_Gen_Last, Convert.ChangeType(zgen.SOCStart.LastStart, typeof(string), CultureInfo.InvariantCulture).ToString());
+            AddParameterToComponent(comp, SimDict.pn_Gen_Last, Convert.ChangeType(zgen.SOCStart.LastStart.Value, typeof(string), CultureInfo.InvariantCulture).ToString());
             AddParameterToComponent(comp, SimDict.pn_Gen_Last_obere, Convert.ChangeType(zgen.SOCStart.StartLastschwelle*1000, typeof(string), CultureInfo.InvariantCulture).ToString());
             AddParameterToComponent(comp, SimDict.pn_Gen_Last_untere, Convert.ChangeType(zgen.SOCStart.StoppLastschwelle*1000, typeof(string), CultureInfo.InvariantCulture).ToString());
 
@@ -223,11 +223,11 @@ namespace QuareTix.PVexpress.Deklarationen
             // divided by 1000 and rounded to 5 places.
             foreach (TupelViewModel<double, double> tuple in ZGen.Parameter.Consumption)
             {
-                sbA.Append(Math.Round(tuple.Value1 / 100, 2).ToString(CultureInfo.InvariantCulture) + @" | ");
-                sbL.Append(Math.Round(tuple.Value2 / 1000, 5).ToString(CultureInfo.InvariantCulture) + @" | ");
+                sbA.Append(Math.Round(tuple.Value1 / 100, 2).ToString(CultureInfo.InvariantCulture) + @" ; ");
+                sbL.Append(Math.Round(tuple.Value2 / 1000, 5).ToString(CultureInfo.InvariantCulture) + @" ; ");
             }
 
-            // Removing the last two characters drops the final "| " separator. An empty
+            // Removing the last two characters drops the final "; " separator. An empty
             // Consumption list makes Remove throw an ArgumentOutOfRangeException because the
             // length is 0.
             AddParameterToComponent(comp, SimDict.pn_Verbrauch, sbL.Remove(sbL.Length - 2, 2).ToString());
@@ -248,16 +248,21 @@ namespace QuareTix.PVexpress.Deklarationen
             var comp = new Component(name, simCon.Type, simCon.Library);
             double[] Prio_p2 = Verbrauch.Priolast;
             StringBuilder P2s = new StringBuilder();
+            StringBuilder zeitReihe = new StringBuilder();
             for (int i = 0; i < Prio_p2.Count(); i++)
             {
                 // Every value is multiplied by 1000 and prefixed with "; ". For example, {1.5, 2}
                 // becomes "; 1500; 2000".
                 P2s.Append( "; " + Convert.ChangeType(Prio_p2[i]*1000, typeof(string), CultureInfo.InvariantCulture).ToString()); 
+                // Each hourly value holds from its hour on (in seconds), which starts, like the
+                // simulation, shifted by the meteo data's measuring interval.
+                zeitReihe.Append("; " + (i * 3600 + verschiebungMessintervall).ToString(CultureInfo.InvariantCulture));
             }
             // Only the leading ';' is removed, so the string starts with a space: " 1500; 2000".
             // An empty Priolast array makes Remove throw because the builder is empty.
             P2s.Remove(0, 1);
-            AddParameterToComponent(comp, SimDict.pn_Schaltung, "1");
+            zeitReihe.Remove(0, 1);
+            AddParameterToComponent(comp, SimDict.pn_Schaltung, zeitReihe.ToString());
             AddParameterToComponent(comp, SimDict.pn_Schaltzeitpunkt, P2s.ToString());
             Plant.ComponentInterfaces.Add(comp);
             return comp;

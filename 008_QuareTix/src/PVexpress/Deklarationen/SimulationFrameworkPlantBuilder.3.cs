@@ -108,11 +108,11 @@ namespace QuareTix.PVexpress.Deklarationen
                 (string)Convert.ChangeType(v_30,
                      typeof(string),
                      CultureInfo.InvariantCulture));
-            // The recovery time is passed as empty text.
+            // No recovery time is known: after 30 minutes of overload the cluster is back to normal.
             AddParameterToComponent(
                 component2, 
                 SimDict.pn_Erholungszeit,
-                "");
+                "0");
             AddParameterToComponent(
                 component2, 
                 SimDict.pn_AnzahlWR,
@@ -256,9 +256,9 @@ namespace QuareTix.PVexpress.Deklarationen
                      )
                 );
 
-            // The converter stage state starts empty. The simulation sets it at run time.
+            // The cluster's messages start empty. The simulation sets them at run time.
             SetStateVariableInitialWert(component2, 
-                                        "Umrichterstufe",
+                                        SimDict.var_Meldungen,
                                         "");
 
             // The component is added to Plant before it is returned, so the caller gets the same

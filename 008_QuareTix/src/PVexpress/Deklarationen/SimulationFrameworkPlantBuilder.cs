@@ -139,7 +139,7 @@ public abstract partial class SimulationFrameworkPlantBuilder
     protected void ConnectZusatzgeneratorInselnetz(Component Zusatzgenerator,Component Inselnetz)
     {
         AddConnection(Zusatzgenerator.Name, Inselnetz.Name, SimDict.port_InI, SimDict.port_OutIgen_ist);
-        AddConnection(Zusatzgenerator.Name, Inselnetz.Name, SimDict.port_InU, SimDict.port_OutUgen);
+        AddConnection(Zusatzgenerator.Name, Inselnetz.Name, SimDict.port_InU, SimDict.port_Ugen);
     }
 
     /// <summary>
@@ -167,9 +167,9 @@ public abstract partial class SimulationFrameworkPlantBuilder
     /// <param name="Cluster"></param>
     protected void ConnectBatterieCluster(Component Batterie, Component Cluster)
     {
-        AddConnection(Batterie.Name, Cluster.Name, SimDict.port_InI, SimDict.port_OutIbatt);
+        AddConnection(Batterie.Name, Cluster.Name, SimDict.port_I, SimDict.port_OutIbatt);
         AddConnection(Batterie.Name, Cluster.Name, SimDict.port_OutU, SimDict.port_InUbatt);
-        AddConnection(Batterie.Name, Cluster.Name, SimDict.port_OutSOC, SimDict.port_InSOC);
+        AddConnection(Batterie.Name, Cluster.Name, SimDict.var_SOC, SimDict.port_InSOC);
     }
 
     /// <summary>
@@ -179,10 +179,10 @@ public abstract partial class SimulationFrameworkPlantBuilder
     /// <param name="Inselnetz"></param>
     protected void ConnectVerbraucherInselnetz(int i, Component Verbraucher, Component Inselnetz)
     {
-        // Load i is wired to the off-grid network's numbered ports, made by appending i to the
+        // Load i is wired to the off-grid network's numbered ports, made by putting i into the
         // port names. Each load therefore needs a distinct index.
         AddConnection(Verbraucher.Name, Inselnetz.Name,
-            SimDict.port_OutI, SimDict.port_InIver + i);
+            SimDict.port_OutI, string.Format(SimDict.port_InIver, i));
         AddConnection(Verbraucher.Name, Inselnetz.Name,
             SimDict.port_InU, SimDict.port_OutUver + i);
     }

@@ -143,7 +143,7 @@ namespace QuareTix.PVexpress.Forms
             // Clicks can come from nested header or wiring controls, so this climbs the parent
             // chain to find the row panel whose Tag holds the row position.
             Control pa = (Control)sender;
-            while (pa.Name != "")
+            while (pa.Name != "myPanel")
                 pa = pa.Parent;
             SelItem = Convert.ToInt32(pa.Tag);
             SelectItem();

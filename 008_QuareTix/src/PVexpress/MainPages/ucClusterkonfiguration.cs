@@ -180,7 +180,7 @@ namespace QuareTix.PVexpress.MainPages
             this.panel1.Controls.Add(this.bKonfiguration);
             this.panel1.Name = "panel1";
             this.ComboMultiClusterBox1.DataSource = this.mcBoxBindingSource;
-            this.ComboMultiClusterBox1.DisplayMember = "DisplayName";
+            this.ComboMultiClusterBox1.DisplayMember = "Name";
             this.ComboMultiClusterBox1.FormattingEnabled = true;
             resources.ApplyResources(this.ComboMultiClusterBox1, "ComboMultiClusterBox1");
             this.ComboMultiClusterBox1.Name = "ComboMultiClusterBox1";

@@ -85,6 +85,8 @@ namespace QuareTix.PVexpress.MainPages
             tsCopy.Enabled = (!VerbrauchData.IsEinPhasig);
             LoadTreeview();
             UpdateInfo();
+            // The system configuration is selected at the start, as the page shows its editor.
+            ultraTreeClusters.Nodes[0].Selected = true;
         }
         #endregion
 
@@ -436,12 +438,17 @@ namespace QuareTix.PVexpress.MainPages
         }
 
         /// <summary>
-        /// Rebuilds the tree after the editors change elements and reselects the same cluster or
+        /// Rebuilds the tree after the editors change elements and reselects the root, the same cluster or
         /// child node through SelectedCluster and _selectedSubnode.
         /// </summary>
         private void Update_Elements(object sender, EventArgs e)
         {
-            if (ultraTreeClusters.SelectedNodes[0].Level == 1)
+            if (ultraTreeClusters.SelectedNodes[0].Level == 0)
+            {
+                LoadTreeview();
+                ultraTreeClusters.Nodes[0].Selected = true;
+            }
+            else if (ultraTreeClusters.SelectedNodes[0].Level == 1)
             {
                 LoadTreeview();
                 ultraTreeClusters.Nodes[0].Nodes[SelectedCluster].Selected = true;

@@ -61,9 +61,6 @@ namespace QuareTix.PVexpress.MainPages
             DataGridEconomy = IEconomyOffGridPresenter.SetGridFormat(); //create new layout for the datagridview
             GuiConfigurator.ConfigureControls(this);       
 
-            // Bind Controls
-            ucEconomyOffGrid_Load();
-
             leLiter.Text = "l";
 
             //Create Components
@@ -74,6 +71,10 @@ namespace QuareTix.PVexpress.MainPages
             //Initialize Values
             
             UpdateDataGrid();           
+
+            // Bind Controls: after the grid has its rows, which the editors' ValueChanged handlers
+            // recompute as soon as a binding sets their values.
+            ucEconomyOffGrid_Load();
 
         }
 

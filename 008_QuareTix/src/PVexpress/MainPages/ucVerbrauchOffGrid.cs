@@ -62,15 +62,15 @@ namespace QuareTix.PVexpress.MainPages
         void InitialisierePhasen()
         {
 
-            // Index 0 is chosen when IsEinPhasig is false and index 1 when it is true.
+            // Index 0 is chosen when IsEinPhasig is true and index 1 when it is false, as
             // cBPhasen_SelectedIndexChanged turns index 0 into 1 and any other index into 3.
             if (Data.IsEinPhasig == false)
             {
-                cBPhasen.SelectedIndex = 0;
+                cBPhasen.SelectedIndex = 1;
             }
             else
             {
-                cBPhasen.SelectedIndex = 1;
+                cBPhasen.SelectedIndex = 0;
             }
         }
 

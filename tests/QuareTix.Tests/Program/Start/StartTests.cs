@@ -27,7 +27,7 @@ namespace QuareTix.Tests.Program.Start
 
         /// <summary>Runs a test on the main window; the closed window's status bar then leaves the
         /// error controller, which outlives it, as the program's one window never does.</summary>
-        private static void MainWindow(Action<FormMain> test)
+        internal static void MainWindow(Action<FormMain> test)
         {
             ProgramDatabase.Connect();
             // The user's default project as the program ships it, whatever an earlier run left.

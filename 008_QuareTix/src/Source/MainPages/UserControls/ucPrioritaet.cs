@@ -84,24 +84,20 @@ namespace QuareTix.Source.MainPages.UserControls
             uNEoLimitt2.DataBindings.Add(new Binding("Value", Data.SOC3, "Value"));
             uNELimitt2.DataBindings.Add(new Binding("Value", Data.SOC4, "Value"));
 
-            uNEoLimitt1.DataBindings.Add("Value", Data.SOC1, "MinValue");
-            uNEoLimitt1.DataBindings.Add("Value", Data.SOC1, "MaxValue");
-            uNELimitt1.DataBindings.Add("Value", Data.SOC2, "MinValue");
-            uNELimitt1.DataBindings.Add("Value", Data.SOC2, "MaxValue");
+            uNEoLimitt1.DataBindings.Add("MinValue", Data.SOC1, "Min");
+            uNEoLimitt1.DataBindings.Add("MaxValue", Data.SOC1, "Max");
+            uNELimitt1.DataBindings.Add("MinValue", Data.SOC2, "Min");
+            uNELimitt1.DataBindings.Add("MaxValue", Data.SOC2, "Max");
 
-            uNEoLimitt2.DataBindings.Add("Value", Data.SOC3, "MaxValue");
-            uNEoLimitt2.DataBindings.Add("Value", Data.SOC3, "MinValue");
-            uNELimitt2.DataBindings.Add("Value", Data.SOC4, "MaxValue");
-            uNELimitt2.DataBindings.Add("Value", Data.SOC4, "MinValue");
+            uNEoLimitt2.DataBindings.Add("MaxValue", Data.SOC3, "Max");
+            uNEoLimitt2.DataBindings.Add("MinValue", Data.SOC3, "Min");
+            uNELimitt2.DataBindings.Add("MaxValue", Data.SOC4, "Max");
+            uNELimitt2.DataBindings.Add("MinValue", Data.SOC4, "Min");
 
             // DemandResonse 
             numStartschwelle.DataBindings.Add(new Binding("Value", Data.StartLastschwelle, "Value"));
             numStoppschwelle.DataBindings.Add(new Binding("Value", Data.StoppLastschwelle, "Value"));
             uCheckLaststart.DataBindings.Add(new Binding("Checked", Data.LastStart, "Value"));
-            numStartschwelle.DataBindings.Add(new Binding("Value", Data.StartLastschwelle, "Value"));
-            numStoppschwelle.DataBindings.Add(new Binding("Value", Data.StoppLastschwelle, "Value"));
-            numStartschwelle.DataBindings.Add(new Binding("Value", Data.StartLastschwelle, "Value"));
-            numStoppschwelle.DataBindings.Add(new Binding("Value", Data.StoppLastschwelle, "Value"));
 
         }
         #endregion
