@@ -16,6 +16,7 @@ namespace QuareTix.Simulation.ProgressWindow
         private Button pauseButton;
         private Button stopButton;
         private Exception simulationError;
+        private int postedPercentage = -1;
 
         public SimulationRunningWindow()
         {
@@ -49,13 +50,18 @@ namespace QuareTix.Simulation.ProgressWindow
         }
 
         /// <summary>
-        /// Called from the simulation thread after each step.
+        /// Called from the simulation thread after each step; posts to the window only when the
+        /// percentage changes.
         /// </summary>
         public void ReportProgress(int percentage)
         {
             if (InvokeRequired)
             {
-                BeginInvoke(new Action<int>(ReportProgress), percentage);
+                if (percentage != postedPercentage)
+                {
+                    postedPercentage = percentage;
+                    BeginInvoke(new Action<int>(ReportProgress), percentage);
+                }
                 return;
             }
             progressBar.Value = Math.Max(progressBar.Minimum, Math.Min(progressBar.Maximum, percentage));

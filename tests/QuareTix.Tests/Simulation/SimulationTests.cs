@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Windows.Forms;
 using QuareTix.Simulation;
 using QuareTix.Simulation.ObjectInterface;
 using QuareTix.Simulation.ProgressWindow;
@@ -65,8 +66,8 @@ namespace QuareTix.Tests.Simulation
         class Infos : ISimulationInfos
         {
             public double startTime => 0;
-            public double stopTime => 86400;
-            public double logInterval => 3600;
+            public double stopTime { get; set; } = 86400;
+            public double logInterval { get; set; } = 3600;
             public double? minimalTimeStep => 60;
             public Dictionary<string, string> Options { get; } = new Dictionary<string, string>();
         }
@@ -88,10 +89,10 @@ namespace QuareTix.Tests.Simulation
             return plant;
         }
 
-        static SimulationFrameworkManager LoadGridWithConsumer()
+        static SimulationFrameworkManager LoadGridWithConsumer(Infos infos = null)
         {
             SimulationFrameworkManager manager = new SimulationFrameworkManager();
-            manager.LoadSystem(GridWithConsumer("VerbraucherZeitreiheP"), new Infos());
+            manager.LoadSystem(GridWithConsumer("VerbraucherZeitreiheP"), infos ?? new Infos());
             manager.SetLogging("Netz", "E");
             manager.SetLogging("Verteiler", "E");
             manager.SetLogging("Last", "E");
@@ -141,6 +142,25 @@ namespace QuareTix.Tests.Simulation
                 Assert.Equal(System.Windows.Forms.DialogResult.OK, window.ShowDialog());
             }
             Assert.Equal(0.95 * (100 + 300) * 12 * 3600.0, GridEnergy(manager), 3);
+        }
+
+        // A year in steps of a minute, as the off-grid simulation runs: the window's Abbrechen,
+        // clicked a second in, stops it.
+        [Fact]
+        public void ProgressWindowsAbbrechenStopsALongSimulation()
+        {
+            SimulationFrameworkManager manager = LoadGridWithConsumer(new Infos { stopTime = 365 * 86400, logInterval = 60 });
+            SimulationRunningPresenter presenter = new SimulationRunningPresenter(manager);
+            using (SimulationRunningWindow window = new SimulationRunningWindow())
+            using (Timer timer = new Timer { Interval = 1000, Enabled = true })
+            {
+                presenter.View = window;
+                window.Presenter = presenter;
+                timer.Tick += (s, e) => window.Controls.OfType<Button>().Single(b => b.Text == "Abbrechen").PerformClick();
+                Assert.Equal(DialogResult.Cancel, window.ShowDialog());
+            }
+            manager.ReturnResultTime(out double[] time);
+            Assert.True(time.Last() < 365 * 86400);
         }
 
         // The plant written as XML loads again (checked against DesignSchema.xsd) and gives the same result.
