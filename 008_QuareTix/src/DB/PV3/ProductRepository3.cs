@@ -275,11 +275,17 @@ namespace QuareTix.DB.PV3
 		}
 
 		/// <summary>
-		/// Deletes the product
+		/// Deletes the product, or a company through the company repository
 		/// </summary>
 		/// <param name="entity">The entity.</param>
 		public void DeleteEntityAndCommit(object entity)
 		{
+			if (entity is Company)
+			{
+				new CompanyRepository(Context, new TraceManager()).Remove((Company)entity);
+				SaveAllChanges();
+				return;
+			}
 			// Deletes through a separate short-lived context on the same connection, so this
 			// repository's context still tracks the entity afterwards.
 			Guid id = (entity as Product).ID;

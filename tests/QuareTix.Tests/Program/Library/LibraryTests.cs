@@ -131,6 +131,29 @@ namespace QuareTix.Tests.Program.Library
             Assert.Equal(alpha.ID, newID);
         }
 
+        /// <summary>The company dialog, which the product edit opens behind the licence gate: a
+        /// company made there is deleted there, and its row leaves the user database.</summary>
+        [Fact]
+        public void ACompanyMadeInTheCompanyDialogIsDeletedThere()
+        {
+            Guid made = Guid.Empty;
+            WhenOpen(f => f is FormCompanyEdit, dialog =>
+            {
+                ToolStrip tools = Find<ToolStrip>(dialog);
+                tools.Items[0].PerformClick(); // new
+                made = (Guid)Find<TreeView>(dialog).SelectedNode.Tag;
+                WhenOpen(IsMessageBox, message => message.Controls.OfType<Button>().Single(b => b.Text == "Yes").PerformClick());
+                tools.Items[2].PerformClick(); // delete
+                dialog.Close();
+            });
+
+            new PVDBViewLoader().LoadCompanyEditView(false, Guid.Empty);
+
+            Assert.Null(failure);
+            Assert.NotEqual(Guid.Empty, made);
+            Assert.False(EntitiesAdapter.Instance().Context.CompanySet.Any(c => c.ID == made));
+        }
+
         [Fact]
         public void NewIsRefusedWhileTheProgramIsNotRegistered()
         {
