@@ -149,6 +149,7 @@ namespace QuareTix.PVexpress.Forms
       // 
       // dGVModulflaechen
       // 
+      this.dGVModulflaechen.AllowUserToAddRows = false;
       this.dGVModulflaechen.ColumnHeadersVisible = false;
       this.dGVModulflaechen.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.Column1});

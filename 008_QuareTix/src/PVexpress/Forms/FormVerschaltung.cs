@@ -63,6 +63,7 @@ namespace QuareTix.PVexpress.Forms
       this.LbSchieflast.Visible = !ModelClass.Instance.VerbrauchData.IsEinPhasig;
 
       this.dGVModulflaechen.DefaultCellStyle.SelectionBackColor = Properties.Settings.Default.BackColor;
+      this.dGVModulflaechen.DefaultCellStyle.Font = this.dGVModulflaechen.Font;
       this.dGVModulflaechen.AlternatingRowsDefaultCellStyle.SelectionBackColor = Properties.Settings.Default.BackColor;
       this.dGVModulflaechen.ColumnHeadersDefaultCellStyle.SelectionBackColor = Properties.Settings.Default.BackColor;
       this.dGVModulflaechen.ColumnHeadersDefaultCellStyle.BackColor = Properties.Settings.Default.BackColor;

@@ -1,6 +1,7 @@
 using System;
 using System.Data.Entity;
 using System.Data.SqlServerCe;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -65,6 +66,24 @@ namespace QuareTix.Tests.Program.Start
                 Assert.IsType<ucProject>(form.M_CurrentView);
                 Assert.True(back.Enabled);
                 Assert.True(next.Enabled);
+            });
+        }
+
+        /// <summary>The status panel shows the text the program fills its rows with after start:
+        /// drawn, the climate data row's value cell holds dark pixels.</summary>
+        [Fact]
+        public void TheStatusPanelRowsShowTheirText()
+        {
+            MainWindow(form =>
+            {
+                var grid = (DataGridView)form.Controls.Find("dataGridView1", true).Single(c => c.Parent is StatusPanel);
+                DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => "Berlin".Equals(r.Cells[2].Value));
+                Rectangle cell = grid.GetCellDisplayRectangle(2, row.Index, false);
+                using (var shot = new Bitmap(grid.Width, grid.Height))
+                {
+                    grid.DrawToBitmap(shot, new Rectangle(Point.Empty, grid.Size));
+                    Assert.Contains(Enumerable.Range(cell.Left, cell.Width), x => Enumerable.Range(cell.Top, cell.Height).Any(y => shot.GetPixel(x, y).GetBrightness() < 0.4));
+                }
             });
         }
 
