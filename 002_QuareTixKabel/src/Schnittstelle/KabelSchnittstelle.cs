@@ -35,6 +35,7 @@ namespace QuareTix.Kabel.Schnittstelle
         private KabelModel Data;
         private KabelController Controller;
         private Lazy<ucKabelContent> View;
+        private bool ViewShown;
 
         public KabelSchnittstelle(IGuiConfigurator aGuiConfig)
         {
@@ -54,13 +55,17 @@ namespace QuareTix.Kabel.Schnittstelle
 
         /// <summary>
         /// Die Kabeldaten. Das Modell der Seite teilt sich die Werte (KabelValueClass) mit dem
-        /// übergebenen Objekt; die Seite wird erst beim Abruf von KabelView erstellt.
+        /// übergebenen Objekt; die Seite wird erst beim Abruf von KabelView erstellt und bleibt von da an
+        /// (schon im Aufbau) bis zum Schließen bei ihren Daten, damit WriteBack ihre Eingaben schreibt.
         /// </summary>
         public KabelDTO KabelDataTO
         {
             get { return kabelDataTO; }
             set
             {
+                if (ViewShown && !(View.IsValueCreated && View.Value.IsDisposed))
+                    return;
+                ViewShown = false;
                 kabelDataTO = value;
                 Data = new KabelModel();
                 Data.Gesamtverlust = value.Gesamtverlust;
@@ -105,7 +110,7 @@ namespace QuareTix.Kabel.Schnittstelle
         /// </summary>
         public UserControl KabelView
         {
-            get { return View.Value; }
+            get { ViewShown = true; return View.Value; }
         }
 
         /// <summary>

@@ -1,10 +1,13 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using QuareTix.Common;
 using QuareTix.Kabel.Model;
 using QuareTix.Kabel.Schnittstelle;
+using QuareTix.PVexpress.Deklarationen;
 using QuareTix.TelriLor;
+using QuareTix.Tests.Program.Start;
 using Xunit;
 
 namespace QuareTix.Tests.Kabel
@@ -79,6 +82,33 @@ namespace QuareTix.Tests.Kabel
             Assert.False(dto.IsGesamtverlust);
             Assert.Equal("Gesamt: " + string.Format("{0:f2}", 182.3966 / 8100) + " %", modul.GesamtverlustText);
             Assert.True(status.Count > 0);
+        }
+
+        /// <summary>A string length of 30 m and an AC cross section of 10 mm² typed on the cable page
+        /// of the default project, and a total loss of 2 % typed when the page is shown again in
+        /// total-loss mode, are the project's once another page is shown.</summary>
+        [Fact]
+        public void ThePagesEditsReachTheProjectWhenItIsLeft()
+        {
+            StartTests.MainWindow(form =>
+            {
+                Control Find(string name) => form.Controls.Find(name, true).Single();
+                void Show(string button) { ((Button)Find(button)).PerformClick(); Application.DoEvents(); }
+                Show("ultraButtonCable");
+                Find("uNELaengeStr").Text = "30";
+                ((ComboBox)Find("CbKQAC")).SelectedItem = "10";
+                ((CheckBox)Find("checkBox4")).Checked = true;
+                Show("ultraButtonEconomy");
+                Show("ultraButtonCable");
+                Find("uNEGesamtverlust").Text = "2";
+                Show("ultraButtonEconomy");
+
+                CableModel kabel = ModelClass.Instance.KabelData;
+                Assert.Equal(30, kabel.Kabelliste[0].MPPKabelListe[0].KabellaengeString.Value);
+                Assert.Equal(10, kabel.Kabelliste[0].QuerschnittAC.Value);
+                Assert.True(kabel.IsGesamtverlust);
+                Assert.Equal(0.02, kabel.Gesamtverlust.Value);
+            });
         }
 
         [Fact]

@@ -227,9 +227,9 @@ namespace QuareTix.PVexpress.Deklarationen
             this.Kabelliste = new List<aKabel>();
             aKabel cable = new aKabel();
             this.Kabelliste.Add(cable);
-            this.Gesamtverlust = new ValueClass<double>(0);
+            this.Gesamtverlust = new ValueClass<double>(0, "Gesamtverlust");
             // The grid voltage defaults to 230.
-            this.NetzSpannung = new ValueClass<double>(230);
+            this.NetzSpannung = new ValueClass<double>(230, "Netzspannung");
         }
 
         /// <summary>
@@ -306,7 +306,7 @@ namespace QuareTix.PVexpress.Deklarationen
         {
             // The default AC cross-section is 4 and the default AC length is 1.
             this.QuerschnittAC = new ValueClass<double>(4);
-            this.KabellaengeAC = new ValueClass<double>(1);
+            this.KabellaengeAC = new ValueClass<double>(1, "Kabellaenge");
             // Starts with a single tracker cable. init later resizes the list to the real tracker
             // count.
             this.MPPKabelListe = new List<MPPKabel>();
@@ -413,8 +413,8 @@ namespace QuareTix.PVexpress.Deklarationen
         {
             this.QuerschnittString = new ValueClass<double>(4);
             this.QuerschnittDC = new ValueClass<double>(4);
-            this.KabellaengeString = new ValueClass<double>(1);
-            this.KabellaengeDC = new ValueClass<double>(1);
+            this.KabellaengeString = new ValueClass<double>(1, "Kabellaenge");
+            this.KabellaengeDC = new ValueClass<double>(1, "Kabellaenge");
         }
 
         public MPPTracker MPPTracker
