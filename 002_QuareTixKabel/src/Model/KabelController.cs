@@ -137,7 +137,7 @@ namespace QuareTix.Kabel.Model
         {
             get 
             {
-                string Return = "Gesamt: " + string.Format("{0:f2}", ProzentGesamtverlust) + " %";
+                string Return = "Gesamt: " + string.Format("{0:f2}", ProzentGesamtverlust * 100) + " %";
                 return Return;
             }
         }
@@ -188,7 +188,7 @@ namespace QuareTix.Kabel.Model
 
         public string GetLeitungsVerlustDCText()
         {
-            return "Leitungsverlust DC: " + string.Format("{0:f2}",GetLeitungsVerlustDC()) +" %";
+            return "Leitungsverlust DC: " + string.Format("{0:f2}",GetLeitungsVerlustDC() * 100) +" %";
         }
 
         public double GetLeitungsVerlustStrang()
@@ -205,7 +205,7 @@ namespace QuareTix.Kabel.Model
         
         public string GetLeitungsVerlustStrangText()
         {
-            return "Leitungsverlust Strang: " + string.Format("{0:f2}",GetLeitungsVerlustStrang()) + " %";
+            return "Leitungsverlust Strang: " + string.Format("{0:f2}",GetLeitungsVerlustStrang() * 100) + " %";
         }
 
         public double GetVerlustPAC()
@@ -281,7 +281,7 @@ namespace QuareTix.Kabel.Model
 
         public string GetLeitungsVerlustACText()
         {
-            return "Leitungsverlust AC: "+ string.Format("{0:f2}",GetLeitungsVerlustAC()) +" %";
+            return "Leitungsverlust AC: "+ string.Format("{0:f2}",GetLeitungsVerlustAC() * 100) +" %";
         }
 
         public double VerlustProWR()
@@ -315,7 +315,7 @@ namespace QuareTix.Kabel.Model
 
         public string GetVerlustWRText()
         {
-            string Return = "WR "+ string.Format("{0:f2}",ProzentVerlustProWR()) +" % ("+ Math.Round(VerlustProWR(),2) + " W)";
+            string Return = "WR "+ string.Format("{0:f2}",ProzentVerlustProWR() * 100) +" % ("+ Math.Round(VerlustProWR(),2) + " W)";
             return Return;
         }
 

@@ -80,7 +80,7 @@ namespace QuareTix.Tests.Kabel
             // Losses: string 65.09 W, DC 64.05 W, AC 53.26 W of 8100 W.
             Assert.Equal(182.3966 / 8100, dto.Gesamtverlust.Value, 6);
             Assert.False(dto.IsGesamtverlust);
-            Assert.Equal("Gesamt: " + string.Format("{0:f2}", 182.3966 / 8100) + " %", modul.GesamtverlustText);
+            Assert.Equal("Gesamt: " + string.Format("{0:f2}", 182.3966 / 81) + " %", modul.GesamtverlustText);
             Assert.True(status.Count > 0);
         }
 
