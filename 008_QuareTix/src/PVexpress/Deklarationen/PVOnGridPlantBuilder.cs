@@ -47,12 +47,12 @@ namespace QuareTix.PVexpress.Deklarationen
             AddParameterToComponent(this.PVGen, SimDict.pn_Ver_Dioden, "0");
             AddParameterToComponent(this.PVGen, SimDict.pn_Ver_Verschmutzung, "0");
 
-            // With a total cable loss, its percentage is passed as a share, in invariant culture so
+            // With a total cable loss, its share (0.02 for 2 %) is passed on, in invariant culture so
             // the decimal point does not depend on the system locale. Otherwise the cables are
             // simulated by their resistances and the generator loses nothing for them.
             if (ModelClass.Instance.KabelData.IsGesamtverlust)
             {
-                AddParameterToComponent(this.PVGen, SimDict.pn_Ver_Kabel_Gesamt, Convert.ChangeType(ModelClass.Instance.KabelData.Gesamtverlust.Value / 100.0, typeof(string), System.Globalization.CultureInfo.InvariantCulture).ToString());
+                AddParameterToComponent(this.PVGen, SimDict.pn_Ver_Kabel_Gesamt, Convert.ChangeType(ModelClass.Instance.KabelData.Gesamtverlust.Value, typeof(string), System.Globalization.CultureInfo.InvariantCulture).ToString());
             }
             else
             {

@@ -87,6 +87,22 @@ namespace QuareTix.Tests.Program
             Assert.Equal(kWh / kWp, results.SpezJahresErtrag.ValueInCurrentUnitSystem(1), 0);
         }
 
+        /// <summary>A total cable loss of 2 % (the cable page stores 0.02) lowers the yield by 2 %.</summary>
+        [Fact]
+        public void ATotalCableLossOfTwoPercentLowersTheYieldByTwoPercent()
+        {
+            ProgramDatabase.Connect();
+            Anlage(30, 0, 2, 10, 1);
+            new SimulationFrameworkController().SimulatePVOnGridPlant();
+            double ohne = ModelClass.Instance.Result.SimulationResults.JaehrlicheNetzeinspeisung.ValueInCurrentUnitSystem(0);
+
+            ModelClass.Instance.KabelData.Gesamtverlust.Value = 0.02;
+            new SimulationFrameworkController().SimulatePVOnGridPlant();
+
+            double mit = ModelClass.Instance.Result.SimulationResults.JaehrlicheNetzeinspeisung.ValueInCurrentUnitSystem(0);
+            Assert.Equal(0.98, mit / ohne, 2);
+        }
+
         [Fact]
         public void AProjectIsSavedAndLoadedBackWithTheSameValues()
         {
