@@ -397,8 +397,11 @@ namespace Infragistics.Win.UltraWinTree
             }
         }
 
+        /// <summary>A left click focuses the tree and selects its node first, as a click does in Windows
+        /// (Mono raises the click before it selects).</summary>
         protected override void OnNodeMouseClick(TreeNodeMouseClickEventArgs e)
         {
+            if (e.Button == MouseButtons.Left && SelectedNode != e.Node) { Focus(); SelectedNode = e.Node; }
             base.OnNodeMouseClick(e);
             var node = e.Node as UltraTreeNode;
             var set = node == null ? null : node.ColumnSetResolved;
