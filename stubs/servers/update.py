@@ -31,6 +31,7 @@ DB_DATE = datetime(2024, 5, 1)
 DB_NAME = "PVDB3_%s.sdf" % DB_DATE.strftime("%Y%m%d")
 
 MAKER = "Sunfield Modules"
+DEFAULT_MODULE = "PV module 250 W"  # the default module of the schema script, whose values the others take
 # name, Pmpp W, Voc V, Isc A, Vmpp V, Impp A, cells, height mm, width mm, weight kg
 MODULES = [
     ("SF 300 M", 300.0, 40.1, 9.75, 32.6, 9.20, 60, 1650.0, 992.0, 18.5),
@@ -50,6 +51,7 @@ def build_package(path):
         db.executescript(f.read())
     module_type = db.execute("SELECT ID FROM ProductTypeSet WHERE Name = 'PV module'").fetchone()[0]
     cell_type = db.execute("SELECT ID FROM PV_CellTypeSet WHERE CellType = 'Si monocrystalline'").fetchone()[0]
+    default = db.execute("SELECT ID FROM Products WHERE Name = ?", (DEFAULT_MODULE,)).fetchone()[0]
     company = guid(MAKER)
     db.execute("INSERT INTO CompanySet (ID, IsUserDefined, Version, Name, ShortName, UpdatedAt, CreatedAt, CreatedBy)"
                " VALUES (?, 0, 1, ?, ?, ?, ?, ?)", (company, MAKER, MAKER.split()[0], date, date, PROGRAM))
@@ -59,12 +61,18 @@ def build_package(path):
                    " ShortName, Discontinued, IsCorrupted, Description, CompanyID, ProductTypeID)"
                    " VALUES (?, 1, ?, ?, ?, ?, ?, 0, ?, 0, 0, ?, ?, ?)",
                    (pid, name, PROGRAM, date, PROGRAM, date, name, "%s %s, %d W" % (MAKER, name, p), company, module_type))
-        db.execute("INSERT INTO Products_PVModule (ID, SpecifiedOutputPower, ModuleEfficiency, Height, Width,"
-                   " ShortCircuitCurrent, OpenCircuitVoltage, VoltageCoefficient, CurrentCoefficient, MPP_Voltage,"
-                   " MPP_Current, MaxSysVoltage, Weight, CellCount, DiodeCount, Framed, PV_CellTypeID)"
-                   " VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, 1000, ?, ?, 3, 1, ?)",
-                   (pid, p, 100.0 * p / (height * width / 1000.0), height, width, isc, voc, -0.0031 * voc,
-                    0.0005 * isc, vmpp, impp, weight, cells, cell_type))
+        # The default module's record in its units, with this module's values; its coefficients and
+        # part-load values (at G2) in proportion to them.
+        db.execute("CREATE TEMP TABLE module AS SELECT * FROM Products_PVModule WHERE ID = ?", (default,))
+        db.execute("UPDATE module SET ID = ?, SpecifiedOutputPower = ?, ModuleEfficiency = ?, Height = ?, Width = ?,"
+                   " VoltageCoefficient = VoltageCoefficient * ? / OpenCircuitVoltage, Uoc2 = Uoc2 * ? / OpenCircuitVoltage,"
+                   " CurrentCoefficient = CurrentCoefficient * ? / ShortCircuitCurrent, Isc2 = Isc2 * ? / ShortCircuitCurrent,"
+                   " Umpp2 = Umpp2 * ? / MPP_Voltage, Impp2 = Impp2 * ? / MPP_Current, OpenCircuitVoltage = ?,"
+                   " ShortCircuitCurrent = ?, MPP_Voltage = ?, MPP_Current = ?, Weight = ?, CellCount = ?, PV_CellTypeID = ?",
+                   (pid, p, p / (height * width / 1000.0), height, width, voc, voc, isc, isc, vmpp, impp, voc, isc, vmpp,
+                    impp, weight, cells, cell_type))
+        db.execute("INSERT INTO Products_PVModule SELECT * FROM module")
+        db.execute("DROP TABLE module")
     db.commit()
     db.close()
     with open(path, "rb") as f:

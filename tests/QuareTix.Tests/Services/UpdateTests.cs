@@ -10,6 +10,8 @@ using QuareTix.Common;
 using QuareTix.DB;
 using QuareTix.DB.PV;
 using QuareTix.DB.PV3;
+using QuareTix.PVexpress.Deklarationen;
+using QuareTix.Tests.Program;
 using Xunit;
 
 namespace QuareTix.Tests.Services
@@ -17,7 +19,8 @@ namespace QuareTix.Tests.Services
     /// <summary>
     /// The update check at start (UpdatePresenter.UpdateReleaseAndDB through Ves_Updater), against
     /// the local replacement of the update service (stubs/servers/update.py, started by .ci/run),
-    /// on a fresh copy of the default database. Compiles with the program (QuareTix.exe).
+    /// on the program's database (a fresh copy of the default database, which the project model is
+    /// built on). Compiles with the program (QuareTix.exe).
     /// </summary>
     public class UpdateTests
     {
@@ -37,15 +40,13 @@ namespace QuareTix.Tests.Services
         }
 
         [Fact]
-        public void AnOlderDatabaseTakesOverTheOfferedOneAndTheNewestIsOfferedNothing()
+        public void AnOlderDatabaseTakesOverTheOfferedOneWhoseModuleSimulatesAndTheNewestIsOfferedNothing()
         {
+            ProgramDatabase.Connect();
             string home = Path.Combine(Path.GetTempPath(), "QuareTixUpdate" + Guid.NewGuid().ToString("N"));
             string oldHome = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", home);
-            string file = Path.Combine(home, "PVDB3.sdf");
             Directory.CreateDirectory(home);
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PVDB3.sdf"), file);
-            EntitiesAdapter.Instance().ConnectToSQLCompactFile(file, null);
             // The download reports back on the window thread, as in the program.
             SynchronizationContext oldContext = SynchronizationContext.Current;
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
@@ -70,9 +71,15 @@ namespace QuareTix.Tests.Services
                 Assert.Equal(1, offers);
                 Assert.True(progress.Terminated);
                 Assert.Contains("Sunfield Modules", progress.Infos);
-                EntitiesAdapter.Instance().ConnectToSQLCompactFile(file, null);
                 var modules = EntitiesAdapter.Instance().Context.Products.OfType<Products_PVModule>().Where(m => m.Company.Name == "Sunfield Modules");
                 Assert.Equal(new[] { "SF 300 M", "SF 360 M" }, modules.Select(m => m.Name).OrderBy(n => n).ToArray());
+
+                // The yield test's system on SF 300 M simulates.
+                DeklarationenTests.Anlage(30, 0, 2, 10, 1);
+                ModelClass.Instance.PVModule.Modulfelder[0].ModulID = modules.Single(m => m.Name == "SF 300 M").ID;
+                new SimulationFrameworkController().SimulatePVOnGridPlant();
+                Assert.Equal(6.0, ModelClass.Instance.PVModule.GesamtGeneratorleistung, 1);
+                Assert.InRange(ModelClass.Instance.Result.SimulationResults.PR.ValueInCurrentUnitSystem(2), 75, 95);
 
                 // The next day's check sends the date of the database just taken over.
                 IniObj.Instance.Update.LastUpdate = DateTime.Today.AddDays(-1);

@@ -29,7 +29,7 @@ namespace QuareTix.Tests.Program
         /// <summary>
         /// The one module area and its wiring: 2 strings of 10 modules on the inverter's tracker.
         /// </summary>
-        private static void Anlage(int neigung, int ausrichtung, int strings, int inReihe, int haeufigkeit)
+        internal static void Anlage(int neigung, int ausrichtung, int strings, int inReihe, int haeufigkeit)
         {
             ModelClass model = ModelClass.Instance;
             ModuleArea feld = model.PVModule.Modulfelder[0];
