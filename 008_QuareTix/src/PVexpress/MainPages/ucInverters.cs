@@ -154,7 +154,8 @@ namespace QuareTix.PVexpress.MainPages
 
     /// <summary>
     /// The grid reuses its editing control across cells. Unsubscribing first keeps the handler from
-    /// being attached more than once.
+    /// being attached more than once. A wiring is taken when the user commits a choice: Mono never
+    /// focuses the editing control, so its value changes do not tell a pick from the grid's filling.
     /// </summary>
     private void dGVVerschaltung_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
     {
@@ -164,8 +165,8 @@ namespace QuareTix.PVexpress.MainPages
       TheRowIndex = theSender.CurrentCell.RowIndex;
       if (comboBox != null && theSender.CurrentCell.ColumnIndex == _Verschaltung)
       {
-        comboBox.SelectedValueChanged -= SelectedValueChanged;
-        comboBox.SelectedValueChanged += SelectedValueChanged;
+        comboBox.SelectionChangeCommitted -= SelectedValueChanged;
+        comboBox.SelectionChangeCommitted += SelectedValueChanged;
       }
       if (comboBox != null && theSender.CurrentCell.ColumnIndex == _Modulzuordnung)
       {
@@ -286,7 +287,6 @@ namespace QuareTix.PVexpress.MainPages
     private void SelectedValueChanged(object sender, EventArgs e)
     {
       if (dGVVerschaltung.EditingControl == null) return;
-      if (!dGVVerschaltung.EditingControl.Focused) return;
       if (dGVVerschaltung.CurrentCell.ColumnIndex != _Verschaltung) return;
 
       var anMPP = WRCalculator.SelectedWR.MPPListe[Convert.ToInt32(dGVVerschaltung.Rows[TheRowIndex].Cells[_Bearbeiten].Tag)];

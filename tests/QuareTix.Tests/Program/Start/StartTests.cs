@@ -93,5 +93,30 @@ namespace QuareTix.Tests.Program.Start
                 Assert.Equal("12 Jahre", Text("lblAmortisationsdauer"));
             });
         }
+
+        /// <summary>A wiring picked in the inverter page's drop-down is the inverter's wiring.</summary>
+        [Fact]
+        public void TheWiringPickedInTheDropDownIsTheInvertersWiring()
+        {
+            MainWindow(form =>
+            {
+                ((Button)form.Controls.Find("ultraButtonPVSystemConfiguration", true).Single()).PerformClick();
+                Application.DoEvents();
+                var page = Assert.IsType<ucInverters>(form.M_CurrentView);
+                var tree = (global::Infragistics.Win.UltraWinTree.UltraTree)page.Controls.Find("ultraTree1", true).Single();
+                tree.Nodes[0].Nodes[0].Selected = true;
+                var grid = (DataGridView)page.Controls.Find("dGVVerschaltung", true).Single();
+                grid.CurrentCell = grid.Rows[0].Cells[3];
+                var combo = (ComboBox)grid.EditingControl;
+                string wiring = combo.Items.Cast<string>().First(i => i.StartsWith("3:"));
+                // The user's pick: the list selects the item and commits the choice.
+                combo.SelectedItem = wiring;
+                typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(combo, new object[] { EventArgs.Empty });
+                Application.DoEvents();
+
+                MPPTracker mpp = ModelClass.Instance.InverterData.Verschaltungen[0][0].MPPListe[0];
+                Assert.Equal(wiring, mpp.WriteMPPs());
+            });
+        }
     }
 }
