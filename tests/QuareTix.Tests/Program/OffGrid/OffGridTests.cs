@@ -25,10 +25,13 @@ namespace QuareTix.Tests.Program.OffGrid
                 .GetProperty("Default", BindingFlags.Public | BindingFlags.Static).GetValue(null);
         }
 
-        /// <summary>Empties the program's one list of pages (ViewItemClass), which each main window
-        /// adds the pages of its view XML to.</summary>
-        private static void ClearViewList()
+        /// <summary>Starts the program's singletons anew for the edition: ConfigManager, which knows
+        /// the edition it was made in, and the one list of pages (ViewItemClass), which each main
+        /// window adds the pages of its view XML to.</summary>
+        private static void SwitchEdition(string application)
         {
+            Settings()["Application"] = application;
+            typeof(ConfigManager).GetField("_Instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
             Type viewItems = typeof(FormMain).Assembly.GetType("QuareTix.WorkflowManager.ViewItemClass");
             object list = viewItems.GetField("viewList").GetValue(viewItems.GetMethod("Instance").Invoke(null, null));
             ((System.Collections.IList)list).Clear();
@@ -37,8 +40,7 @@ namespace QuareTix.Tests.Program.OffGrid
         [Fact]
         public void TheOffGridEditionSimulatesItsDefaultSystemAndShowsTheEconomyOfItsComponents()
         {
-            Settings()["Application"] = "QuareTixOffGrid";
-            ClearViewList();
+            SwitchEdition("QuareTixOffGrid");
             try
             {
                 Assert.True(PVDBViewLoader.GetConstraintManager().OffGrid());
@@ -81,8 +83,7 @@ namespace QuareTix.Tests.Program.OffGrid
             }
             finally
             {
-                Settings()["Application"] = "QuareTix";
-                ClearViewList();
+                SwitchEdition("QuareTix");
             }
         }
     }
