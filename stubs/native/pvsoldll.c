@@ -4,7 +4,8 @@
  * library cannot be had here; this one has its 20 entry points and does plainly:
  *
  * - the dialogs (consumers, load profile, economy, roof, meteo) show nothing and return
- *   "cancelled", leaving the caller's buffers and files as they were;
+ *   "cancelled", leaving the caller's buffers and files as they were; where the consumer
+ *   dialog's file is missing, it writes the consumption of no consumers there;
  * - SetLanguage_NET, SetHelpFile, SetPhysUnitsSet, SetMaxValue and RefreshMeteoFiles accept
  *   their values and succeed;
  * - GetMeteoData, GetOrtsKoordinaten, GetMeteoLocation and GetHoehenWinkel read the selected
@@ -225,9 +226,32 @@ static double sun_elevation(double latitude, double longitude, double timezone, 
 
 /* ---- dialogs: nothing is shown, the caller gets "cancelled" ---- */
 
+/* The caller loads the file it hands over: where there is none, it gets the consumption of no
+   consumers, a row of 8760 hourly zeros as the project's consumption files hold it. */
 int VerbraucherDialogAufrufen(char *xmlInputFile, char *dirFolderVES, char *dirFolderUSER, char *meteoFile, int isEinzelverbraucher)
 {
-    (void)xmlInputFile;
+    char *p, *c;
+    FILE *f = open_path(xmlInputFile);
+    int h;
+
+    if (f != NULL)
+        fclose(f);
+    else if (xmlInputFile != NULL && (p = strdup(xmlInputFile)) != NULL)
+    {
+        for (c = p; *c; c++)
+            if (*c == '\\')
+                *c = '/';
+        f = fopen(p, "w");
+        free(p);
+        if (f != NULL)
+        {
+            fputs("<?xml version=\"1.0\" encoding=\"utf-8\"?><Verbraucher><topology><input><speicherdaten><row>0", f);
+            for (h = 1; h < HOURS; h++)
+                fputs(";0", f);
+            fputs("</row></speicherdaten></input></topology></Verbraucher>\n", f);
+            fclose(f);
+        }
+    }
     (void)dirFolderVES;
     (void)dirFolderUSER;
     (void)meteoFile;
