@@ -46,7 +46,7 @@ namespace QuareTix.Common
     /// <summary>
     /// A unit group (a quantity); it stands for its ID wherever a unit group's Guid is asked for.
     /// The basic unit of each group is the unit the program keeps its values in: the SI unit of the
-    /// simulation's results (J, J/m², J/kWp, W, a fraction), metres, m², litres, kg and °C.
+    /// simulation's results (J, J/m², J/kWp, W, a fraction), metres, m², m³, kg and °C.
     /// </summary>
     public sealed class VES_UnitGroups
     {
@@ -117,8 +117,8 @@ namespace QuareTix.Common
             Add(VES_UnitGroups.Laenge, VES_Units.feet, "ft", 1 / 0.3048, 0, us);
             Add(VES_UnitGroups.Flaeche, new Guid("7a3e2b90-6c1d-4e8f-b0a4-2d9c5e1f3b04"), "m²", 1, 0, metric);
             Add(VES_UnitGroups.Flaeche, new Guid("7a3e2b90-6c1d-4e8f-b0a4-2d9c5e1f3b05"), "ft²", 1 / (0.3048 * 0.3048), 0, us);
-            Add(VES_UnitGroups.Volumen, new Guid("7a3e2b90-6c1d-4e8f-b0a4-2d9c5e1f3b06"), "l", 1, 0, metric);
-            Add(VES_UnitGroups.Volumen, new Guid("7a3e2b90-6c1d-4e8f-b0a4-2d9c5e1f3b07"), "gal", 1 / 3.785411784, 0, us);
+            Add(VES_UnitGroups.Volumen, new Guid("7a3e2b90-6c1d-4e8f-b0a4-2d9c5e1f3b06"), "l", 1000, 0, metric);
+            Add(VES_UnitGroups.Volumen, new Guid("7a3e2b90-6c1d-4e8f-b0a4-2d9c5e1f3b07"), "gal", 1000 / 3.785411784, 0, us);
             Add(VES_UnitGroups.Masse, new Guid("7a3e2b90-6c1d-4e8f-b0a4-2d9c5e1f3b08"), "kg", 1, 0, metric);
             Add(VES_UnitGroups.Masse, new Guid("7a3e2b90-6c1d-4e8f-b0a4-2d9c5e1f3b09"), "lb", 1 / 0.45359237, 0, us);
             Add(VES_UnitGroups.Temperatur, VES_Units.gradC, "°C", 1, 0, metric);
