@@ -20,25 +20,26 @@ namespace QuareTix.PVexpress.Deklarationen
         public SimMeldungenDict()
         {
             Meldungen = new List<SimulationResults.Meldung>();
-            // The first argument is the message key and the second its localized text from
+            // The first argument is the message as the engine's components write it (the code
+            // OT10001 for a simulation that ended early), the second its localized text from
             // resources; all entries are warnings.
-            Meldung = new SimulationResults.Meldung("MeldungMaxACStrom",
+            Meldung = new SimulationResults.Meldung("Genstrom groesser Maximalstrom",
                 Resources.RS_MeldungMaxACStrom,
                 ErrorType.Warnung);
             Meldungen.Add(Meldung);
-            Meldung = new SimulationResults.Meldung("MeldungBatterieLeer",
+            Meldung = new SimulationResults.Meldung("Batterie leer, Simulation beendet",
                 Resources.RS_MeldungBatterieLeer,
                 ErrorType.Warnung);
             Meldungen.Add(Meldung);
-            Meldung = new SimulationResults.Meldung("MeldungClustersDeckenVerbrauchNicht",
+            Meldung = new SimulationResults.Meldung("Clustersstrom kleiner Soll bei Gen aus",
                 Resources.RS_Meldung_ClustersDeckenVerbrauchNicht,
                 ErrorType.Warnung);
             Meldungen.Add(Meldung);
-            Meldung = new SimulationResults.Meldung("MeldungBatterieUeberlastet",
+            Meldung = new SimulationResults.Meldung("wichtige Meldung: Simulation wird wegen Batteriespannungseinbruch gestoppt",
                 Resources.RS_MeldungBatterieUeberlastet,
                 ErrorType.Warnung);
             Meldungen.Add(Meldung);
-            Meldung = new SimulationResults.Meldung("MeldungSimulationabgebrochen",
+            Meldung = new SimulationResults.Meldung("OT10001",
                 Resources.RS_MeldungSimulationabgebrochen,
                 ErrorType.Warnung);
             Meldungen.Add(Meldung);
