@@ -152,7 +152,6 @@ namespace QuareTix.PVexpress.MainPages
 			ComponentenlisteController sComp = new ComponentenlisteController ();
 			sComp.Componentenliste (EconomyModel);
 
-			EconomyModel.PreiseAnzahl.Clear();
 			foreach (KomponentenPreisAnzahl compPriceAmount in EconomyModel.PreiseAnzahl)
 				if (compPriceAmount.Komponente == Construction_Devices.Batterie)
                     compPriceAmount.Lebensdauer = 1d / ModelClass.Instance.OffGridResults.SimulationResults.Zyklenbelastung.YearlyValueSI;
