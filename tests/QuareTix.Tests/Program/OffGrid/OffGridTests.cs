@@ -1,8 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.Configuration;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using QuareTix.Common;
 using QuareTix.DB.PV;
 using QuareTix.PVexpress.Deklarationen;
 using QuareTix.PVexpress.Forms;
@@ -34,8 +36,9 @@ namespace QuareTix.Tests.Program.OffGrid
             ((System.Collections.IList)list).Clear();
         }
 
-        [Fact]
-        public void TheOffGridEditionSimulatesItsDefaultSystemAndShowsTheEconomyOfItsComponents()
+        /// <summary>Runs a test on the off-grid edition's main window, led forward through its pages
+        /// up to the simulation page; next is the forward button.</summary>
+        private static void OffGridWindow(Action<FormMain, Button> test)
         {
             Settings()["Application"] = "QuareTixOffGrid";
             ClearViewList();
@@ -52,31 +55,7 @@ namespace QuareTix.Tests.Program.OffGrid
                         next.PerformClick();
                         Application.DoEvents();
                     }
-                    var simulation = Assert.IsType<ucSimulationOffGrid>(form.M_CurrentView);
-                    ((Button)simulation.Controls.Find("bSimulate", true).Single()).PerformClick();
-                    Application.DoEvents();
-
-                    SimulationResultsOffGrid results = ModelClass.Instance.OffGridResults.SimulationResults;
-                    Assert.Empty(results.Meldungen);
-                    // The loads are met by PV and the generator, the battery cycling in between.
-                    Assert.InRange(results.Solaredeckungsrate.YearlyValueSI, 0.5, 0.99);
-                    Assert.True(results.Zusatzgeneratorenergie.YearlyValueSI > 0);
-                    Assert.True(results.Brennstoffverbrauch.YearlyValueSI > 0);
-                    Assert.InRange(results.SOC.Single().YearlyValueSI, 0.1, 0.99);
-                    double zyklen = results.Zyklenbelastung.YearlyValueSI;
-                    Assert.InRange(zyklen, 0.01, 1);
-
-                    next.PerformClick();
-                    Application.DoEvents();
-                    Assert.IsType<ucResults>(form.M_CurrentView);
-                    next.PerformClick();
-                    Application.DoEvents();
-                    var economy = Assert.IsType<ucEconomyOffGrid>(form.M_CurrentView);
-                    var grid = (UltraGrid)economy.Controls.Find("ultraGrid1", true).Single();
-                    Assert.Equal(5, grid.Rows.Count);
-                    // The battery lasts as long as its cycles allow, the other components 25 years.
-                    Assert.Equal(Math.Round(1 / zyklen, 2), double.Parse(grid.Rows[2].Cells[5].Text), 2);
-                    Assert.Equal("25", grid.Rows[0].Cells[5].Text);
+                    test(form, next);
                 });
             }
             finally
@@ -84,6 +63,92 @@ namespace QuareTix.Tests.Program.OffGrid
                 Settings()["Application"] = "QuareTix";
                 ClearViewList();
             }
+        }
+
+        private static void Simulate(FormMain form)
+        {
+            var simulation = Assert.IsType<ucSimulationOffGrid>(form.M_CurrentView);
+            ((Button)simulation.Controls.Find("bSimulate", true).Single()).PerformClick();
+            Application.DoEvents();
+        }
+
+        [Fact]
+        public void TheOffGridEditionSimulatesItsDefaultSystemAndShowsTheEconomyOfItsComponents()
+        {
+            OffGridWindow((form, next) =>
+            {
+                Simulate(form);
+                SimulationResultsOffGrid results = ModelClass.Instance.OffGridResults.SimulationResults;
+                Assert.Empty(results.Meldungen);
+                // The loads are met by PV and the generator, the battery cycling in between.
+                Assert.InRange(results.Solaredeckungsrate.YearlyValueSI, 0.5, 0.99);
+                Assert.True(results.Zusatzgeneratorenergie.YearlyValueSI > 0);
+                Assert.True(results.Brennstoffverbrauch.YearlyValueSI > 0);
+                Assert.InRange(results.SOC.Single().YearlyValueSI, 0.1, 0.99);
+                double zyklen = results.Zyklenbelastung.YearlyValueSI;
+                Assert.InRange(zyklen, 0.01, 1);
+
+                next.PerformClick();
+                Application.DoEvents();
+                var page = Assert.IsType<ucResults>(form.M_CurrentView);
+                // The fuel, kept in m³, shown in litres.
+                Assert.Contains(page.Controls.Find("dataGridView1", true).OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>(),
+                    row => (string)row.Cells[1].Value == Math.Round(results.Brennstoffverbrauch.YearlyValueSI * 1000) + " l");
+                next.PerformClick();
+                Application.DoEvents();
+                var economy = Assert.IsType<ucEconomyOffGrid>(form.M_CurrentView);
+                var grid = (UltraGrid)economy.Controls.Find("ultraGrid1", true).Single();
+                Assert.Equal(5, grid.Rows.Count);
+                // The battery lasts as long as its cycles allow, the other components 25 years.
+                Assert.Equal(Math.Round(1 / zyklen, 2), double.Parse(grid.Rows[2].Cells[5].Text), 2);
+                Assert.Equal("25", grid.Rows[0].Cells[5].Text);
+            });
+        }
+
+        /// <summary>Four battery blocks under cable losses of 100 %: the engine stops the simulation
+        /// on the battery's voltage breakdown, and its warning reaches the status bar.</summary>
+        [Fact]
+        public void ASimulationStoppedByTheEngineShowsItsWarning()
+        {
+            OffGridWindow((form, next) =>
+            {
+                ModelClass.Instance.Clusterkonfiguration.Clusters[0].AnzahlBatt.Value = 4;
+                ModelClass.Instance.VerbrauchData.Kabelverluste.Value = 100;
+                Simulate(form);
+                var bar = form.PnStatusBar.Controls.Find("DgvFehler", true).OfType<DataGridView>().Single();
+                Assert.Contains(bar.Rows.Cast<DataGridViewRow>(), row => (string)row.Cells[2].Value == "Meldung Batterie Ueberlastet");
+            });
+        }
+
+        /// <summary>The cluster dialog's automatic wiring offers configurations of the default
+        /// database's battery inverters for the battery chosen.</summary>
+        [Fact]
+        public void TheClusterSearchOffersAConfigurationFromTheDefaultDatabase()
+        {
+            OffGridWindow((form, next) =>
+            {
+                ((Button)form.PnNavigation.Controls.Find("btnBack", true).Single()).PerformClick();
+                Application.DoEvents();
+                // The user's database as the program ships it, and the project's battery as the
+                // user's choice of batteries to search with.
+                System.IO.File.Copy(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PVDB3.sdf"), ConfigManager.Instance.GetUserDatabase(), true);
+                IniObj.Instance.LastBatIDs = new List<Guid> { ModelClass.Instance.Clusterkonfiguration.Clusters[0].Batterie.BatterieID };
+                int offered = 0;
+                EventHandler idle = null;
+                idle = (s, e) =>
+                {
+                    FormClusterkonfig dialog = Application.OpenForms.OfType<FormClusterkonfig>().FirstOrDefault();
+                    if (dialog == null || !dialog.Visible)
+                        return;
+                    Application.Idle -= idle;
+                    ((Button)dialog.Controls.Find("Btn_AutomaticVerschaltung", true).Single()).PerformClick();
+                    offered = dialog.Controls.Find("myPanel", true).Length;
+                    ((Button)dialog.Controls.Find("buttonCancel", true).Single()).PerformClick();
+                };
+                Application.Idle += idle;
+                ((Button)form.Controls.Find("bKonfiguration", true).Single()).PerformClick();
+                Assert.True(offered > 0);
+            });
         }
     }
 }
