@@ -65,6 +65,8 @@ namespace QuareTix.WorkflowManager
         {
             GUIConfigClass.Instance.ConfigureControls(this);
             this.BackColor = QuareTix.Properties.Settings.Default.BackColor;
+            // The page's controls came after the header; docked first, the header keeps them below it.
+            HeaderPanel.SendToBack();
         }
 
         private void ucBase_Paint(object sender, PaintEventArgs e)

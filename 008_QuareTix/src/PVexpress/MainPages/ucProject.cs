@@ -191,13 +191,12 @@ namespace QuareTix.PVexpress.MainPages
 		/// </summary>
 		private void TextChanged(object sender, EventArgs e)
 		{
-			//Schreiben der Daten in das Modell
-			((sender as Infragistics.Win.UltraWinEditors.UltraTextEditor).DataBindings[0]).WriteValue();
-
-			// The model is written on every change, but the status is reported only for changes
-			// made by the user.
+			// Only the user's changes are written to the model and reported: while the page
+			// loads, Mono's DataBindings.Add pushes the value before the binding is in the list.
 			if (!IsLoading)
 			{
+				//Schreiben der Daten in das Modell
+				((sender as Infragistics.Win.UltraWinEditors.UltraTextEditor).DataBindings[0]).WriteValue();
 				UpdateStatus();
 			}
 		}

@@ -68,6 +68,24 @@ namespace QuareTix.Tests.Program.Start
             });
         }
 
+        /// <summary>Text typed into a project field is in the page built again when the user comes back.</summary>
+        [Fact]
+        public void TheProjectPageKeepsTypedTextAcrossAPageChange()
+        {
+            MainWindow(form =>
+            {
+                Button next = (Button)form.PnNavigation.Controls.Find("btnNext", true).Single();
+                next.PerformClick();
+                form.M_CurrentView.Controls.Find("TbProjekttitel", true).Single().Text = "Dach Nord";
+                next.PerformClick();
+                ((Button)form.PnNavigation.Controls.Find("btnBack", true).Single()).PerformClick();
+                Application.DoEvents();
+
+                var page = Assert.IsType<ucProject>(form.M_CurrentView);
+                Assert.Equal("Dach Nord", page.Controls.Find("TbProjekttitel", true).Single().Text);
+            });
+        }
+
         /// <summary>The economy page's button shows the results of the economy calculation; a
         /// cancelled economy input (the engine's dialog) leaves them as they are.</summary>
         [Fact]
