@@ -38,7 +38,7 @@ namespace QuareTix.WorkflowManager
                 CaptionDict.Add("ucSimulation",Resources.RS_Simulation);
                 CaptionDict.Add("ucWirtschaftlichkeit",Resources.RS_Wirtschaftlichkeit);
                 CaptionDict.Add("ucWirtschaftlichkeitPreview", Resources.RS_Wirtschaftlichkeit);
-                CaptionDict.Add("ucWirtschaftlichkeitResult",Resources.RS_Wirtschaftlichkeit);
+                CaptionDict.Add("TabGroupUSEconomy",Resources.RS_Wirtschaftlichkeit);
                 CaptionDict.Add("ucErgebnisse",Resources.RS_Ergebnisse);
             }
             return CaptionDict;

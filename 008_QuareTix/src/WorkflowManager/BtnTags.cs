@@ -18,7 +18,7 @@ namespace QuareTix.WorkflowManager
         public const string SIMULATION = "ucSimulation";
         public const string SIMULATION_OFF_GRID = "ucSimulationPreview";
         public const string ECONOMY = "ucWirtschaftlichkeit";
-        public const string ECONOMY_NA = "ucWirtschaftlichkeitResult";
+        public const string ECONOMY_NA = "TabGroupUSEconomy";
         public const string ECONOMY_OFF_GRID = "ucWirtschaftlichkeitPreview";
         public const string RESULTS = "ucErgebnisse";
     }

@@ -49,10 +49,10 @@ namespace QuareTix.Source.Deklarationen
             ConstraintSerializer sz = new ConstraintSerializer();
 
             // With US economy constraints active, the list is narrowed to the single country with
-            // ISO code "US"; First throws if the repository has no such entry.
+            // ISO code "USA"; First throws if the repository has no such entry.
             if(sz.Load(ConfigManager.Instance.ConstraintsFileName).IsUSEconomy())
             {
-                ICountry c = this.countries.Where(cu => cu.IsoCode == "US").First();
+                ICountry c = this.countries.Where(cu => cu.IsoCode == "USA").First();
                 this.countries = new List<ICountry>();
                 this.countries.Add(c);
             }

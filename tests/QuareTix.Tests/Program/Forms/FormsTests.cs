@@ -48,8 +48,8 @@ namespace QuareTix.Tests.Program.Forms
             return (T)parent.Controls.Find(name, true).Single();
         }
 
-        /// <summary>Shows the dialog of the presenter and hands it to act once it is open.</summary>
-        static bool ShowAndAct(AnschriftPresenter presenter, Action<FormAnschrift> act)
+        /// <summary>Shows the address dialog and hands it to act once it is open.</summary>
+        internal static bool ShowAndAct(Func<bool> show, Action<FormAnschrift> act)
         {
             EventHandler idle = null;
             idle = (s, e) =>
@@ -61,7 +61,7 @@ namespace QuareTix.Tests.Program.Forms
                 act(view);
             };
             Application.Idle += idle;
-            return presenter.ShowDialog();
+            return show();
         }
 
         [Fact]
@@ -92,7 +92,7 @@ namespace QuareTix.Tests.Program.Forms
             var presenter = new AnschriftPresenter(customer);
             ICountry germany = presenter.Countries.First(c => c.IsoCode == "DEU");
 
-            bool ok = ShowAndAct(presenter, view =>
+            bool ok = ShowAndAct(presenter.ShowDialog, view =>
             {
                 Find<ComboBox>(view, "comboCountry").SelectedItem = germany;
                 Find<Control>(view, "TextAdresse").Text = "Hauptstr. 5";

@@ -27,7 +27,7 @@ namespace QuareTix.Tests.Program.OffGrid
 
         /// <summary>Empties the program's one list of pages (ViewItemClass), which each main window
         /// adds the pages of its view XML to.</summary>
-        private static void ClearViewList()
+        internal static void ClearViewList()
         {
             Type viewItems = typeof(FormMain).Assembly.GetType("QuareTix.WorkflowManager.ViewItemClass");
             object list = viewItems.GetField("viewList").GetValue(viewItems.GetMethod("Instance").Invoke(null, null));
