@@ -30,7 +30,7 @@ namespace QuareTix.Tests.Program.OffGrid
         /// <summary>Starts the program's singletons anew for the edition: ConfigManager, which knows
         /// the edition it was made in, and the one list of pages (ViewItemClass), which each main
         /// window adds the pages of its view XML to.</summary>
-        private static void SwitchEdition(string application)
+        internal static void SwitchEdition(string application)
         {
             Settings()["Application"] = application;
             typeof(ConfigManager).GetField("_Instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
