@@ -48,13 +48,13 @@ namespace QuareTix.Tests.Program.Forms
             return (T)parent.Controls.Find(name, true).Single();
         }
 
-        /// <summary>Shows the address dialog and hands it to act once it is open.</summary>
-        internal static bool ShowAndAct(Func<bool> show, Action<FormAnschrift> act)
+        /// <summary>Shows a dialog and hands it to act once it is open.</summary>
+        internal static bool ShowAndAct<TForm>(Func<bool> show, Action<TForm> act) where TForm : Form
         {
             EventHandler idle = null;
             idle = (s, e) =>
             {
-                FormAnschrift view = Application.OpenForms.OfType<FormAnschrift>().FirstOrDefault();
+                TForm view = Application.OpenForms.OfType<TForm>().FirstOrDefault();
                 if (view == null || !view.Visible)
                     return;
                 Application.Idle -= idle;
@@ -92,7 +92,7 @@ namespace QuareTix.Tests.Program.Forms
             var presenter = new AnschriftPresenter(customer);
             ICountry germany = presenter.Countries.First(c => c.IsoCode == "DEU");
 
-            bool ok = ShowAndAct(presenter.ShowDialog, view =>
+            bool ok = ShowAndAct<FormAnschrift>(presenter.ShowDialog, view =>
             {
                 Find<ComboBox>(view, "comboCountry").SelectedItem = germany;
                 Find<Control>(view, "TextAdresse").Text = "Hauptstr. 5";

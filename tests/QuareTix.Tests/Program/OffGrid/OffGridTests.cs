@@ -9,6 +9,7 @@ using QuareTix.DB.PV;
 using QuareTix.PVexpress.Deklarationen;
 using QuareTix.PVexpress.Forms;
 using QuareTix.PVexpress.MainPages;
+using QuareTix.Tests.Program.Forms;
 using QuareTix.Tests.Program.Start;
 using Xunit;
 using UltraGrid = global::Infragistics.Win.UltraWinGrid.UltraGrid;
@@ -135,19 +136,12 @@ namespace QuareTix.Tests.Program.OffGrid
                 System.IO.File.Copy(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PVDB3.sdf"), ConfigManager.Instance.GetUserDatabase(), true);
                 IniObj.Instance.LastBatIDs = new List<Guid> { ModelClass.Instance.Clusterkonfiguration.Clusters[0].Batterie.BatterieID };
                 int offered = 0;
-                EventHandler idle = null;
-                idle = (s, e) =>
+                FormsTests.ShowAndAct<FormClusterkonfig>(() => { ((Button)form.Controls.Find("bKonfiguration", true).Single()).PerformClick(); return true; }, dialog =>
                 {
-                    FormClusterkonfig dialog = Application.OpenForms.OfType<FormClusterkonfig>().FirstOrDefault();
-                    if (dialog == null || !dialog.Visible)
-                        return;
-                    Application.Idle -= idle;
                     ((Button)dialog.Controls.Find("Btn_AutomaticVerschaltung", true).Single()).PerformClick();
                     offered = dialog.Controls.Find("myPanel", true).Length;
                     ((Button)dialog.Controls.Find("buttonCancel", true).Single()).PerformClick();
-                };
-                Application.Idle += idle;
-                ((Button)form.Controls.Find("bKonfiguration", true).Single()).PerformClick();
+                });
                 Assert.True(offered > 0);
             });
         }

@@ -41,7 +41,7 @@ namespace QuareTix.Tests.Program.US
                 ((Button)form.PnNavigation.Controls.Find("btnNext", true).Single()).PerformClick();
                 var edit = (Button)form.M_CurrentView.Controls.Find("buttonBearbeitenKunde", true).Single();
 
-                FormsTests.ShowAndAct(() => { edit.PerformClick(); return true; }, view =>
+                FormsTests.ShowAndAct<FormAnschrift>(() => { edit.PerformClick(); return true; }, view =>
                 {
                     view.Controls.Find("TextAdresse", true).Single().Text = "100 N 1st St";
                     view.Controls.Find("TextZIPCode", true).Single().Text = "85004";
