@@ -111,6 +111,27 @@ namespace QuareTix.Tests.Kabel
             });
         }
 
+        /// <summary>A total loss of 2 % typed on the cable page is the project's as soon as focus
+        /// leaves the page for a page button, before the workflow simulates and changes the page.</summary>
+        [Fact]
+        public void ThePagesEditsReachTheProjectWhenFocusLeavesIt()
+        {
+            StartTests.MainWindow(form =>
+            {
+                Control Find(string name) => form.Controls.Find(name, true).Single();
+                ((Button)Find("ultraButtonCable")).PerformClick();
+                Application.DoEvents();
+                ((CheckBox)Find("checkBox4")).Checked = true;
+                Find("uNEGesamtverlust").Focus();
+                Find("uNEGesamtverlust").Text = "2";
+                Find("ultraButtonResults").Focus();
+                Application.DoEvents();
+
+                Assert.Equal("ucKabel", form.M_CurrentView.GetType().Name);
+                Assert.Equal(0.02, ModelClass.Instance.KabelData.Gesamtverlust.Value);
+            });
+        }
+
         [Fact]
         public void AcCableOfZeroLengthLosesNothing()
         {

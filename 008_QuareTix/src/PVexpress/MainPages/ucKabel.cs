@@ -7,8 +7,8 @@ namespace QuareTix.PVexpress.MainPages
 {
     /// <summary>
     /// The cable page of the workflow: shows the cable module's page (KabelWrapper) for the
-    /// current design below the page header and writes its input back to the model when the
-    /// page is left.
+    /// current design below the page header and writes its input back to the model when focus
+    /// leaves the page (before the workflow simulates for a page change) and when it is disposed.
     /// </summary>
     public class ucKabel : ucBase
     {
@@ -22,6 +22,7 @@ namespace QuareTix.PVexpress.MainPages
             CableContent.Dock = DockStyle.Fill;
             Controls.Add(CableContent);
             CableContent.BringToFront();
+            Leave += delegate { KabelWrapper.Instance.WriteBack(); };
         }
 
         protected override void Dispose(bool disposing)
