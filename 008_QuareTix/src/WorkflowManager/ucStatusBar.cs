@@ -161,6 +161,7 @@ namespace QuareTix.WorkflowManager
                 DgvFehler.Rows[i].Cells[1].Value = m_Fehler[i].Typ.TypAusgabe();
                 DgvFehler.Rows[i].Cells[2].Value = m_Fehler[i].ErrorText;
             }
+            DgvFehler.AutoResizeColumns();
             DgvFehler.Refresh();
         }
 

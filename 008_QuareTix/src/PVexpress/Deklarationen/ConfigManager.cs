@@ -300,7 +300,7 @@ namespace QuareTix.PVexpress.Deklarationen
             get
             {
                 string folder = Join(GetExeFolder(), "Meteo");
-                return Directory.Exists(folder) ? Directory.GetFiles(folder).OrderBy(f => f).FirstOrDefault() ?? "" : "";
+                return Directory.Exists(folder) ? Directory.GetFiles(folder, "*", SearchOption.AllDirectories).OrderBy(f => f).FirstOrDefault() ?? "" : "";
             }
         }
 

@@ -10,6 +10,7 @@ using QuareTix.PVexpress.Deklarationen;
 using QuareTix.PVexpress.Forms;
 using QuareTix.PVexpress.MainPages;
 using QuareTix.PVSOL;
+using QuareTix.TelriLor;
 using QuareTix.WorkflowManager;
 using Xunit;
 
@@ -84,6 +85,30 @@ namespace QuareTix.Tests.Program.Start
                     grid.DrawToBitmap(shot, new Rectangle(Point.Empty, grid.Size));
                     Assert.Contains(Enumerable.Range(cell.Left, cell.Width), x => Enumerable.Range(cell.Top, cell.Height).Any(y => shot.GetPixel(x, y).GetBrightness() < 0.4));
                 }
+            });
+        }
+
+        /// <summary>The status bar's text column fits the message texts the controller sends.</summary>
+        [Fact]
+        public void TheStatusBarShowsItsMessageTextInFullAfterItsMessagesChange()
+        {
+            MainWindow(form =>
+            {
+                FehlerController.Instance.SendErrors(new ErrorObj("Batterie überlastet", ErrorType.Warnung));
+                DataGridViewColumn text = ((DataGridView)form.PnStatusBar.Controls.Find("DgvFehler", true).Single()).Columns[2];
+                Assert.True(text.Width >= TextRenderer.MeasureText("Batterie überlastet", text.DataGridView.Font).Width);
+            });
+        }
+
+        /// <summary>The default project's climate file ships where the program looks for it.</summary>
+        [Fact]
+        public void TheDefaultProjectLoadsWithoutTheClimateDataWarning()
+        {
+            MainWindow(form =>
+            {
+                FehlerController.Instance.SendErrors();
+                var grid = (DataGridView)form.PnStatusBar.Controls.Find("DgvFehler", true).Single();
+                Assert.DoesNotContain(grid.Rows.Cast<DataGridViewRow>(), r => ErrorMessages.MeteoDataErsetzt.Equals(r.Cells[2].Value));
             });
         }
 
