@@ -12,9 +12,10 @@
  *   meteo file (the plain hourly text file described at read_meteo below) and hand its values
  *   back in the buffers the callers parse;
  * - Export2dRoofAsBmp writes a blank placeholder picture;
- * - the file export, the old-version conversion, Simulate_XML, getModulParameter_XML and
- *   StartEconomyCalculation_NET(_OhneGui) do nothing and return the failure code their callers
- *   check.
+ * - the old-version conversion converts nothing: beside the project file it is handed it writes
+ *   the database file the import reads next, an empty product list, and returns the failure code;
+ * - the file export, Simulate_XML, getModulParameter_XML and StartEconomyCalculation_NET(_OhneGui)
+ *   do nothing and return the failure code their callers check.
  *
  * Built by stubs/native/QuareTix.Native.targets into libpvsoldll.so; QuareTix.PVSOL.dll.config
  * maps ".\DLL\Pvsoldll.dll" to it with <dllmap>.
@@ -469,10 +470,34 @@ int GeneratePVSOL_File(char *xmlInputFile, char *inputXmlRoofFile, char *inputEc
     return VES_FALSE;
 }
 
+/* Converts nothing: the project, roof and economy files it is handed stay as they are, and the
+   database file "Datenbank.xml" that the import zips with them is written beside the project file
+   as an empty product list (<EntitiesDB/>). */
 int ConvertPVexpress30FileToXML(char *outputXmlProjectFile, char *outputXmlRoofFile, char *outputEconomyFile,
                                 char *inputFileName, char *errorMsg)
 {
-    (void)outputXmlProjectFile;
+    char *p, *c, *name;
+    FILE *f;
+
+    if (outputXmlProjectFile != NULL && (p = malloc(strlen(outputXmlProjectFile) + sizeof("Datenbank.xml"))) != NULL)
+    {
+        strcpy(p, outputXmlProjectFile);
+        name = p;
+        for (c = p; *c; c++)
+            if (*c == '\\' || *c == '/')
+            {
+                *c = '/';
+                name = c + 1;
+            }
+        strcpy(name, "Datenbank.xml");
+        f = fopen(p, "w");
+        free(p);
+        if (f != NULL)
+        {
+            fputs("<?xml version=\"1.0\" encoding=\"utf-8\"?><EntitiesDB />\n", f);
+            fclose(f);
+        }
+    }
     (void)outputXmlRoofFile;
     (void)outputEconomyFile;
     (void)inputFileName;

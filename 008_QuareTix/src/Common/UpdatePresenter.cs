@@ -107,7 +107,7 @@ namespace QuareTix.Common
                 int result = updater.DoUpdate();
                 if (IsStartUp) return;
 
-                if (result == Ves_UpdateResult.UD_DATABASE_IS_UPTODATE)
+                if (result == Ves_UpdateResult.UD_DATABASE_IS_UPTODATE && !((FormDownloadProgress)updater.FormDownloadProgress).IsCanceled)
                     MessageBox.Show(Resources.RS_DieInstallierteVersionVonPVSOLUndDieDatenbankSindAufDemAktuellenStand);
                 else if (result == Ves_UpdateResult.UD_NoInternetConnection)
                     MessageBox.Show(Resources.RS_KeineVerbindungZumInternetVorhanden);

@@ -12,15 +12,16 @@ using QuareTix.DB.PV;
 using QuareTix.DB.PV3;
 using QuareTix.PVexpress.Deklarationen;
 using QuareTix.Tests.Program;
+using QuareTix.Tests.Program.Forms;
 using Xunit;
 
 namespace QuareTix.Tests.Services
 {
     /// <summary>
-    /// The update check at start (UpdatePresenter.UpdateReleaseAndDB through Ves_Updater), against
-    /// the local replacement of the update service (stubs/servers/update.py, started by .ci/run),
-    /// on the program's database (a fresh copy of the default database, which the project model is
-    /// built on). Compiles with the program (QuareTix.exe).
+    /// The update check at start and from the menu (UpdatePresenter.UpdateReleaseAndDB through
+    /// Ves_Updater), against the local replacement of the update service (stubs/servers/update.py,
+    /// started by .ci/run), on the program's database (a fresh copy of the default database, which
+    /// the project model is built on). Compiles with the program (QuareTix.exe).
     /// </summary>
     public class UpdateTests
     {
@@ -32,6 +33,12 @@ namespace QuareTix.Tests.Services
             public void AddUpdateInfos(List<string> list) { Infos.AddRange(list); }
             public void UpdateTerminated() { Terminated = true; }
             public void _ShowDialog() { IsDialogVisible = true; }
+        }
+
+        /// <summary>Drops what the download posts back: it is still under way when the user cancels.</summary>
+        class UnderWay : SynchronizationContext
+        {
+            public override void Post(SendOrPostCallback d, object state) { }
         }
 
         static UpdateTests()
@@ -92,6 +99,42 @@ namespace QuareTix.Tests.Services
                 SynchronizationContext.SetSynchronizationContext(oldContext);
                 Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", oldHome);
                 Directory.Delete(home, true);
+            }
+        }
+
+        [Fact]
+        public void ADownloadCancelledFromTheMenuIsNotReportedAsUpToDate()
+        {
+            FormsTests.ConnectFreshDatabase();
+            SynchronizationContext oldContext = SynchronizationContext.Current;
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            SynchronizationContext.SetSynchronizationContext(new UnderWay());
+            int messages = 0;
+            var user = new System.Windows.Forms.Timer { Interval = 100 };
+            user.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList())
+                    if (form is FormUpdateDialog)
+                        form.DialogResult = DialogResult.OK;
+                    else if (form is FormDownloadProgress)
+                        form.Controls.OfType<Button>().Single().PerformClick();
+                    else if (form.GetType().Name == "MessageBoxForm")
+                    {
+                        messages++;
+                        form.Close();
+                    }
+            };
+            user.Start();
+            try
+            {
+                new UpdatePresenter(null, new Progress(), EntitiesAdapter.Instance(), new ConstraintManager(), false).UpdateReleaseAndDB();
+                Assert.Equal(0, messages);
+            }
+            finally
+            {
+                user.Dispose();
+                WindowsFormsSynchronizationContext.AutoInstall = true;
+                SynchronizationContext.SetSynchronizationContext(oldContext);
             }
         }
     }

@@ -138,5 +138,19 @@ namespace QuareTix.Tests.Program
             Assert.Equal(400, model.KabelData.NetzSpannung.Value);
             Assert.Equal(12.5, model.KabelData.Kabelliste[0].KabellaengeAC.Value);
         }
+
+        [Fact]
+        public void AnOldProjectFileIsImportedAsTheDefaultPlant()
+        {
+            ProgramDatabase.Connect();
+            Anlage(25, -15, 1, 10, 1);
+            string file = Path.Combine(Path.GetTempPath(), "QuareTix-" + Guid.NewGuid().ToString("N") + ".PEX");
+
+            // What Datei > Import von PVexpress30 runs after the licence check (MainPresenter.ImportFromPVSOL).
+            Assert.Equal(0, PersistierungsObj.ImportPVexpress3Project(file));
+
+            Assert.Equal(60, ModelClass.Instance.PVModule.Modulfelder.Single().Modulanzahl.Value);
+            Assert.True(File.Exists(file.Replace(".PEX", "_myPEX.PEX")));
+        }
     }
 }

@@ -28,7 +28,7 @@ namespace QuareTix.Tests.Program.Forms
 
         /// <summary>A fresh copy of the default database, connected as AdminClass.Main does it, with
         /// what the main window reads from it: an inverter.</summary>
-        static void ConnectFreshDatabase()
+        internal static void ConnectFreshDatabase()
         {
             ProgramDatabase.Connect();
             string file = Path.Combine(Path.GetTempPath(), "QuareTix-" + Guid.NewGuid().ToString("N") + ".sdf");
