@@ -154,8 +154,9 @@ namespace QuareTix.PVexpress.MainPages
 
     /// <summary>
     /// The grid reuses its editing control across cells. Unsubscribing first keeps the handler from
-    /// being attached more than once. A wiring is taken when the user commits a choice: Mono never
-    /// focuses the editing control, so its value changes do not tell a pick from the grid's filling.
+    /// being attached more than once. A wiring or a module area is taken when the user commits a
+    /// choice: Mono never focuses the editing control, so its value changes do not tell a pick from
+    /// the grid's filling.
     /// </summary>
     private void dGVVerschaltung_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
     {
@@ -170,8 +171,8 @@ namespace QuareTix.PVexpress.MainPages
       }
       if (comboBox != null && theSender.CurrentCell.ColumnIndex == _Modulzuordnung)
       {
-        comboBox.SelectedValueChanged -= ModulValueChanged;
-        comboBox.SelectedValueChanged += ModulValueChanged;
+        comboBox.SelectionChangeCommitted -= ModulValueChanged;
+        comboBox.SelectionChangeCommitted += ModulValueChanged;
       }
     }
 
@@ -244,10 +245,8 @@ namespace QuareTix.PVexpress.MainPages
 
     private void ModulValueChanged(object sender, EventArgs e)
     {
-      // These guards ignore value changes caused by filling the grid in code; only a focused user
-      // edit in the module-area column goes on.
+      // Only a choice the user commits in the module-area column goes on.
       if (dGVVerschaltung.EditingControl == null) return;
-      if (!dGVVerschaltung.EditingControl.Focused) return;
       if (dGVVerschaltung.CurrentCell.ColumnIndex != _Modulzuordnung) return;
 
       var anMPP = WRCalculator.SelectedWR.MPPListe[Convert.ToInt32(dGVVerschaltung.Rows[TheRowIndex].Cells[_Bearbeiten].Tag)];

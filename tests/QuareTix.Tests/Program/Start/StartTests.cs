@@ -6,6 +6,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using QuareTix.DB.PV;
+using QuareTix.DB.PV3;
 using QuareTix.PVexpress.Deklarationen;
 using QuareTix.PVexpress.Forms;
 using QuareTix.PVexpress.MainPages;
@@ -153,6 +154,40 @@ namespace QuareTix.Tests.Program.Start
 
                 MPPTracker mpp = ModelClass.Instance.InverterData.Verschaltungen[0][0].MPPListe[0];
                 Assert.Equal(wiring, mpp.WriteMPPs());
+            });
+        }
+
+        /// <summary>In a wiring of two module areas, on an inverter of two MPP trackers, the area
+        /// picked for a tracker in the drop-down is the tracker's area.</summary>
+        [Fact]
+        public void TheAreaPickedInTheDropDownOfAWiringOfTwoAreasIsTheTrackersArea()
+        {
+            MainWindow(form =>
+            {
+                // An inverter with an MPP tracker for each area (the only one shipped has one), added as in the library.
+                PVDB3Context context = EntitiesAdapter.Instance().Context;
+                Products_PVInvCalviVeln inverter = context.NewPV_InvCalviVelnFromTemplate(Guid.NewGuid());
+                inverter.InvMPP.Add(new InvMPP { ID = Guid.NewGuid(), Postion = 1, U_MPP_Min = 125, U_MPP_Max = 440, MaxCurrentPerMPP_Tracker = 18, MaxPowerPerMPP_Tracker = 5.2 });
+                context.SaveChanges();
+                // A second area by the PV module page's copy button, then one wiring of both areas.
+                ((Button)form.Controls.Find("ultraButtonPVModule", true).Single()).PerformClick();
+                ((ToolStrip)form.M_CurrentView.Controls.Find("toolStrip4", true).Single()).Items["toolStripButton1"].PerformClick();
+                var wirings = ModelClass.Instance.InverterData.Verschaltungen;
+                Type controller = typeof(ucInverters).Assembly.GetType("QuareTix.PVexpress.Deklarationen.VerschaltungsController");
+                controller.GetMethod("GenerateAnlagenWR").Invoke(controller.GetProperty("Instance").GetValue(null), new object[] { wirings.ToList(), inverter.ID });
+                ((Button)form.Controls.Find("ultraButtonPVSystemConfiguration", true).Single()).PerformClick();
+                var page = Assert.IsType<ucInverters>(form.M_CurrentView);
+                ((global::Infragistics.Win.UltraWinTree.UltraTree)page.Controls.Find("ultraTree1", true).Single()).Nodes[0].Nodes[0].Selected = true;
+                var grid = (DataGridView)page.Controls.Find("dGVVerschaltung", true).Single();
+                grid.CurrentCell = grid.Rows[0].Cells[1];
+                var combo = (ComboBox)grid.EditingControl;
+                MPPTracker mpp = wirings[0][0].MPPListe[0];
+                Guid other = wirings[0][0].MPPListe[1].ModuleAreaID;
+                // The user's pick: the list selects the other area and commits the choice.
+                combo.SelectedIndex = 1 - combo.SelectedIndex;
+                typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(combo, new object[] { EventArgs.Empty });
+
+                Assert.Equal(other, mpp.ModuleAreaID);
             });
         }
     }
