@@ -71,6 +71,24 @@ namespace QuareTix.Tests.Program.Start
             });
         }
 
+        /// <summary>The status bar and the project status panel end above the page buttons, also
+        /// in a window made larger.</summary>
+        [Fact]
+        public void TheStatusBarAndTheStatusPanelEndAboveThePageButtons()
+        {
+            MainWindow(form =>
+            {
+                foreach (Size size in new[] { form.Size, new Size(1280, 1000) })
+                {
+                    form.Size = size;
+                    Application.DoEvents();
+                    int buttonsTop = form.PnNavigation.RectangleToScreen(form.PnNavigation.ClientRectangle).Top;
+                    Assert.True(form.PnStatusBar.RectangleToScreen(form.PnStatusBar.ClientRectangle).Bottom <= buttonsTop);
+                    Assert.True(form.Pa_Projektstatus.RectangleToScreen(form.Pa_Projektstatus.ClientRectangle).Bottom <= buttonsTop);
+                }
+            });
+        }
+
         /// <summary>The status panel shows the text the program fills its rows with after start:
         /// drawn, the climate data row's value cell holds dark pixels.</summary>
         [Fact]
