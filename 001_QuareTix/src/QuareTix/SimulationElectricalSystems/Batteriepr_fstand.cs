@@ -59,9 +59,8 @@ namespace QuareTix.SimulationElectricalSystems
             if (info.HourOfDay(info.SimulationTime + (info.StepSize / 2.0)) < 3)
             {
 
-                // Positive Imax here, while the clamp further down gives -Imax; the sign differs
-                // between the two branches.
-                I = Imax.Value;
+                // -Imax here, the same sign as the clamp further down gives.
+                I = -Imax.Value;
             }
             else
             {
@@ -116,6 +115,7 @@ namespace QuareTix.SimulationElectricalSystems
            if (InUbatt.NewValueAvailable)
 			{
                 U_ist = InUbatt.NewValue;
+                Ubatt = U_ist;
 
                 CalculateStrom();
                                                                   
