@@ -200,19 +200,19 @@ namespace QuareTix.SimulationElectricalSystems
             // The checks run in a fixed order: equalising, then full, then boost. When several are
             // due, the earlier one wins. Elapsed seconds are divided by 86400 to compare in days
             // with Zyklus2 and Zyklus3. Every start from bulk also needs SOC above 0.7.
-            if (ladestrategie == Ladestrategie.BulkPhase && Ubatt > ULade[4] && ((info.SimulationTime - EqualizingEnde) / 86400) > Zyklus3.Value && SOC > 0.7)
+            if (ladestrategie == Ladestrategie.BulkPhase && Ubatt > ULade[3] && ((info.SimulationTime - EqualizingEnde) / 86400) > Zyklus3.Value && SOC > 0.7)
             {
                 ladestrategie = Ladestrategie.Equalizing;
                 LadeStart = info.SimulationTime;
             }
             else
-                if (ladestrategie == Ladestrategie.BulkPhase && Ubatt > ULade[3] && ((info.SimulationTime - FullEnde) / 86400) > Zyklus2.Value && SOC > 0.7)
+                if (ladestrategie == Ladestrategie.BulkPhase && Ubatt > ULade[2] && ((info.SimulationTime - FullEnde) / 86400) > Zyklus2.Value && SOC > 0.7)
                 {
                     ladestrategie = Ladestrategie.Full;
                     LadeStart = info.SimulationTime;
                 }
                 else
-                    if (ladestrategie == Ladestrategie.BulkPhase && Ubatt > ULade[2] && SOC > 0.7)
+                    if (ladestrategie == Ladestrategie.BulkPhase && Ubatt > ULade[1] && SOC > 0.7)
                     {
                         ladestrategie = Ladestrategie.Boost;
                         LadeStart = info.SimulationTime;
@@ -279,6 +279,7 @@ namespace QuareTix.SimulationElectricalSystems
             // purely integral. Example: U_diff = 0.2 V, Ki = 50 and a 60 s step add 600 before the
             // anti-windup term is subtracted.
             int_U_diff = int_U_diff + Ki_regler * U_diff * info.StepSize - K_antiWindUp * antiWindUp;
+            antiWindUp = 0;
 
             // Negated so that a battery below its set voltage produces a negative, that is
             // charging, current.
@@ -527,7 +528,7 @@ namespace QuareTix.SimulationElectricalSystems
                     {
                         // A reduction is only requested while the step can still shrink. This
                         // prevents an endless repeat at the minimum step.
-                        if (RequestTimeStepReduction && info.StepSize > info.MinStepSize)
+                        if (RequestTimeStepReduction && info.StepSize > info.MinStepSize && info.StepSize > ReqStepsize)
                         {
                             requestedStepSize = ReqStepsize;
 
@@ -538,6 +539,7 @@ namespace QuareTix.SimulationElectricalSystems
                         {
                             // Reset so the next time step starts by reading SOC again.
                             loop = 0;
+                            RequestTimeStepReduction = false;
 
                             result = SimulationStatus.SuccessfulStep;
                         }
