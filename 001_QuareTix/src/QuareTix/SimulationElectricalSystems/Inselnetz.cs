@@ -509,11 +509,11 @@ namespace QuareTix.SimulationElectricalSystems
                     {
                         // Surplus goes to each cluster in proportion to its free capacity (1 −
                         // SOC): SOCs 0.2 and 0.6 give shares 0.8/1.2 and 0.4/1.2. If every SOC is
-                        // 1 the sum is zero and the share is not finite.
+                        // 1 the sum is zero and the surplus is split evenly.
                         if (Iclusters_soll < 0)
                         {
                             double sumSOC = Summe1minusSOC();
-                            double SOCanteil = (1 - Clusteranschluesse[i].SOC) / sumSOC;
+                            double SOCanteil = sumSOC != 0 ? (1 - Clusteranschluesse[i].SOC) / sumSOC : 1.0 / Clusteranschluesse.Count;
                             Clusteranschluesse[i].OutIcluster_soll.NewValue = Iclusters_soll * SOCanteil;
                         }
                         else
