@@ -211,13 +211,11 @@ namespace QuareTix.SimulationElectricalSystems
                             Ia = this.InIgen.NewValue; // Strom direkt vom PVModul sonst Vorgabe von Leistugn im WR
                             Ub = this.U.NewValue;// Spannung zur PV-Strom-Kennlinie wenn entsprechender Einstellknopf im NVE benutzt wird und Leistugn im WR vorhanden
 
-                            // Ia_begr here still holds the previous step's limited current,
-                            // because CheckMaxStrom runs only afterwards.
-                            Ea.NewValue = Ua * Ia_begr / 3.6E6;
-
-                            // The current limit must come before losses and efficiencies, as all
-                            // of them use Ia_begr.
+                            // The current limit must come before input energy, losses and
+                            // efficiencies, as all of them use Ia_begr.
                             CheckMaxStrom(); // PVModul > WR
+
+                            Ea.NewValue = Ua * Ia_begr / 3.6E6;
 
                             CalculateLosses();
 
@@ -240,12 +238,14 @@ namespace QuareTix.SimulationElectricalSystems
                             Ia = this.InIgen.NewValue; // Strom direkt vom PVModul sonst Vorgabe von Leistugn im WR
                             Ib = this.I.NewValue; // Eingangs Vorgabe auf Leistugn im WR wenn vorhanden Strom von PV-Modul verändern
 
-                            // This branch skips CalculateLosses, so Ui keeps the value from an
-                            // earlier step.
+                            // The current limit and losses come first, as the efficiencies use
+                            // Ia_begr and Ui.
+                            CheckMaxStrom();
+
+                            CalculateLosses();
+
                             CalculateETA_Mpp();
                             CalculateETA_U();
-
-                            CheckMaxStrom();
 
                             CalculateU();
 
