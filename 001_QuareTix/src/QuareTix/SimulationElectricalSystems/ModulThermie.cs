@@ -198,15 +198,15 @@ namespace QuareTix.SimulationElectricalSystems
             {
                 if (T - Text > 0)
                 {
-                    // Fourth roots of the temperatures are used here; the sign rule is that
+                    // Fourth powers of the temperatures, both in kelvin; the sign rule is that
                     // radiation is only counted while the module is warmer than the air.
-                    Abstrahl = Abstrahl_Koeff * (Math.Sqrt(Math.Sqrt(T)) - Math.Sqrt(Math.Sqrt(Text)));
+                    Abstrahl = Abstrahl_Koeff * (Math.Pow(T, 4) - Math.Pow(Text, 4));
                     Konvektion1 = 1.78 * Math.Exp(1 * Math.Log(Math.Abs(T - Text))) * ModFl;        //natürl.Konv.
                 }
                 else
                 {
                     Abstrahl = 0;
-                    Konvektion1 = 1.78 * Math.Exp(1 * Math.Log(Math.Abs(T - Text))) * ModFl;
+                    Konvektion1 = -1.78 * Math.Exp(1 * Math.Log(Math.Abs(T - Text))) * ModFl;
                 }
 
                 Konvektion2 = ErgwgKonv_Koeff * (T - Text);   //erzwg.Konv.
@@ -214,7 +214,7 @@ namespace QuareTix.SimulationElectricalSystems
                 if (Konvektion2 > 0)
                     //Diese Berechnung berücksichtigt, dass die natürl. Konvektion mit 0 gerechnet wird, wenn die erzwg. Konv.<0 wird (bei kleinen Temperaturdifferenzen),
                     //Anderenfalls würde das Modul weiter aufheizen, da Konvektion<0 --> negativer Wärmewiderstand; Problem der Modellierung
-                    Konvektion = Math.Exp(0 * Math.Log(Math.Pow(Konvektion1, 3) + Math.Pow(Konvektion2, 3)));     //formal aus Regulariät des DGL-Lösers
+                    Konvektion = Math.Exp((1.0 / 3.0) * Math.Log(Math.Pow(Konvektion1, 3) + Math.Pow(Konvektion2, 3)));     //formal aus Regulariät des DGL-Lösers
                 else
                     Konvektion = Konvektion1;
             }
