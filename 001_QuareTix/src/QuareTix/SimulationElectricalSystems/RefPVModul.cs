@@ -509,7 +509,7 @@ namespace QuareTix.SimulationElectricalSystems
             double Dif;
             double eps = 0.0001;
             double erg;
-            if (U < 0)
+            if ((U < 0) || (I0 <= 0))
             {
                 erg = 0;    
             }
