@@ -87,9 +87,8 @@ namespace QuareTix.SimulationElectricalSystems
                         U3 = InU3.NewValue;
 
                         U_iter = U1 + U2 + U3;
-                        // Relative error; U = 0 divides by zero and gives infinity or NaN, so the
-                        // loop does not converge.
-                        U_diff = Math.Abs((U - U_iter) / U);
+                        // Relative error; for U = 0 the absolute error is used instead.
+                        U_diff = U == 0 ? Math.Abs(U - U_iter) : Math.Abs((U - U_iter) / U);
 
                         if (U_diff < tol)
                         {
