@@ -272,17 +272,20 @@ namespace QuareTix.Kabel.View
             comboBox10.Items.Clear();
             for (int i = 0; i < AktKabel.MPPKabelListe.Count; i++)
 			{	
-                // MPP cables with no modules in series are not listed, so a combo index matches a
-                // list index only as long as no such entry comes before a listed one.
+                // MPP cables with no modules in series are not listed; the change handler maps a
+                // combo index back to its list index.
                 if (AktKabel.MPPKabelListe[i].AnzahlInReihe != 0)
                 {
                     comboBox10.Items.Add(String.Format(MPP, AktKabel.MPPKabelListe[i].BezugsText));
                 }
 			}
 
-            // This throws if every MPP cable has AnzahlInReihe 0, because the combo box is then
-            // empty.
-            comboBox10.SelectedIndex = 0;
+            // No entry is selected if every MPP cable has AnzahlInReihe 0, because the combo box
+            // is then empty.
+            if (comboBox10.Items.Count > 0)
+            {
+                comboBox10.SelectedIndex = 0;
+            }
 
             // The flag is cleared before UpdateValues so that the final recalculation runs.
             IsLoading = false;            
@@ -630,10 +633,26 @@ namespace QuareTix.Kabel.View
         /// </summary>
         private void comboBox10_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // The combo index is used directly as the MPP list index; see the filter in LoadKabel.
-            AktMPP = AktKabel.MPPKabelListe[comboBox10.SelectedIndex];
+            // The combo index is mapped to the MPP list index; see the filter in LoadKabel.
+            AktMPP = AktKabel.MPPKabelListe[GetMPPIndex(comboBox10.SelectedIndex)];
             Controller.AktMPPKabel = AktMPP;
             LoadMPP();
+        }
+
+        private int GetMPPIndex(int comboIndex)
+        {
+            for (int i = 0; i < AktKabel.MPPKabelListe.Count; i++)
+            {
+                if (AktKabel.MPPKabelListe[i].AnzahlInReihe != 0)
+                {
+                    if (comboIndex == 0)
+                    {
+                        return i;
+                    }
+                    comboIndex--;
+                }
+            }
+            return comboIndex;
         }
 
         

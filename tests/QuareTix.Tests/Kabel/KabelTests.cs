@@ -84,6 +84,30 @@ namespace QuareTix.Tests.Kabel
             Assert.True(status.Count > 0);
         }
 
+        /// <summary>Behind an MPP cable with no modules in series, which the MPP list leaves out, the
+        /// string length typed on the page is the listed MPP cable's.</summary>
+        [Fact]
+        public void AStringLengthTypedOnThePageIsTheListedMPPCables()
+        {
+            var modul = new KabelSchnittstelle(new Gui()) { UpdateStatus = new Status() };
+            var dto = Plant(20);
+            var unused = new MPPKabelObj { BezugsText = "0x0", KabellaengeString = Length(5), KabellaengeDC = Length(5) };
+            dto.Kabelliste[0].MPPKabelListe.Insert(0, unused);
+            modul.KabelDataTO = dto;
+            using (var form = new Form())
+            {
+                var view = modul.KabelView;
+                form.Controls.Add(view);
+                form.Show();
+                Application.DoEvents();
+                view.Controls.Find("uNELaengeStr", true).Single().Text = "30";
+            }
+            modul.WriteBack();
+
+            Assert.Equal(30, dto.Kabelliste[0].MPPKabelListe[1].KabellaengeString.Value);
+            Assert.Equal(5, dto.Kabelliste[0].MPPKabelListe[0].KabellaengeString.Value);
+        }
+
         /// <summary>A string length of 30 m and an AC cross section of 10 mm² typed on the cable page
         /// of the default project, and a total loss of 2 % typed when the page is shown again in
         /// total-loss mode, are the project's once another page is shown.</summary>
