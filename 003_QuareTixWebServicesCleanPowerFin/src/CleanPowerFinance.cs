@@ -94,7 +94,23 @@ namespace QuareTix.WebServices.CleanPowerFinance
 
         public void Dispose()
         {
-            this.soapClient.Close();
+            if (this.soapClient.State == CommunicationState.Faulted)
+            {
+                this.soapClient.Abort();
+                return;
+            }
+            try
+            {
+                this.soapClient.Close();
+            }
+            catch (CommunicationException)
+            {
+                this.soapClient.Abort();
+            }
+            catch (TimeoutException)
+            {
+                this.soapClient.Abort();
+            }
         }
     }
 }
