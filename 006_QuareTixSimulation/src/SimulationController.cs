@@ -610,7 +610,7 @@ namespace QuareTix.Simulation {
                             return iterationRestepping;
                         }
                         else {
-                            new SimulationException(logger, "A time step is less than the minimum " 
+                            throw new SimulationException(logger, "A time step is less than the minimum " 
                                             + " allowed simulation time step. The calculation can not be " 
                                             + " continued. This problem occures in the component of " 
                                             + iterationComponent.Name 
@@ -623,7 +623,7 @@ namespace QuareTix.Simulation {
                                             + ".");
                         }
                     }
-                    else if ((stat == SimulationStatus.Undefined)) {
+                    else if ((stat == SimulationStatus.Success) || (stat == SimulationStatus.Undefined)) {
                         string warningText = "Something odd in the the iteration process occured. Success status triggerd in component "
                                         + iterationComponent.Name 
                                         + " at time: " 
@@ -634,6 +634,10 @@ namespace QuareTix.Simulation {
                         SimulationWarning oddStatus = new SimulationWarning(logger, warningText);
                         if (ExceptionHandling.Throw(typeof(SimulationWarning))) {
                             throw oddStatus;
+                        }
+                        if (stat == SimulationStatus.Success) {
+                            inIterationSimulatedComponents.Add(iterationComponent);
+                            endloop = true;
                         }
                     }
                     // iteration demands are not allowed in an iteration, because
