@@ -96,6 +96,8 @@ namespace QuareTix.Simulation
             while (index < time.Length - 1 && time[index] <= simulationTime) index++;
             if (index == 0)
                 result = variable[0];
+            else if (simStopTime - simulationTime == 0)
+                result = time[index] <= simulationTime ? variable[index] : variable[index - 1];
             else
             {
                 do
@@ -113,15 +115,15 @@ namespace QuareTix.Simulation
                     else
                     {
                         result += variable[index - 1] *
-                                  Math.Min(time[index] - integrationTime,
+                                  Math.Min(Math.Min(time[index] - integrationTime, simStopTime - integrationTime),
                                            simulationTime + stepSize - integrationTime);
-                        integrationTime += Math.Min(time[index] - integrationTime,
+                        integrationTime += Math.Min(Math.Min(time[index] - integrationTime, simStopTime - integrationTime),
                                                    simulationTime + stepSize - integrationTime);
                     }
                     if (index < time.Length) if (integrationTime >= time[index]) index++;
                 } while ((integrationTime < simulationTime + stepSize) && (integrationTime < simStopTime));
                 // Divides by the part of the step inside the stop time, so a shortened final step
-                // still yields an average. At simTime equal to the stop time this divides by zero.
+                // still yields an average. The case of simTime equal to the stop time is handled above.
                 result /= Math.Min(stepSize, simStopTime - simulationTime);
             }
             return result;
@@ -155,9 +157,9 @@ namespace QuareTix.Simulation
                 index++;
 
             // With a zero-length interval the loop would divide by zero, so the value at index-1
-            // is returned. If index is 0 this throws.
+            // is returned. If index is 0 the first value is returned.
             if (simStopTime - simulationTime == 0) 
-                result = variable[index-1];
+                result = variable[Math.Max(index - 1, 0)];
             else
             {
 				if (index == 0)
@@ -174,10 +176,10 @@ namespace QuareTix.Simulation
 						}
 						else
 						{
-							// Each piece is bounded by the next sample or the step end. Its
+							// Each piece is bounded by the next sample, the step end or the stop time. Its
 							// integral is the trapezoid of the line between samples index-1 and
 							// index.
-							nextTime = integrationTime + Math.Min(simTime + stepsize - integrationTime, time[index] - integrationTime);
+							nextTime = integrationTime + Math.Min(Math.Min(simTime + stepsize - integrationTime, simStopTime - integrationTime), time[index] - integrationTime);
 							// Example: samples 0 and 10 at times 0 and 1, step [0,1], give a piece
 							// of 1·(0+10)/2 = 5, so the average is 5.
 							result += (nextTime - integrationTime) * (Linear(variable[index], variable[index - 1], time[index], time[index - 1], integrationTime) +
