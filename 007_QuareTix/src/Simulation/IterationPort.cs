@@ -200,13 +200,12 @@ namespace QuareTix.Simulation
 				StringBuilder result = new StringBuilder();
 				foreach (double val in dataLogger.Data)
 				{
-					// Each entry gets a trailing ";". The trim below removes two characters, so it
-					// also cuts the last digit of the final value.
+					// Each entry gets a trailing ";". The trim below removes the last one.
 					result.Append(Convert.ToString(val, System.Globalization.CultureInfo.InvariantCulture.NumberFormat) + ";");
 				}
 				
 				if(result.Length >= 2)
-					result.Remove(result.Length - 2, 2);
+					result.Remove(result.Length - 1, 1);
 				
 				return result.ToString();
 			}
