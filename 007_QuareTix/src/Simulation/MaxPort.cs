@@ -248,13 +248,13 @@ namespace QuareTix.Simulation
             }
             else
             {
-                // Starting from 0 means negative values never reach the log; for example -3 and -5
-                // log as 0.
-                double res = 0;
+                // Starting from the first stored value keeps negative values; for example -3 and -5
+                // log as -3.
+                double res = aggregationValues[0];
 
-                // The loop stops at Count - 1 and so skips the last slot; for example with Count 4
-                // it takes the maximum of slots 0 to 2.
-                for (int i = 0; i < info.timesTillLastLogging.Count-1; i++)
+                // The loop takes the maximum over the completed steps of the interval, one slot
+                // per step, as SumPort sums them.
+                for (int i = 1; i < info.timesTillLastLogging.Count-1; i++)
                 {
                     res = Math.Max(res, aggregationValues[i]);
                 }
@@ -279,9 +279,11 @@ namespace QuareTix.Simulation
                 {
                     sb.Append(Convert.ToString(data, CultureInfo.InvariantCulture) + " ;-; ");
                 }
-                // Drops the trailing "; " after the last value; with no logged data the length is
-                // zero and this throws.
-                sb.Remove(sb.Length - 2, 2);
+                // Drops the trailing " ;-; " after the last value, if any value was written.
+                if (sb.Length > 0)
+                {
+                    sb.Remove(sb.Length - 5, 5);
+                }
 
                 return sb.ToString();
             }
