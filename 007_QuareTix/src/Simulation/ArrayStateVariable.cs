@@ -199,13 +199,14 @@ namespace QuareTix.Simulation
 			// The format is semicolon-separated. Example: "1;2.5" gives two elements. An empty
 			// string gives one element, and converting it fails for numeric T.
 			string[] values = textValue.Split(';');
-            initialValue = new T[values.Length];
+            T[] valueTemp = new T[values.Length];
             for(int i = 0; i < values.Length; i++)
             {
 				// Invariant culture, so '.' is always the decimal separator whatever the machine
 				// locale.
-				initialValue[i] = (T) Convert.ChangeType(values[i], typeof(T), CultureInfo.InvariantCulture.NumberFormat);
+				valueTemp[i] = (T) Convert.ChangeType(values[i], typeof(T), CultureInfo.InvariantCulture.NumberFormat);
 			}
+			initialValue = valueTemp;
 		}
 
         /// <summary>

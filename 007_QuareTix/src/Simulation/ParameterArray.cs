@@ -76,13 +76,14 @@ namespace QuareTix.Simulation
             // Semicolons separate the elements; "1;2;3" gives three elements, and an empty string
             // gives one empty element, which fails to convert for numeric T.
             string[] stringArray = (textValue).Split(';');
-            this.value = new T[stringArray.Length];
+            T[] valueTemp = new T[stringArray.Length];
             for (int i = 0; i < stringArray.Length; i++)
             {
-                // A conversion failure throws partway through, after value has already been
-                // replaced by the new array.
-                this.value[i] = (T)Convert.ChangeType(stringArray[i], typeof(T), CultureInfo.InvariantCulture);
+                // A conversion failure throws partway through, before value is replaced by the
+                // new array.
+                valueTemp[i] = (T)Convert.ChangeType(stringArray[i], typeof(T), CultureInfo.InvariantCulture);
             }
+            this.value = valueTemp;
         }
 
         /// <summary>
