@@ -278,8 +278,9 @@ namespace QuareTix.Simulation {
 			foreach(double d in dataLogger.Data) {
 				sb.Append(Convert.ToString(d, CultureInfo.InvariantCulture) + ", ");
 			}
-			// Removes the trailing ", ". With no data this gets a negative length and throws.
-			sb.Remove(sb.Length - 2, 2);
+			// Removes the trailing ", ". With no data there is nothing to remove.
+			if(sb.Length >= 2)
+				sb.Remove(sb.Length - 2, 2);
 			return sb.ToString();
 		}
 		protected internal double[] ReturnDataAsDoubleArray() {

@@ -198,8 +198,12 @@ namespace QuareTix.Simulation
                     double v = (double)o;
                     sb.Append((Convert.ToString(v, CultureInfo.InvariantCulture.NumberFormat)) + "; ");
                 }
-                // Strips the trailing "; " separator; this assumes at least one logged value.
-                sb.Remove(sb.Length - 2, 2);
+                // Strips the trailing "; " separator; with no logged value there is nothing to
+                // strip.
+                if (sb.Length >= 2)
+                {
+                    sb.Remove(sb.Length - 2, 2);
+                }
                 s = sb.ToString();
             }
             else

@@ -117,10 +117,11 @@ namespace QuareTix.Simulation
         {
             base.SetConnection(connection);
 
-            // An object connection is accepted for any T; the cast below then relies on the
-            // connection being a Connection<T>.
-            if (connection.DataType != typeof(T) &&
-                connection.DataType != typeof(object))
+            // An object connection is accepted for any T, as long as it is a Connection<T>,
+            // which the cast below relies on.
+            if ((connection.DataType != typeof(T) &&
+                connection.DataType != typeof(object)) ||
+                !(connection is Connection<T>))
             {
                 throw new  SimulationFrameworkException(
                     "Fehler beim Verbinden des Ports " + Name + 
@@ -185,8 +186,11 @@ namespace QuareTix.Simulation
                 sb.Append(Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture) + "; ");
             }
 
-            // Removes the final "; "; with no logged data this call throws.
-            sb.Remove(sb.Length - 2, 2);
+            // Removes the final "; "; with no logged data there is nothing to remove.
+            if (sb.Length >= 2)
+            {
+                sb.Remove(sb.Length - 2, 2);
+            }
             return sb.ToString();
         }
 
