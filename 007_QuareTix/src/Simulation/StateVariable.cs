@@ -123,9 +123,12 @@ namespace QuareTix.Simulation
                     // whatever the machine culture is.
                     sb.Append(Convert.ToString(data, CultureInfo.InvariantCulture) + " ;-; ");
                 }
-                // Drops the trailing "; " of the last separator, leaving " ;-" at the end; with no
-                // logged data the length is zero and this throws.
-                sb.Remove(sb.Length - 2, 2);
+                // Drops the trailing " ;-; " after the last value; with no logged data there is
+                // nothing to drop.
+                if (sb.Length > 0)
+                {
+                    sb.Remove(sb.Length - 5, 5);
+                }
 
                 return sb.ToString();
             }
