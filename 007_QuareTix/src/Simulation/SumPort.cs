@@ -228,9 +228,12 @@ namespace QuareTix.Simulation
                 sb.Append(Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture) + "; ");
             }
 
-            // Drops the trailing "; " separator; with no logged data the builder is shorter than 2
-            // characters and Remove throws.
-            sb.Remove(sb.Length - 2, 2);
+            // Drops the trailing "; " separator; with no logged data the builder is empty and is
+            // returned as is.
+            if (sb.Length >= 2)
+            {
+                sb.Remove(sb.Length - 2, 2);
+            }
             return sb.ToString();
         }
 
