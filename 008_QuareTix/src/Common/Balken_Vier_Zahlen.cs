@@ -172,9 +172,9 @@ namespace QuareTix.Common
         [MethodImpl(MethodImplOptions.NoInlining)]
         private int CalcStep(object Value)
         {
-            // Value 30 sits at pixel 4 and each further 10 units moves one step. Example: with
-            // step 29, value 80 gives (80 - 30) / 10 = 5 steps, so 4 + 145 = 149.
-            double Val = (Convert.ToDouble(Value) - 30) / 10;
+            // Value From sits at pixel 4 and each further 10 units moves one step. Example: with
+            // From 30 and step 29, value 80 gives (80 - 30) / 10 = 5 steps, so 4 + 145 = 149.
+            double Val = (Convert.ToDouble(Value) - From) / 10;
 
             int Position = 4 + Convert.ToInt32(step * Val);
 
