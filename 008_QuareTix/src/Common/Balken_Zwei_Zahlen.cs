@@ -165,8 +165,8 @@ namespace QuareTix.Common
         #region Funktionen
         private int CalcStep(object Value)
         {
-            double ScaledVal = System.Convert.ToDouble(Value) / 10;
-            // Each tick spans 10 units, so a value of 35 maps to 3.5 steps; 3.5 * 27 = 94.5 rounds
+            double ScaledVal = (System.Convert.ToDouble(Value) - From) / 10;
+            // Each tick spans 10 units, so a value 35 above From maps to 3.5 steps; 3.5 * 27 = 94.5 rounds
             // to even 94, giving pos 98. Depends on step being set earlier in PaintModulanzahl.
             int pos = 4 + System.Convert.ToInt32(step * ScaledVal);
 
