@@ -52,11 +52,12 @@ namespace QuareTix.Common
         public string ShowMapDlg(string wbv)
         {
             var meteoWrapper = new MeteoSynWrapper(wbv);
-            MeteoFile = meteoWrapper.GetSelectedLocation();
+            var selectedFile = meteoWrapper.GetSelectedLocation();
             // Null means no selection. Any error text is forwarded as a system error and null is
             // returned.
-            if (MeteoFile != null)
+            if (selectedFile != null)
             {
+                MeteoFile = selectedFile;
                 return MeteoFile;
             }
 
