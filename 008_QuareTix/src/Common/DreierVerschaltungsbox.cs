@@ -119,10 +119,10 @@ namespace QuareTix.Common
 
             // This block also runs when only the first layout grew, because box 3 must move below
             // box 2 either way. Box 2 then grows by (count - 2) * 20 for its own inverter. With a
-            // count under 2 that term is negative and the box shrinks.
+            // count under 2 that term is taken as zero, so the box keeps its height.
             if (aTeilVS.WR.MPPListe.Count > 2 || aTeilVS1.WR.MPPListe.Count > 2)
             {
-                this.uGB_Verschaltung2.Height = this.uGB_Verschaltung2.Height + ((aTeilVS1.WR.MPPListe.Count - 2) * 20);
+                this.uGB_Verschaltung2.Height = this.uGB_Verschaltung2.Height + (System.Math.Max(0, aTeilVS1.WR.MPPListe.Count - 2) * 20);
                 this.uGB_Verschaltung3.Top = this.uGB_Verschaltung2.Top + this.uGB_Verschaltung2.Height + 4;
                 this.Height = this.uGB_Verschaltung3.Top + this.uGB_Verschaltung3.Height + 12;
                 this.LB_Haeufigkeit2.Top = this.uGB_Verschaltung2.Top + this.uGB_Verschaltung2.Height - 10;
