@@ -67,17 +67,17 @@ namespace QuareTix.Common
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static void DirFileSearch(string startDirecotry, string searchPattern, ref List<string> resultList)
         {
-            // Files directly in the start directory are never collected; only files in its
-            // subdirectories, at any depth, are.
+            // Files directly in the start directory and in its subdirectories, at any depth, are
+            // collected.
             if (resultList == null) resultList = new List<string>();
             try
             {
+                var files = Directory.GetFiles(startDirecotry, searchPattern);
+                for (int f = 0; f < files.Length; ++f) resultList.Add(files[f]);
                 var directories = Directory.GetDirectories(startDirecotry);
                 for (int i = 0; i < directories.Length; ++i)
                 {
                     string currentDir = directories[i];
-                    var files = Directory.GetFiles(currentDir, searchPattern);
-                    for (int f = 0; f < files.Length; ++f) resultList.Add(files[f]);
                     DirFileSearch(currentDir, searchPattern, ref resultList);
                 }
             }
