@@ -57,6 +57,15 @@ namespace QuareTix.Common
             {
                 try
                 {
+                    // Every entry is checked before anything is deleted or extracted, so one bad
+                    // path stops the restore with nothing changed.
+                    string baseFolder = Path.GetFullPath(directoryName);
+                    foreach (ZipEntry entry in zip)
+                    {
+                        if (!IsInsideFolder(baseFolder, entry.FileName))
+                            throw new IOException("Invalid entry in project file: " + entry.FileName);
+                    }
+
                     foreach(string file in Directory.GetFiles(directoryName))
                      File.Delete(file);
 
@@ -69,19 +78,10 @@ namespace QuareTix.Common
                          foreach (string file in Directory.GetFiles(dir))
                              File.Delete(file);
 
-                         // Only the files are removed first; Directory.Delete throws if such a
-                         // folder still holds subfolders.
-                         Directory.Delete(dir);
+                         // The files are removed first; the recursive delete also removes any
+                         // subfolders such a folder still holds.
+                         Directory.Delete(dir, true);
                      }
-
-                    // Every entry is checked before any is extracted, so one bad path stops the
-                    // restore with nothing written.
-                    string baseFolder = Path.GetFullPath(directoryName);
-                    foreach (ZipEntry entry in zip)
-                    {
-                        if (!IsInsideFolder(baseFolder, entry.FileName))
-                            throw new IOException("Invalid entry in project file: " + entry.FileName);
-                    }
 
                     foreach (ZipEntry entry in zip)
                         entry.Extract(directoryName, ExtractExistingFileAction.OverwriteSilently);

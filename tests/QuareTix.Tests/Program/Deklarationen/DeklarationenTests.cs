@@ -139,6 +139,25 @@ namespace QuareTix.Tests.Program
             Assert.Equal(12.5, model.KabelData.Kabelliste[0].KabellaengeAC.Value);
         }
 
+        /// <summary>A project whose photo plan folder holds a subfolder: loading it clears the
+        /// folder with the subfolder, and the project loads.</summary>
+        [Fact]
+        public void AProjectIsLoadedWhileItsPhotoPlanFolderHoldsASubfolder()
+        {
+            ProgramDatabase.Connect();
+            Anlage(25, -15, 2, 9, 2);
+            string file = Path.Combine(Path.GetTempPath(), "QuareTix-" + Guid.NewGuid().ToString("N") + ".pvprj");
+            PersistierungsObj.SaveAll(file);
+            Anlage(40, 10, 1, 10, 1);
+            string photos = ConfigManager.Instance.GetPhotoPlanFolder().Replace('\\', Path.DirectorySeparatorChar);
+            Directory.CreateDirectory(Path.Combine(photos, "Ansicht"));
+
+            PersistierungsObj.LoadAll(file);
+
+            Assert.Equal(36, ModelClass.Instance.PVModule.Modulfelder.Single().Modulanzahl.Value);
+            Assert.False(Directory.Exists(Path.Combine(photos, "Ansicht")));
+        }
+
         [Fact]
         public void AnOldProjectFileIsImportedAsTheDefaultPlant()
         {
