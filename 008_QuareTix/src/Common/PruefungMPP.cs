@@ -447,19 +447,19 @@ namespace QuareTix.Common
         }
         public double GetOberePruefung()
         {
-            // The module is always taken from the first tracker's module field, even for other
-            // indices. That module's current is multiplied by this tracker's string count: 9.5 A ×
+            // The module is taken from this tracker's module field. That module's current is
+            // multiplied by this tracker's string count: 9.5 A ×
             // 2 strings gives 19 A.
-            double Ret = new ValidationMPPTracker(InputData.MPPListe[0]).RespondingModulfeld.Modul.StromImMPP() * InputData.MPPListe[aIdx].Strings;
+            double Ret = new ValidationMPPTracker(InputData.MPPListe[aIdx]).RespondingModulfeld.Modul.StromImMPP() * InputData.MPPListe[aIdx].Strings;
             return Ret;
         }
 
         public double GetLeistung()
         {
 
-            // The generator power also uses the module of the first tracker, applied to this
+            // The generator power also uses the module of this tracker, applied to this
             // tracker's GetProd value.
-            double Ret = new ValidationMPPTracker(InputData.MPPListe[0]).RespondingModulfeld.Modul.CalcGeneratorleistung(InputData.MPPListe[aIdx].GetProd());
+            double Ret = new ValidationMPPTracker(InputData.MPPListe[aIdx]).RespondingModulfeld.Modul.CalcGeneratorleistung(InputData.MPPListe[aIdx].GetProd());
 
             return Ret;
         }
