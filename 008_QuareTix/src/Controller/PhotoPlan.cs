@@ -323,12 +323,13 @@ namespace QuareTix.Controller
                 return;
             DirectoryInfo dir = new DirectoryInfo(photoPlanTempPath);
             // Get all files
-            var files = dir.GetFiles(oldName + @"*.xml");
+            var files = new[] { "_internal.xml", "_return.xml", "_before.png", "_result.png" }
+                .Select(s => new FileInfo(photoPlanTempPath + oldName + s)).Where(f => f.Exists).ToArray();
             for (int i = 0; i < files.Length; i++)
             {
                 FileInfo fil = files[i];
                 // File.Move throws if a file with the new name already exists.
-                File.Move(fil.FullName, fil.Directory.ToString() + Path.DirectorySeparatorChar + fil.Name.Replace(oldName, newName));
+                File.Move(fil.FullName, fil.Directory.ToString() + Path.DirectorySeparatorChar + newName + fil.Name.Substring(oldName.Length));
             }
         }
         #endregion
