@@ -172,7 +172,7 @@ namespace QuareTix.DB.PV
             set 
             { 
                 readOnly = value;
-                RaisePropertyChanged(() => this.Name);
+                RaisePropertyChanged(() => this.ReadOnly);
             }
         }
         #endregion class DBBasicDataViewModel
