@@ -306,9 +306,8 @@ namespace QuareTix.DB.PV
                 return;
             }
 
-            // .Value throws when the flag is null; the MitTeilastverhalten getter converts the
-            // same field without throwing.
-            if (PV_Module.StandardPartLoadOperation.Value)
+            // A null flag counts as false, as in the MitTeilastverhalten getter.
+            if (Convert.ToBoolean(PV_Module.StandardPartLoadOperation))
             {
                 calc.BerechneTeilLastwerte(ref errorList);
                 
@@ -334,9 +333,9 @@ namespace QuareTix.DB.PV
 
             float Wirkungsgrad = calc.BerechneWirkungsGrad();
 
-            // The calculator result is stored and shown as it is, without the /100 the
-            // SetModulwirkungsgrad setter applies to form input.
-            PV_Module.ModuleEfficiency = Wirkungsgrad;
+            // The calculator result is in percent; it is stored as a fraction, as the
+            // SetModulwirkungsgrad setter stores form input, and shown as it is.
+            PV_Module.ModuleEfficiency = Wirkungsgrad / 100;
             IDBModulEditView.SetModulwirkungsgrad = Wirkungsgrad;
         }
 
@@ -440,8 +439,9 @@ namespace QuareTix.DB.PV
 
         private void FillCompanyTable()
         {
-            // Called again by NewCompany after the table was filled once; rows are added without
-            // clearing, so existing companies can show twice.
+            // Called again by NewCompany after the table was filled once; existing rows are
+            // cleared first so each company shows once.
+            CompanyTable.Rows.Clear();
             List<ICompany> companys = DBPVModuleController.GetAllCompaniesInSystem(false, false);
             foreach (ICompany c in companys)
             {

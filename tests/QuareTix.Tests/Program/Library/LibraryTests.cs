@@ -6,6 +6,7 @@ using System.Data.SqlServerCe;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTree;
 using QuareTix.DB;
@@ -152,6 +153,30 @@ namespace QuareTix.Tests.Program.Library
             Assert.Null(failure);
             Assert.NotEqual(Guid.Empty, made);
             Assert.False(EntitiesAdapter.Instance().Context.CompanySet.Any(c => c.ID == made));
+        }
+
+        /// <summary>The module edit's calculation of the efficiency from the MPP values and the size,
+        /// on the presenter and form as LoadPVModuleEditView joins them: shown in percent,
+        /// stored as a fraction like the database's modules.</summary>
+        [Fact]
+        public void TheCalculatedModuleEfficiencyIsShownInPercentAndStoredAsAFraction()
+        {
+            Products_PVModule module = NewModule("Delta");
+            module.MPP_Voltage = 30.5;
+            module.MPP_Current = 8.2;
+            module.Width = 1000;
+            module.Height = 1650;
+            var presenter = new DBPVModuleEditPresenter(new PVDBViewLoader(), modules, module.ID, false);
+            using (var edit = new FormModulEdit(presenter))
+            {
+                presenter.IDBModulEditView = edit;
+                var editor = (UltraNumericEditor)edit.Controls.Find("ultraNumericEditorModulwirkungsgrad", true).Single();
+                presenter.BerechneWirkungsGrad(); // the editor's calculate button
+
+                // The editor keeps whole numbers until Initialize binds its field.
+                Assert.Equal(15, Convert.ToDouble(editor.Value));
+                Assert.Equal(0.1516, module.ModuleEfficiency.Value, 4);
+            }
         }
 
         [Fact]
