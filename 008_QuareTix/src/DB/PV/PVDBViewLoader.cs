@@ -85,6 +85,10 @@ namespace QuareTix.DB.PV
         {
             var batList = new List<Products_PVBattery>();
             List<IProduct> modBatList = LoadBatterieView( readOnly, selectedProductIDs, ref ok, null );
+            if ( !ok )
+            {
+                return new List<BatterieDb2Calc>();
+            }
             foreach (var x in modBatList)
             {
                 // The as-cast gives null for any item that is not a battery. Such nulls are passed
@@ -266,6 +270,10 @@ namespace QuareTix.DB.PV
 			var calcProduct   = new List<BatterieInvDb2Calc>();
 
 			List<IProduct> resultList = LoadInvBatterieView(readOnly, selectedProductIDs, ref ok, null);
+			if ( !ok )
+			{
+				return calcProduct;
+			}
 
 		    // The map has to exist before the Mapper.Map call inside the loop.
 		    Mapper.Reset(); Mapper.Initialize(cfg => cfg.CreateMap<Products_PVInvBidirectional, BatterieInvDb2Calc>());
