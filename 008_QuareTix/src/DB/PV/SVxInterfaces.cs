@@ -186,9 +186,9 @@ namespace QuareTix.DB.PV
 												where c.CompanyGuid.CompareTo(companyGuid) == 0
 												select c;
 
-			// This change is not written to the settings file, and First() throws when the company
-			// is not a favourite.
+			// First() throws when the company is not a favourite.
 			ife.First().RemoveRangeProducts(prodGuidList);
+			this.WriteToConfigFile();
 		}
     }
 	#endregion XML-FAVORITEN
