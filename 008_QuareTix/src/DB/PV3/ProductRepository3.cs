@@ -412,9 +412,8 @@ namespace QuareTix.DB.PV3
 		/// <param name="onlyUserDataSets">if set to <c>true</c> [only favorites].</param>
 		public List<IProduct> GetEntities(bool onlyFavorites, Guid compGuid, bool onlyUserDataSets)
 		{
-			// The onlyUserDataSets argument is not forwarded; false is always passed, and
-			// unavailable products are excluded.
-			return GetEntities(onlyFavorites, compGuid, false, false);
+			// The onlyUserDataSets argument is forwarded, and unavailable products are excluded.
+			return GetEntities(onlyFavorites, compGuid, onlyUserDataSets, false);
 		}
 
 		/// <summary>
@@ -605,9 +604,8 @@ namespace QuareTix.DB.PV3
 			// an attached one.
 			pvc.EntityKey = null;
 
-            // The entity-set name is taken from the CLR type name, so the set must have the same
-            // name as the class.
-            Context.AddObject(pvc.GetType().Name, pvc);
+            // The company is added through the CompanySet entity set.
+            Context.CompanySet.AddObject(pvc);
 		}
 
 
