@@ -161,7 +161,7 @@ public class Komponent
 
 	/// <summary>
 	/// Year 0 always returns the full installation cost. Later years return it only when a
-	/// replacement falls strictly inside the year.
+	/// replacement falls after year - 1 and no later than the year itself.
 	/// </summary>
 	public double CostsInYear(int year)
 	{
@@ -172,10 +172,9 @@ public class Komponent
 			double lebensdauer = this.Lebensdauer;
 			while (lebensdauer <= (double)year)
 			{
-				// The replacement must fall strictly between year - 1 and year. Example: with a
-				// 7.5-year lifetime, year 8 pays, but with a whole-number lifetime the difference
-				// is 0 and nothing is charged.
-				if (year - lebensdauer < 1 && year - lebensdauer > 0)
+				// The replacement must fall after year - 1 and no later than year. Example: with a
+				// 7.5-year lifetime, year 8 pays; with a 10-year lifetime, year 10 pays.
+				if (year - lebensdauer < 1 && year - lebensdauer >= 0)
 				{
 					ob = this.Installationskosten;
 					break;

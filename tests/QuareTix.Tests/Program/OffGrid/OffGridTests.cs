@@ -107,6 +107,19 @@ namespace QuareTix.Tests.Program.OffGrid
             });
         }
 
+        /// <summary>A component of a whole-number lifetime, as the economy page takes it: the yearly
+        /// costs of the evaluation period add up to its costs over the period.</summary>
+        [Fact]
+        public void TheYearlyCostsOfAComponentOfTenYearsAddUpToItsCostsOverTheEvaluationPeriod()
+        {
+            var inverter = new Komponent(Construction_Devices.Solarwechselrichter, "WR", Guid.NewGuid(), 1000, 10, 1, 25);
+
+            double yearly = Enumerable.Range(0, 25).Sum(year => inverter.CostsInYear(year));
+
+            Assert.Equal(3000, inverter.KostenLebensdauer);
+            Assert.Equal(inverter.KostenLebensdauer, yearly);
+        }
+
         /// <summary>Four battery blocks under cable losses of 100 %: the engine stops the simulation
         /// on the battery's voltage breakdown, and its warning reaches the status bar.</summary>
         [Fact]
