@@ -135,11 +135,11 @@ namespace QuareTix.PVSOL.Domain
 
             model.SelectedCertificates = new Dictionary<Guid, string>();
             // Certificates are loaded explicitly before the loop reads them, and each entry is
-            // keyed by the link record's ID, not the certificate's ID.
+            // keyed by the certificate's ID, matching the available certificates.
             batterieInv.ProductCertificates.Load();
             foreach (var p in batterieInv.ProductCertificates)
             {
-                model.SelectedCertificates.Add(p.ID, p.Certificates.Description);
+                model.SelectedCertificates.Add(p.Certificates.ID, p.Certificates.Description);
             }
 
             model.CompanyID = batterieInv.Company.ID;
