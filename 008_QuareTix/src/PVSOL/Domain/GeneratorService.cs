@@ -193,7 +193,7 @@ namespace QuareTix.PVSOL.Domain
             }
 
             var repoFuels = new GenericRepository<Fuels>((IQueryableContext)context, traceManager);
-            foreach (var fuel in (repoFuels.GetAll().Where(x => x.ID.Equals(new Guid("00000000-0000-0000-0000-000000000000")))
+            foreach (var fuel in (repoFuels.GetAll().Where(x => !x.ID.Equals(new Guid("00000000-0000-0000-0000-000000000000")))
                 .Select(x => x).OrderBy(x => x.Position)))
             {
                 dbGeneratorViewModel.AvailableFuels.Add(fuel.ID, fuel.Name);

@@ -179,6 +179,18 @@ namespace QuareTix.Tests.Program.Library
             }
         }
 
+        /// <summary>The generator edit's view model, as DBGeneratorEditPresenter takes it: the fuels
+        /// of the database are offered, the generator's own among them.</summary>
+        [Fact]
+        public void TheGeneratorEditOffersTheFuelOfTheGenerator()
+        {
+            var service = new QuareTix.PVSOL.Domain.GeneratorService(EntitiesAdapter.Instance().Context);
+
+            DBGeneratorViewModel generator = service.GetGeneratorViewModel(DBQuareTixDefaults.Generator);
+
+            Assert.Contains(generator.SelectedFuelID, generator.AvailableFuels.Keys);
+        }
+
         [Fact]
         public void NewIsRefusedWhileTheProgramIsNotRegistered()
         {
