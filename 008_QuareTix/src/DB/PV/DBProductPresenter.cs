@@ -813,7 +813,7 @@ namespace QuareTix.DB.PV
             iProductView.OKBtnEnabled = CanOk;
             if (SelectedProduct != null)
             {
-                iProductView.DeleteBtnEnabled = (bool)SelectedProduct.IsUserDefined;
+                iProductView.DeleteBtnEnabled = SelectedProduct.IsUserDefined == true;
             }
             else
             {

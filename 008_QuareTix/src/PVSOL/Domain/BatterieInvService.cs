@@ -128,9 +128,8 @@ namespace QuareTix.PVSOL.Domain
             var specification = new DB.BatterieInvSpecification { ProductID = id };
             var batterieInv = repository.FindBatterieInvBySpecification(specification).First();
 
-            // Only user defined products are editable. IsUserDefined is read with .Value, so a
-            // null flag throws.
-            model.ReadOnly = !batterieInv.IsUserDefined.Value;
+            // Only user defined products are editable. A null flag counts as not user defined.
+            model.ReadOnly = !batterieInv.IsUserDefined.GetValueOrDefault();
             model.UpdatedAt = batterieInv.UpdatedAt;
 
             model.SelectedCertificates = new Dictionary<Guid, string>();

@@ -166,9 +166,9 @@ namespace QuareTix.PVSOL.Domain
             dto.Selfdischarge = dto.Selfdischarge * 100;
             dto.ChargeEfficiency = dto.ChargeEfficiency * 100;
             dto.DischargeEfficiency = dto.DischargeEfficiency * 100;
-            // Products that are not user defined are shown read-only; throws if IsUserDefined is
-            // null.
-            dto.ReadOnly = !(bool)prod.IsUserDefined;
+            // Products that are not user defined are shown read-only; a null IsUserDefined counts
+            // as not user defined.
+            dto.ReadOnly = !prod.IsUserDefined.GetValueOrDefault();
             //umwandeln in Milliohm
             dto.InternalResistance = prod.InternalResistance.Value * 1000;
 

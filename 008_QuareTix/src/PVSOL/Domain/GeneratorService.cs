@@ -203,9 +203,9 @@ namespace QuareTix.PVSOL.Domain
             dbGeneratorViewModel.AvailablePhases.Add(3, Resources.DBSim3Phasig);
 
             dbGeneratorViewModel.SelectedFuelID = generator.Fuels.ID;
-            // Only user-defined generators are editable. IsUserDefined.Value throws if the column
-            // is null.
-            dbGeneratorViewModel.ReadOnly = !generator.IsUserDefined.Value;
+            // Only user-defined generators are editable. A null column counts as not
+            // user-defined.
+            dbGeneratorViewModel.ReadOnly = !generator.IsUserDefined.GetValueOrDefault();
             foreach (var fuelcons in generator.GeneratorFuelConsumptions.Select(x => x).OrderBy(x => x.Proz))
             {
                 dbGeneratorViewModel.GeneratorFuelConsumptionValues.Add(new TupelViewModel<double, double>

@@ -85,8 +85,8 @@ namespace QuareTix.PVSOL.Domain
             dbInverterCalviVelViewModel.NightConsumption *= 1000;
             dbInverterCalviVelViewModel.ChangeOfEtaDependentOnVoltage *= 100;
             dbInverterCalviVelViewModel.FeedInFrom *= 1000;
-            // .Value throws if IsUserDefined is null. Built-in records open read-only.
-            dbInverterCalviVelViewModel.ReadOnly = !(invCalviVel.IsUserDefined).Value;
+            // A null IsUserDefined counts as built-in. Built-in records open read-only.
+            dbInverterCalviVelViewModel.ReadOnly = !(invCalviVel.IsUserDefined).GetValueOrDefault();
 
             // The four MPP column captions are added in a fixed order: nominal min, nominal max,
             // max power, max current. If a field name is missing from the field info,

@@ -109,9 +109,9 @@ namespace QuareTix.PVSOL.Domain
             // name.
             DBBasicDataViewModel result = Mapper.Map<Product, DBBasicDataViewModel>(product,dbBasicDataViewModel);
 
-            // IsUserDefined is nullable, and .Value throws when it holds no value. Only
+            // IsUserDefined is nullable, and an empty value counts as not user-defined. Only
             // user-defined products can be edited.
-            result.ReadOnly = !product.IsUserDefined.Value;
+            result.ReadOnly = !product.IsUserDefined.GetValueOrDefault();
 
             #endregion
 
