@@ -74,11 +74,10 @@ namespace QuareTix.PVSOL
         {
             // 1. Falls schon vorhandenes Verbrauchsprofil geladen wird, alte Werte wieder abziehen
             subtrahiere_Summe(Gesamtleistung, Teilleistung);
-            // 2. Neue Werte aufaddieren
-            addiere_Summe(Teilleistung, Profil);
-            // Teilleistung is updated before this line, but the total is only increased by Profil,
-            // not by the new part.
-            addiere_Summe(Gesamtleistung, Profil);
+            // 2. Neue Werte: the new profile replaces the old part, and the total is increased by
+            // the new part.
+            Array.Copy(Profil, Teilleistung, Teilleistung.Length);
+            addiere_Summe(Gesamtleistung, Teilleistung);
             // Jahresverbrauch
             VerbrauchJahr = UserCont.addiere_alle_Elemente(Gesamtleistung);
             VerbrauchPrioJahr = UserCont.addiere_alle_Elemente(Teilleistung);
