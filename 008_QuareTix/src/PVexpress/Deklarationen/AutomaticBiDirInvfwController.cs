@@ -87,11 +87,17 @@ namespace QuareTix.PVexpress.Deklarationen
         public List<List<Cluster>> calculate_ClusterWirings(double AutonomyTime, List<BatterieDb2Calc> Liste)
 	{
 	    this.AutonomyTime = AutonomyTime;
-	    BWRVerschaltung bestwiringeu = GetbesteVerschaltung(invListEU);
-	    BWRVerschaltung bestwiringus = GetbesteVerschaltung(invListUS);
+	    BWRVerschaltung bestwiringeu = invListEU.Count > 0 ? GetbesteVerschaltung(invListEU) : null;
+	    BWRVerschaltung bestwiringus = invListUS.Count > 0 ? GetbesteVerschaltung(invListUS) : null;
 	    List<List<Cluster>> Clusterliste = new List<List<Cluster>>();
-	    Clusterliste =Rearrangements(Liste, invListEU, bestwiringeu);
-	    Clusterliste.AddRange(Rearrangements(Liste, invListUS, bestwiringus));
+	    if (bestwiringeu != null)
+	    {
+		Clusterliste.AddRange(Rearrangements(Liste, invListEU, bestwiringeu));
+	    }
+	    if (bestwiringus != null)
+	    {
+		Clusterliste.AddRange(Rearrangements(Liste, invListUS, bestwiringus));
+	    }
 	    return Clusterliste;
 	}
 
