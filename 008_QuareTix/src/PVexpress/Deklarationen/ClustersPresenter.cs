@@ -249,9 +249,9 @@ namespace QuareTix.PVexpress.Deklarationen
                 //Each Cluster in a wiring
                 foreach (Cluster Insert in InsertWiring)
                 {
-                    // Once set, this pattern stays for all later clusters of the wiring. It has a
-                    // {1} that is never given an argument, so String.Format throws FormatException
-                    // for it.
+                    // Once set, this pattern stays for all later clusters of the wiring. {0} becomes
+                    // the repetition number and {1} the 1-based position of the cluster in the
+                    // wiring.
                     if (Insert.Haeufigkeit > 1)
                     {
                         name = Resources.RS_Cluster + "_{0}" + "_{1}";
@@ -261,7 +261,7 @@ namespace QuareTix.PVexpress.Deklarationen
                     {
                         ClusterModel cluster = new ClusterModel()
                         {
-                            ClusterName = String.Format(name, j + 1),
+                            ClusterName = String.Format(name, j + 1, InsertWiring.IndexOf(Insert) + 1),
                         };
                         //get data from wiring
                         cluster.Batterie.Parameter.CapacityCurrentCurve1 = Insert.BattType.CapacityCurrentCurve1;

@@ -158,5 +158,37 @@ namespace QuareTix.Tests.Program.OffGrid
                 Assert.True(offered > 0);
             });
         }
+
+        /// <summary>A database whose battery inverters all take 230 V, three phases and ten times
+        /// the default loads: the automatic wiring offers three equal clusters, and OK puts them in
+        /// place of the project's cluster, each under its own name.</summary>
+        [Fact]
+        public void TheAutomaticWiringOfThreeEqualClustersReplacesTheClusters()
+        {
+            OffGridWindow((form, next) =>
+            {
+                ((Button)form.PnNavigation.Controls.Find("btnBack", true).Single()).PerformClick();
+                Application.DoEvents();
+                System.IO.File.Copy(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PVDB3.sdf"), ConfigManager.Instance.GetUserDatabase(), true);
+                using (var db = QuareTix.DB.PV3.PVDB3Context.NewInstance(ConfigManager.Instance.GetUserDatabase()))
+                    db.ExecuteStoreCommand("UPDATE Products_PVInvBidirectional SET AC_RatedVoltage = 230");
+                IniObj.Instance.LastBatIDs = new List<Guid> { ModelClass.Instance.Clusterkonfiguration.Clusters[0].Batterie.BatterieID };
+                VerbrauchModel verbrauch = ModelClass.Instance.VerbrauchData;
+                verbrauch.PhasenDefinition.Value = 3;
+                foreach (VerbrauchGruppe gruppe in new[] { verbrauch.KeinPrio, verbrauch.Prio1, verbrauch.Prio2 })
+                {
+                    gruppe.LastprofilPrio = gruppe.LastprofilPrio.Select(v => v * 10).ToArray();
+                    gruppe.EinzelverbraucherPrio = gruppe.EinzelverbraucherPrio.Select(v => v * 10).ToArray();
+                }
+                FormsTests.ShowAndAct<FormClusterkonfig>(() => { ((Button)form.Controls.Find("bKonfiguration", true).Single()).PerformClick(); return true; }, dialog =>
+                {
+                    ((Button)dialog.Controls.Find("Btn_AutomaticVerschaltung", true).Single()).PerformClick();
+                    ((Button)dialog.Controls.Find("btnOk", true).Single()).PerformClick();
+                });
+                var clusters = ModelClass.Instance.Clusterkonfiguration.Clusters;
+                Assert.Equal(3, clusters.Count);
+                Assert.Equal(3, clusters.Select(c => c.ClusterName).Distinct().Count());
+            });
+        }
     }
 }
