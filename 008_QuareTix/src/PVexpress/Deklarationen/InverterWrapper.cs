@@ -273,9 +273,9 @@ namespace QuareTix.PVexpress.Deklarationen
          {
              get
              {
-                 // The label text and unit are taken from the NominalVoltageDC field although the
+                 // The label text and unit are taken from the AC_PowerRating field; the
                  // number shown is ACPowerRating rounded to one decimal.
-                 return ProductFieldList.Where(p => p.FieldName.Equals("NominalVoltageDC")).ElementAt(0).FieldDescription + "\n" + Math.Round(ACPowerRating, 1) + "" + ProductFieldList.Where(p => p.FieldName.Equals("NominalVoltageDC")).ElementAt(0).FieldUnit;
+                 return ProductFieldList.Where(p => p.FieldName.Equals("AC_PowerRating")).ElementAt(0).FieldDescription + "\n" + Math.Round(ACPowerRating, 1) + "" + ProductFieldList.Where(p => p.FieldName.Equals("AC_PowerRating")).ElementAt(0).FieldUnit;
              }
          }
 
