@@ -29,6 +29,10 @@ namespace QuareTix.PVexpress.Deklarationen
         /// File filter for file import
         /// </summary>
         private readonly string _ImportFilter;
+        /// <summary>
+        /// Set when Speichern's save dialog was left without a file name
+        /// </summary>
+        private bool _speichernAbgebrochen;
 
         /// <summary>
         /// Standard Constructor
@@ -362,6 +366,8 @@ namespace QuareTix.PVexpress.Deklarationen
                     SpeichernProjekt(FileName); // Execute persistence
                 }
             }
+            else
+                _speichernAbgebrochen = true;
         }
 
         /// <summary>
@@ -375,10 +381,9 @@ namespace QuareTix.PVexpress.Deklarationen
             // name.
             ModelClass.Instance.FileName = fn;
             view.SetMainFormText();
-            // Only when the setup view is current is a control recreated, using the name with a
-            // "kiN" prefix.
+            // Only when the setup view is current is a control recreated, using the same name.
             if (view.M_CurrentView.Name == "kiN_Setup")
-                CreateUC("kiN" + view.M_CurrentView.Name);
+                CreateUC(view.M_CurrentView.Name);
         }
 
         /// <summary>
@@ -390,9 +395,15 @@ namespace QuareTix.PVexpress.Deklarationen
             DialogResult dr = MessageBox.Show(Resources.SollenIhreAenderungenGespeichertWerden, Resources.rs_Bestaetigung, MessageBoxButtons.YesNoCancel);
 
             if (dr == DialogResult.Yes)
+            {
+                _speichernAbgebrochen = false;
                 Speichern();
+                if (_speichernAbgebrochen)
+                    return true;
+            }
 
-            // Yes and No both return false; only Cancel stops the caller.
+            // No, and Yes unless its save dialog was cancelled, return false; Cancel, or Yes with
+            // the save dialog cancelled, stops the caller.
             return dr == DialogResult.Cancel;
         }
 
