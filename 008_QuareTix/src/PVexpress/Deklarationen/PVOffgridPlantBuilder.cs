@@ -70,9 +70,9 @@ namespace QuareTix.PVexpress.Deklarationen
                 Component Cluster = AddCluster(SimDict.Cluster[0] + i.ToString(), i);
                 double powerClusterGrid = ModelClass.Instance.Clusterkonfiguration.Clusters[i].BattWechselrichter.Parameter.AC_RatedPower_25C;
                 Part PartCluster = AddPart(Inselnetz, SimDict.AnschlussCluster[0] + i.ToString(), SimDict.AnschlussCluster[1]);
-                // This value is formatted with the current culture, unlike the invariant values
+                // This value is formatted with the invariant culture, like the invariant values
                 // elsewhere.
-                AddParameterToPart(PartCluster, SimDict.pn_Pnenn, powerClusterGrid.ToString());
+                AddParameterToPart(PartCluster, SimDict.pn_Pnenn, powerClusterGrid.ToString(System.Globalization.CultureInfo.InvariantCulture));
                 ConnectBatterieCluster(Battery, Cluster);
                 ConnectClusterInselnetz(Cluster, Inselnetz,PartCluster);
             }
