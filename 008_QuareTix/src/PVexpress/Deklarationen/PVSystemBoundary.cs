@@ -100,11 +100,11 @@ namespace QuareTix.PVexpress.Deklarationen
         public List<AutomaticPVSystemObj> GetVerschaltungen(int aFrom, int aTop)
         {
             // aFrom is 1-based and aTop is inclusive. For example, aFrom 11 and aTop 20 gives
-            // GetRange(10, 10). If aTop is past the end, the whole list is returned and aFrom is
-            // ignored.
+            // GetRange(10, 10). If aTop is past the end, the items from aFrom to the end are
+            // returned.
             if (aTop > FilteredList.Count) 
             { 
-                return FilteredList; 
+                return FilteredList.Skip(aFrom - 1).ToList(); 
             }
             else if( FilteredList.Count == 0)
             {
