@@ -193,7 +193,7 @@ namespace QuareTix.PVexpress.Deklarationen
 
                 // Alle Kombinationen der Moduleareas feststellen
                 int InvMPPTracker = Convert.ToInt32(thisinverter.Anzahl_MPP_Tracker);
-                InverterWrapper.Parallelbetrieb aPaarallelOption = (InverterWrapper.Parallelbetrieb)thisinverter.ParalellOperating.Value;
+                InverterWrapper.Parallelbetrieb aPaarallelOption = (InverterWrapper.Parallelbetrieb)thisinverter.ParalellOperating.GetValueOrDefault();
                 ParallelbetriebKombinationen PPK = new ParallelbetriebKombinationen(InvMPPTracker, VMAC.ModulAreaList.Count, aPaarallelOption);
 
                 List<ParallelEintrag> kombiliste = PPK.GetKombinationen;
@@ -423,7 +423,7 @@ namespace QuareTix.PVexpress.Deklarationen
 
                     // Alle Kombinationen der Moduleareas feststellen
                     int InvMPPTracker = Convert.ToInt32(thisinverter.Anzahl_MPP_Tracker);
-                    InverterWrapper.Parallelbetrieb aPaarallelOption = (InverterWrapper.Parallelbetrieb)thisinverter.ParalellOperating.Value;
+                    InverterWrapper.Parallelbetrieb aPaarallelOption = (InverterWrapper.Parallelbetrieb)thisinverter.ParalellOperating.GetValueOrDefault();
                     ParallelbetriebKombinationen PPK = new ParallelbetriebKombinationen(InvMPPTracker, VMAC.ModulAreaList.Count, aPaarallelOption);
 
                     List<ParallelEintrag> kombiliste = PPK.GetKombinationen;

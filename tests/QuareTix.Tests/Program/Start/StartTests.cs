@@ -200,6 +200,44 @@ namespace QuareTix.Tests.Program.Start
             });
         }
 
+        /// <summary>The inverters page's automatic wiring offers wirings of the inverter chosen to
+        /// search with also when the database holds no parallel operation value for it.</summary>
+        [Fact]
+        public void TheAutomaticWiringOffersWiringsOfAnInverterWithoutParallelOperationValue()
+        {
+            MainWindow(form =>
+            {
+                ((Button)form.Controls.Find("ultraButtonPVSystemConfiguration", true).Single()).PerformClick();
+                Application.DoEvents();
+                var page = Assert.IsType<ucInverters>(form.M_CurrentView);
+                var inverter = EntitiesAdapter.Instance().Context.Products.OfType<Products_PVInvCalviVeln>().First(p => p.ID == DBQuareTixDefaults.InvCalviVel);
+                int? parallel = inverter.ParalellOperating;
+                QuareTix.Common.IniObj.Instance.LastWRID = new System.Collections.Generic.List<string> { inverter.ID.ToString() };
+                inverter.ParalellOperating = null;
+                int offered = 0;
+                try
+                {
+                    Forms.FormsTests.ShowAndAct<FormVerschaltung>(() => { ((Button)page.Controls.Find("buttonAuswahl", true).Single()).PerformClick(); return true; }, dialog =>
+                    {
+                        try
+                        {
+                            ((Button)dialog.Controls.Find("Btn_AutomaticVerschaltung", true).Single()).PerformClick();
+                            offered = dialog.Controls.Find("Verschaltungsboxpanel", true).Length;
+                        }
+                        finally
+                        {
+                            ((Button)dialog.Controls.Find("buttonCancel", true).Single()).PerformClick();
+                        }
+                    });
+                }
+                finally
+                {
+                    inverter.ParalellOperating = parallel;
+                }
+                Assert.True(offered > 0);
+            });
+        }
+
         /// <summary>In a wiring of two module areas, on an inverter of two MPP trackers, the area
         /// picked for a tracker in the drop-down is the tracker's area.</summary>
         [Fact]
