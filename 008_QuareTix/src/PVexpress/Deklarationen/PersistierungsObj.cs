@@ -70,9 +70,9 @@ namespace QuareTix.PVexpress.Deklarationen
                 new System.Text.StringBuilder(ConfigManager.Instance.GetZipEconomyFile(), 1000),
                 new System.Text.StringBuilder(pvExpress30File, 1000), 
                 new System.Text.StringBuilder(oldDBPath, 1000));
-            // The replacement is case-sensitive. If the name does not contain ".PEX", nVESFile
-            // ends up equal to the source path.
-            var nVESFile = pvExpress30File.Replace(".PEX", "_myPEX.PEX");
+            // The extension is replaced by "_myPEX.PEX" regardless of its case, so nVESFile never
+            // equals the source path.
+            var nVESFile = Path.Combine(Path.GetDirectoryName(pvExpress30File), Path.GetFileNameWithoutExtension(pvExpress30File) + "_myPEX.PEX");
             var xml = new PVData();
             using (TextReader textReader = new StreamReader(ConfigManager.Instance.GetZipProjectFileName()))
             {
