@@ -127,7 +127,7 @@ namespace QuareTix.PVexpress.Deklarationen
             }
             if (AbstandWirkungsgrad != 0)
             {
-                Punktzahl += Convert.ToInt32(Math.Ceiling((anSyst.Wirkungsgradverlust)/AbstandWirkungsgrad));
+                Punktzahl += Convert.ToInt32(Math.Ceiling((MaxWirkungsgrad - anSyst.Wirkungsgradverlust)/AbstandWirkungsgrad));
             }
             return Punktzahl;
         }
@@ -304,7 +304,7 @@ namespace QuareTix.PVexpress.Deklarationen
             }
             if(AbstandWirkungsgrad != 0)
             {
-                Punktzahl += Convert.ToInt32(Math.Ceiling((anSyst.Wirkungsgradverlust) / AbstandWirkungsgrad));
+                Punktzahl += Convert.ToInt32(Math.Ceiling((MaxWirkungsgrad - anSyst.Wirkungsgradverlust) / AbstandWirkungsgrad));
             }
             return Punktzahl;
         }

@@ -158,6 +158,20 @@ namespace QuareTix.Tests.Program
             Assert.False(Directory.Exists(Path.Combine(photos, "Ansicht")));
         }
 
+        /// <summary>Of two wirings alike but for their efficiency loss, the automatic wiring's
+        /// scoring gives the one of less loss more points.</summary>
+        [Fact]
+        public void TheWiringOfLessEfficiencyLossScoresHigher()
+        {
+            ProgramDatabase.Connect();
+            var wenig = new AutomaticPVSystemObj { GesAnzahlAutomatic = 2, AnzahlWRTypen = 1, GesDimensionierungsfaktor = 1, Wirkungsgradverlust = 0.01 };
+            var viel = new AutomaticPVSystemObj { GesAnzahlAutomatic = 2, AnzahlWRTypen = 1, GesDimensionierungsfaktor = 1, Wirkungsgradverlust = 0.05 };
+
+            new PunkteObj(new System.Collections.Generic.List<AutomaticPVSystemObj> { wenig, viel }).Fill();
+
+            Assert.True(wenig.Punkte > viel.Punkte);
+        }
+
         [Fact]
         public void AnOldProjectFileIsImportedAsTheDefaultPlant()
         {
