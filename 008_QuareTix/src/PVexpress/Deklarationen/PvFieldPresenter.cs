@@ -112,9 +112,9 @@ namespace QuareTix.PVexpress.Deklarationen
                 / EnergieAuslegungsFenster;
 
             // rounding result
-            if ((Ergebnis - Math.Ceiling(Ergebnis)) > 0.5)
+            if ((Math.Ceiling(Ergebnis) - Ergebnis) > 0.5)
                 Ergebnis = Math.Floor(Ergebnis);
-            else if ((Ergebnis - Math.Ceiling(Ergebnis)) <= 0.5)
+            else if ((Math.Ceiling(Ergebnis) - Ergebnis) <= 0.5)
                 Ergebnis = Math.Ceiling(Ergebnis);
 
             // restring number of modules to value of roof object
