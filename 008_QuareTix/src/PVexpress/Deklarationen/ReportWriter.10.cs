@@ -63,10 +63,10 @@ namespace QuareTix.PVexpress.Deklarationen
                              where c.ProductID == EnergieProdukt.Parameterbestimmung
                              select c);
 
-            // This filter has no ProductID condition, so a PERCENT_PER_KELVIN entry from any
-            // product can supply this label, including the one voltCoeff picks.
+            // The current coefficient carries no unit or section entry, so it is found by its
+            // field name.
             var ampCoeff = (from c in ProductFieldInfoList
-                            where c.UnitID == Unit.PERCENT_PER_KELVIN
+                            where c.FieldName == Ves_Product3Attribute.CurrentIleRcf
                             select c);
 
             var sysVoltage = (from c in ProductFieldInfoList
