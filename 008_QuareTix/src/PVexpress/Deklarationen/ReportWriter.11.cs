@@ -256,10 +256,9 @@ namespace QuareTix.PVexpress.Deklarationen
 				Wert(EncodedStrings.Get(676672)),
 				Boolean()
 			}));
-			if (EconomyData.NettoInvestitionskosten.Visible)
+			if (EconomyData.Nettokosten.Visible)
 			{
-				// Visibility comes from NettoInvestitionskosten, but the printed value is taken
-				// from Nettokosten.
+				// Visibility and the printed value both come from Nettokosten.
 				AppendZweiSpalten(Resources.RS_NettoInvestition, EconomyData.Nettokosten.Wert);
 			}
 			Felder.Add(new XElement(EncodedStrings.Get(676684), new object[]
