@@ -170,10 +170,10 @@ namespace QuareTix.PVexpress.Deklarationen
                 new XElement("VARIABLEN",
                     new XElement("TYP", "txt"),
                     new XElement("FORMULARFELDER",
-                        getVariable("PR_Datum", ModelClass.Instance.ProjectData.Projekttitel.Value),
+                        getVariable("PR_Datum", DateTime.Now.ToShortDateString()),
                         getNumericVariable("PR_Seitenzahl", GetFirstPage().ToString()),
-                        getImageVariable("Projektabbildung", IniObj.Instance.UserData.Bildpfad),
-                        getImageVariable("Firmenlogo", ProjektabbPath),
+                        getImageVariable("Projektabbildung", ProjektabbPath),
+                        getImageVariable("Firmenlogo", IniObj.Instance.UserData.Bildpfad),
                         getImageVariable("FirmenHintergrund",ConfigManager.Instance.GetBackgroundImage())),
                     Felder);
         }
