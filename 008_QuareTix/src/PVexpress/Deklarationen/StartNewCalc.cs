@@ -51,13 +51,19 @@ namespace QuareTix.PVexpress.Deklarationen
             }
             set
             {
-                fModulfeldID = value;
+                if (fModulfeldID != value)
+                {
+                    fModulfeldID = value;
+                    fULeer = -1;
+                    fUMax = -1;
+                    fUMin = -1;
+                }
             }
         }
         Guid fGuid;
         /// <summary>
-        /// Changing the module clears all three voltage caches, but ModulfeldID, which the
-        /// calculation uses, clears none.
+        /// Changing the module clears all three voltage caches, as does changing ModulfeldID, which
+        /// the calculation uses.
         /// </summary>
         public Guid ModulID
         {
