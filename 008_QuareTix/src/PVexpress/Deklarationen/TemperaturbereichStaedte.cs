@@ -59,7 +59,7 @@ namespace QuareTix.PVexpress.Deklarationen
                 }
                 else
                 {
-                    function = false;
+                    function = breite <= 30d && länge <= -150d && länge >= -180d;
                 }
             }
             else if (breite >= 15d && breite <= 30d)
