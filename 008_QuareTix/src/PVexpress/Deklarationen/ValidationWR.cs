@@ -233,6 +233,7 @@ namespace QuareTix.PVexpress.Deklarationen
                 // The validation list is refilled after the last adaptation so that it matches the
                 // final trackers.
                 WR.AdaptMPPs();
+                MPPValidListe.Clear();
                 for (int i = 0; i < WR.MPPListe.Count; i++)
                 {
                     MPPList.Add(new ValidationMPPTracker(WR.MPPListe[i]));
