@@ -204,9 +204,8 @@ namespace QuareTix.PVexpress.Deklarationen
             // calculation of monthly values
             for (j = 0; j < Anz_Tage; j++)
             {
-                // Each case is the zero-based first day of the next month in a 365-day year; 365
-                // would advance past December and overflow the 12-month array if a 366th day
-                // exists.
+                // Each case is the zero-based first day of the next month in a 365-day year; a
+                // 366th day, 365, stays in December.
                 switch (j)
                 {
                     // Definition of months
@@ -222,7 +221,8 @@ namespace QuareTix.PVexpress.Deklarationen
                     case 304:
                     case 334:
                     case 365:
-                        zaehler_Monat++;
+                        if (zaehler_Monat < 11)
+                            zaehler_Monat++;
                         break;
                 }
                 Monatswert[zaehler_Monat] = Monatswert[zaehler_Monat] + Tageswert[j];

@@ -199,10 +199,9 @@ namespace QuareTix.PVexpress.Deklarationen
                     case 273:
                     case 304:
                     case 334:
-                    // At day 365, which is possible only with 366 or more days, monatindex becomes
-                    // 12 and the array access throws.
+                    // Day 365, which is possible only with 366 or more days, stays in December.
                     case 365:
-                        if (stundenwerteindex2 != 0)
+                        if (stundenwerteindex2 != 0 && monatindex < 11)
                         { 
                             monatindex++;
                         }

@@ -103,6 +103,19 @@ namespace QuareTix.Tests.Program
             Assert.Equal(0.98, mit / ohne, 2);
         }
 
+        /// <summary>The hourly values of a leap year (8784) make 366 days; the last day counts to December.</summary>
+        [Fact]
+        public void TheMonthlyConsumptionOfALeapYearEndsInDecember()
+        {
+            double[] stunden = Enumerable.Repeat(1.0, 8784).ToArray();
+
+            double[] monate = new VerbrauchController().umwandel_std_Monat(stunden);
+
+            Assert.Equal(12, monate.Length);
+            Assert.Equal(32 * 24, monate[11]);
+            Assert.Equal(8784, monate.Sum());
+        }
+
         [Fact]
         public void AProjectIsSavedAndLoadedBackWithTheSameValues()
         {
