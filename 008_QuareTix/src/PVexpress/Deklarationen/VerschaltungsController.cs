@@ -34,10 +34,10 @@ namespace QuareTix.PVexpress.Deklarationen
 
         public void AdaptAktVerschaltung()
         {
-            // When the count is at least the current index, the index is clamped to the last
-            // wiring; with an empty list this sets -1 and the setter then indexes out of range.
-            if (Verschaltungen.Count >= AktVSIndex)
-                AktVSIndex = Verschaltungen.Count - 1;
+            // The index is kept, or clamped to the last wiring when it is past it, and set again
+            // so that the module-area selection follows the wiring; with an empty list this sets
+            // -1 and the setter then indexes out of range.
+            AktVSIndex = Math.Min(AktVSIndex, Verschaltungen.Count - 1);
         }
 
         #endregion
@@ -149,9 +149,9 @@ namespace QuareTix.PVexpress.Deklarationen
             {
                 WRObj NewWR = new WRObj();
 
-                // A system-wide inverter copy takes its inverter from the currently selected
-                // wiring, not from the wiring found for ModulfeldId.
-                NewWR.Inverter = Verschaltung[0].Inverter;
+                // A system-wide inverter copy gets its own inverter of the same type as the
+                // wiring found for ModulfeldId.
+                NewWR.Inverter = new InverterWrapper(originalVSList[0].Inverter.ID);
                 NewWR.Haeufigkeit = 1;
                 NewVSList.Add(NewWR);
 

@@ -116,6 +116,35 @@ namespace QuareTix.Tests.Program
             Assert.Equal(8784, monate.Sum());
         }
 
+        /// <summary>Three areas, the last two on one inverter of their own type (added as in the
+        /// library); the copy of the second area gets that type while the first area's wiring is
+        /// selected.</summary>
+        [Fact]
+        public void TheCopyOfAnAreaOnASystemWideInverterGetsTheInverterOfItsWiring()
+        {
+            ProgramDatabase.Connect();
+            Anlage(30, 0, 2, 10, 1);
+            ModelClass model = ModelClass.Instance;
+            PVDB3Context context = EntitiesAdapter.Instance().Context;
+            Products_PVInvCalviVeln inverter = context.NewPV_InvCalviVelnFromTemplate(Guid.NewGuid());
+            inverter.InvMPP.Add(new InvMPP { ID = Guid.NewGuid(), Postion = 1, U_MPP_Min = 125, U_MPP_Max = 440, MaxCurrentPerMPP_Tracker = 18, MaxPowerPerMPP_Tracker = 5.2 });
+            context.SaveChanges();
+            Type type = typeof(ModelClass).Assembly.GetType("QuareTix.PVexpress.Deklarationen.VerschaltungsController");
+            object controller = type.GetProperty("Instance").GetValue(null);
+            ModuleArea feld = model.PVModule.Modulfelder[0];
+            var wirings = model.InverterData.Verschaltungen;
+            for (int i = 0; i < 2; i++)
+                type.GetMethod("CopyVerschaltung").Invoke(controller, new object[] { feld.ModulfeldID, model.PVModule.CopyFlaeche(feld) });
+            type.GetMethod("GenerateAnlagenWR").Invoke(controller, new object[] { wirings.Skip(1).ToList(), inverter.ID });
+            type.GetProperty("AktVSIndex").SetValue(controller, 0);
+
+            ModuleArea zweites = model.PVModule.Modulfelder[1];
+            type.GetMethod("CopyVerschaltung").Invoke(controller, new object[] { zweites.ModulfeldID, model.PVModule.CopyFlaeche(zweites) });
+
+            Assert.Equal(Wechselrichter, wirings[0][0].Inverter.ID);
+            Assert.Equal(inverter.ID, wirings.Last().Single().Inverter.ID);
+        }
+
         [Fact]
         public void AProjectIsSavedAndLoadedBackWithTheSameValues()
         {
