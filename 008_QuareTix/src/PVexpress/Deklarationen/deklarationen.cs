@@ -57,7 +57,7 @@ namespace QuareTix.PVexpress.Deklarationen
                 // so a later Fill does not update it.
                 if (fDiff == -1)
                 {
-                    if (this.Tupellist.Length == 0)
+                    if (this.Tupellist.Length == 0 || Laenge == 0)
                     {
 
                         fDiff = 0;
