@@ -188,7 +188,7 @@ namespace QuareTix.PVexpress.Deklarationen
                     {
                         if (SameInverters.Where(TheGroup => TheGroup.Key == anGroup.Key).Count() == 0)
                         {
-                            SameInverters.AddRange(anPVS.SameInverters);
+                            SameInverters.Add(anGroup);
                         }
                     }
                 }
