@@ -56,7 +56,7 @@ namespace QuareTix.PVexpress.Forms
             // 
             this.tableLayoutPanel3.BackColor = System.Drawing.Color.Transparent;
             resources.ApplyResources(this.tableLayoutPanel3, "tableLayoutPanel3");
-            this.tableLayoutPanel3.Controls.Add(this.BottomPanel, 0, 0);
+            this.tableLayoutPanel3.Controls.Add(this.BottomPanel, 0, 1);
             this.tableLayoutPanel3.Controls.Add(this.tableLayoutPanel1, 0, 0);
             this.tableLayoutPanel3.Name = "tableLayoutPanel3";
             // 
