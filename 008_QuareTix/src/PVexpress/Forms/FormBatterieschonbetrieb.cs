@@ -51,20 +51,20 @@ namespace QuareTix.PVexpress.Forms
             {
                 // For a start time, this check fails when the start is within 15 minutes of the
                 // stop. The start is then moved to stop minus 15, e.g. start 600 and stop 600 give
-                // 585 (9:45). If the stop is 0, the result is -15.
+                // 585 (9:45). If the stop is 0, the result wraps to 1425 (23:45).
                 if (((dUDTimet1 <= (dUDTimet2 - minimumDTinMin)) || (dUDTimet1 >= (dUDTimet2 + minimumDTinMin))) == false)
                 {
-                    dUDTimet1 = dUDTimet2 - minimumDTinMin;
+                    dUDTimet1 = (dUDTimet2 - minimumDTinMin + 24 * 60) % (24 * 60);
                 }
             }
             else
             {
                 // For a stop time, the stop is moved to start plus 15, e.g. stop 600 and start 600
-                // give 615 (10:15). A start of 1440-15 or later yields 1440 or more, which becomes
-                // an hour of 24.
+                // give 615 (10:15). A result of 1440 or more wraps past midnight, e.g. start 1430
+                // gives 5 (0:5).
                 if (((dUDTimet2 <= (dUDTimet1 - minimumDTinMin)) || (dUDTimet2 >= (dUDTimet1 + minimumDTinMin))) == false)
                 {
-                    dUDTimet1 = dUDTimet2 + minimumDTinMin;
+                    dUDTimet1 = (dUDTimet2 + minimumDTinMin) % (24 * 60);
                 }
             }
 

@@ -120,6 +120,25 @@ namespace QuareTix.Tests.Program.OffGrid
             Assert.Equal(inverter.KostenLebensdauer, yearly);
         }
 
+        /// <summary>The battery care dialog keeps a start 15 minutes before its stop, before a stop at
+        /// midnight at 23:45 of the day before.</summary>
+        [Fact]
+        public void TheBatteryCareStartBeforeAStopAtMidnightIsAQuarterToMidnight()
+        {
+            using (var dialog = new FormBatterieschonbetrieb(new ClusterkonfigurationModel(), 0))
+            {
+                dialog.Show();
+                Control start = dialog.Controls.Find("uMETimeT1Stufe1", true).Single();
+                Control stop = dialog.Controls.Find("uMETimeT2Stufe1", true).Single();
+                stop.Text = "0:00";
+                start.Text = "0:00";
+                start.Focus();
+                stop.Focus();
+                start.Focus();
+                Assert.Equal("23:45", start.Text);
+            }
+        }
+
         /// <summary>Four battery blocks under cable losses of 100 %: the engine stops the simulation
         /// on the battery's voltage breakdown, and its warning reaches the status bar.</summary>
         [Fact]
