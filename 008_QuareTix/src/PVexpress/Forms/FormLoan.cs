@@ -53,17 +53,23 @@ namespace QuareTix.PVexpress.Forms
                 cb_LoanType.DataSource = LoanModel.LoanDict;
             }
             
-            // Items are matched to Data.LoanType by ==; if none matches, no item is selected here
-            // and AdjustFieldsToLoanType is not called, so the home loan fields keep their
-            // designer state.
+            // Items are matched to Data.LoanType by ==; if none matches, the item the combo box
+            // currently shows is taken into Data.LoanType and the fields are adjusted to it.
+            bool matched = false;
             foreach (LoanType item in cb_LoanType.Items)
             {
                 if (Data.LoanType == item)
                 {
                     cb_LoanType.SelectedItem = item;
                     AdjustFieldsToLoanType(item);
+                    matched = true;
                     break;
                 }
+            }
+            if (!matched && cb_LoanType.SelectedItem != null)
+            {
+                Data.LoanType = (LoanType)cb_LoanType.SelectedItem;
+                AdjustFieldsToLoanType(Data.LoanType);
             }
             
             cE_HomeLoanAmount.Value = Convert.ToDecimal(Data.Amount);
