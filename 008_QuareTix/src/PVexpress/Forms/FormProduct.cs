@@ -387,14 +387,14 @@ namespace QuareTix.PVexpress.Forms
         /// <param name="e"></param>
         void ultraGrid1_DoubleClickCell(System.Object sender, Infragistics.Win.UltraWinGrid.DoubleClickCellEventArgs e)
         {
-            // Setting DialogResult on a modal form closes it. A double click therefore always
-            // closes the dialog, with OK only when the presenter allows it.
+            // Setting DialogResult on a modal form closes it. A double click therefore closes
+            // the dialog with OK only when the presenter allows it, otherwise it stays open.
             if (this.iProductPresenter.CanOk)
             {
                 this.DialogResult = DialogResult.OK;
                 return;
             }
-            this.DialogResult = DialogResult.Cancel;
+            this.DialogResult = DialogResult.None;
         }
 
         /// <summary>
