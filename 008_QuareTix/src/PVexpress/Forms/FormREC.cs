@@ -30,9 +30,9 @@ namespace QuareTix.PVexpress.Forms
 
             Data.AmountPerkWh = cE_RECAmount.Value.ToFloat();
             Data.Life = nUD_RECLife.Value.ToInt();
-            // The editor shows percent, but Data stores a fraction: 3 becomes 0.03. Rounding to
-            // two places drops any fraction of a percent.
-            Data.Degradation = (float)Math.Round(numE_Degradation.Value.ToFloat() / 100.0, 2);
+            // The editor shows percent, but Data stores a fraction: 3 becomes 0.03. Fractions of
+            // a percent are kept.
+            Data.Degradation = (float)(numE_Degradation.Value.ToFloat() / 100.0);
 
             Data.Taxable = checkTaxable.Checked;
         }

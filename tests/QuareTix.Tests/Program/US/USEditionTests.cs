@@ -56,6 +56,21 @@ namespace QuareTix.Tests.Program.US
             });
         }
 
+        /// <summary>The economy page's REC dialog takes the escalation in percent and keeps it as a
+        /// fraction, half a percent as 0.005.</summary>
+        [Fact]
+        public void TheRECDialogKeepsAnEscalationOfHalfAPercent()
+        {
+            var credit = new QuareTix.EvneVan.RenewableEnergyCredit();
+            using (var dialog = new FormREC(credit, 20))
+            {
+                dialog.Show();
+                ((global::Infragistics.Win.UltraWinEditors.UltraNumericEditor)dialog.Controls.Find("numE_Degradation", true).Single()).Value = 0.5;
+                ((Button)dialog.Controls.Find("btnOk", true).Single()).PerformClick();
+            }
+            Assert.Equal(0.005f, credit.Degradation);
+        }
+
         [Fact]
         public void TheUSEconomyPageOpensByItsButtonUnderItsCaption()
         {
