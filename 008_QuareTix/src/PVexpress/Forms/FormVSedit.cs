@@ -62,6 +62,7 @@ namespace QuareTix.PVexpress.Forms
       private object NewValue;
       private DataGridViewCell XCell;
       private Panel PaBalken;
+      private bool MenuSourceActive;
 
       public FormVSedit(MPPTracker anMPP)
       {
@@ -182,6 +183,7 @@ namespace QuareTix.PVexpress.Forms
          // Set in MouseDown: the menu stays closed on an empty cell when nothing is cut, since
          // neither item could act there.
          e.Cancel = MPPMenuIsHidden;
+         MenuSourceActive = !e.Cancel;
       }
 
       private void Dgv_FreieMPPs_CellPainting(object sender, DataGridViewCellPaintingEventArgs e)
@@ -306,6 +308,7 @@ namespace QuareTix.PVexpress.Forms
       private void Dgv_MPP_MouseDown(object sender, MouseEventArgs e)
       {
          // GetActiveGrid picks the grid under the cursor, since both grids share this handler.
+         MenuSourceActive = false;
          var Hit = GetActiveGrid().HitTest(e.X, e.Y);
          if (Hit.RowIndex == -1 || Hit.ColumnIndex == -1)
             return;
@@ -387,8 +390,11 @@ namespace QuareTix.PVexpress.Forms
       /// </summary>
       private DataGridView GetActiveGrid()
       {
-         if (contextMenuStrip2.SourceControl != null)
+         if (MenuSourceActive && contextMenuStrip2.SourceControl != null)
+         {
+            IsFreeMPP = contextMenuStrip2.SourceControl == Dgv_FreieMPPs;
             return (DataGridView)contextMenuStrip2.SourceControl;
+         }
 
          var ScreenOffset = Dgv_FreieMPPs.RectangleToScreen(Dgv_FreieMPPs.DisplayRectangle);
          var FreeHit = Dgv_FreieMPPs.HitTest(Cursor.Position.X - ScreenOffset.X, Cursor.Position.Y - ScreenOffset.Y);
