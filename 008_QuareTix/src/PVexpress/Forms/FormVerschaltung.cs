@@ -199,7 +199,7 @@ namespace QuareTix.PVexpress.Forms
       DataGridView.HitTestInfo hit = dGVModulflaechen.HitTest(e.X, e.Y);
       // Column 1 is the info image column added in LoadMFTable. Only clicks on it open the module
       // view.
-      if (hit.ColumnIndex != 1) return;
+      if (hit.ColumnIndex != 1 || hit.RowIndex < 0) return;
 
       ModuleArea modArea = dGVModulflaechen.Rows[hit.RowIndex].Cells[1].Tag as ModuleArea;
 
@@ -249,9 +249,8 @@ namespace QuareTix.PVexpress.Forms
     {
       if (e.KeyCode == Keys.Down)
       {
-        // Arrow keys keep SelItem between 1 and the page size. The bound is the page size, not the
-        // number of results on the page.
-        if (SelItem != FachObj.VS_ProSeite)
+        // Arrow keys keep SelItem between 1 and the number of results on the current page.
+        if (SelItem < aTo - aFrom + 1)
         {
           SelItem++;
         }
