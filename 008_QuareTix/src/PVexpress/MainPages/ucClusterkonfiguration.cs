@@ -125,14 +125,15 @@ namespace QuareTix.PVexpress.MainPages
         public void UpdateMultiClusterBoxCombo()
         {
             List<McBox> availableMcBoxes = this.GetAvailableMcBoxes();
+            McBox previousMcBox = this.Data.selectedMcBox;
             this.ComboMultiClusterBox1.DataSource = availableMcBoxes;
-            if (availableMcBoxes.Contains(this.Data.selectedMcBox))
+            if (availableMcBoxes.Contains(previousMcBox))
             {
-                this.ComboMultiClusterBox1.SelectedIndex = availableMcBoxes.FindIndex(box => box.Id == this.Data.selectedMcBox.Id);
+                this.ComboMultiClusterBox1.SelectedIndex = availableMcBoxes.FindIndex(box => box.Id == previousMcBox.Id);
             }
-            else
+            else if (availableMcBoxes.Count > 0)
             {
-                // Throws if the filtered list is empty, because index 0 does not exist then.
+                // Falls back to the first box; skipped when the filtered list is empty.
                 this.ComboMultiClusterBox1.SelectedIndex = 0;
             }
         }
