@@ -99,7 +99,7 @@ namespace QuareTix.PVexpress.MainPages {
 				rates.Add(QuareTix.Properties.Resources.RS_KeineTarife);
 			}
 			comboBoxRates.DataSource = rates;
-			if (comboBoxRates.Items.Count >= 0) {
+			if (comboBoxRates.Items.Count > 0) {
 				Data.Rate = (comboBoxRates.SelectedIndex);
 			} else {
 				Data.Rate = 0;
