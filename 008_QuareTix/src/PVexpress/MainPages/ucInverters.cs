@@ -184,7 +184,7 @@ namespace QuareTix.PVexpress.MainPages
     {
       var hti = dGVVerschaltung.HitTest(e.X, e.Y);
       // The button cell's Tag holds the index of the row's MPP tracker in MPPListe.
-      if (hti.ColumnIndex == _Bearbeiten) // Bearbeiten-Button wurde geklickt
+      if (hti.ColumnIndex == _Bearbeiten && hti.RowIndex >= 0) // Bearbeiten-Button wurde geklickt
       {
         var frm = new FormVSedit(WRCalculator.SelectedWR.MPPListe[Convert.ToInt32(dGVVerschaltung.Rows[hti.RowIndex].Cells[_Bearbeiten].Tag)]);
         if (frm.ShowDialog() == DialogResult.OK)
@@ -262,8 +262,9 @@ namespace QuareTix.PVexpress.MainPages
       // the old one. The two swap, so the old area keeps a tracker.
       if (WRCalculator.SelectedWR.MPPListe.Where(MPP => MPP.ModuleAreaID == anMPP.ModuleAreaID).Count() == 1)
       {
-        var Change = WRCalculator.SelectedWR.MPPListe.Where(MPP => MPP.ModuleAreaID == NewGuid).ToList().First();
-        Change.ModuleAreaID = anMPP.ModuleAreaID;
+        var Change = WRCalculator.SelectedWR.MPPListe.Where(MPP => MPP.ModuleAreaID == NewGuid).ToList().FirstOrDefault();
+        if (Change != null)
+          Change.ModuleAreaID = anMPP.ModuleAreaID;
       }
       anMPP.ModuleAreaID = NewGuid;
       WRCalculator.DifferentModulzuordnung();

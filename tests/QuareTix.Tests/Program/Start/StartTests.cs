@@ -238,6 +238,24 @@ namespace QuareTix.Tests.Program.Start
             });
         }
 
+        /// <summary>A click on the header of the wiring grid's edit column opens nothing.</summary>
+        [Fact]
+        public void AClickOnTheHeaderOfTheWiringsEditColumnIsLeftAlone()
+        {
+            MainWindow(form =>
+            {
+                ((Button)form.Controls.Find("ultraButtonPVSystemConfiguration", true).Single()).PerformClick();
+                Application.DoEvents();
+                var page = Assert.IsType<ucInverters>(form.M_CurrentView);
+                ((global::Infragistics.Win.UltraWinTree.UltraTree)page.Controls.Find("ultraTree1", true).Single()).Nodes[0].Nodes[0].Selected = true;
+                var grid = (DataGridView)page.Controls.Find("dGVVerschaltung", true).Single();
+                Rectangle header = grid.GetCellDisplayRectangle(5, -1, false);
+                typeof(Control).GetMethod("OnMouseClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Left, 1, header.X + 2, header.Y + 2, 0) });
+                Assert.Same(page, form.M_CurrentView);
+            });
+        }
+
         /// <summary>In a wiring of two module areas, on an inverter of two MPP trackers, the area
         /// picked for a tracker in the drop-down is the tracker's area.</summary>
         [Fact]
