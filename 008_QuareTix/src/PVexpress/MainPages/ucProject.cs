@@ -121,12 +121,12 @@ namespace QuareTix.PVexpress.MainPages
 			Data.KundenAdresse.ConvertAnschrift();
 
 			//An Label binden
-			Lb_Projekttitel.DataBindings.Add(new Binding("Text", Data.Projekttitel, "Value"));
-			Lb_Bearbeiterin.DataBindings.Add(new Binding("Text", Data.Bearbeiterin, "Value"));
-			Lb_Projektnummer.DataBindings.Add(new Binding("Text", Data.Projektnummer, "Value"));
-			Lb_Klimadaten.DataBindings.Add(new Binding("Text", Data.MeteoFile, "Value"));
-			Lb_Projektbeschreibung.DataBindings.Add(new Binding("Text", Data.Projektbeschreibung, "Value"));
-			Lb_Projektabbildung.DataBindings.Add(new Binding("Image", Data.Projektabbildung, "Value"));
+			Lb_Projekttitel.DataBindings.Add(new Binding("Tag", Data.Projekttitel, "Value"));
+			Lb_Bearbeiterin.DataBindings.Add(new Binding("Tag", Data.Bearbeiterin, "Value"));
+			Lb_Projektnummer.DataBindings.Add(new Binding("Tag", Data.Projektnummer, "Value"));
+			Lb_Klimadaten.DataBindings.Add(new Binding("Tag", Data.MeteoFile, "Value"));
+			Lb_Projektbeschreibung.DataBindings.Add(new Binding("Tag", Data.Projektbeschreibung, "Value"));
+			Lb_Projektabbildung.DataBindings.Add(new Binding("Tag", Data.Projektabbildung, "Value"));
 			// These captions come from resources and replace the designer text.
 			LbAdressanschrift.Text = Properties.Resources.RS_Anlagenstandort;
 			LbAdressanschrift2.Text = Properties.Resources.RS_Kundenadresse;

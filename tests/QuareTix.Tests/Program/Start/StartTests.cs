@@ -149,6 +149,18 @@ namespace QuareTix.Tests.Program.Start
             });
         }
 
+        /// <summary>The project page's captions name their fields beside the values.</summary>
+        [Fact]
+        public void TheProjectPagesCaptionsNameTheirFields()
+        {
+            MainWindow(form =>
+            {
+                ((Button)form.PnNavigation.Controls.Find("btnNext", true).Single()).PerformClick();
+                Assert.Equal("Projekttitel", form.M_CurrentView.Controls.Find("Lb_Projekttitel", true).Single().Text);
+                Assert.Equal("Klimadaten", form.M_CurrentView.Controls.Find("Lb_Klimadaten", true).Single().Text);
+            });
+        }
+
         /// <summary>The economy page's button shows the results of the economy calculation; a
         /// cancelled economy input (the engine's dialog) leaves them as they are.</summary>
         [Fact]
