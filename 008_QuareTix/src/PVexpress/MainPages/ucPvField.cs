@@ -287,10 +287,10 @@ namespace QuareTix.PVexpress.MainPages
                 }
             }
 
-            // Returns to the first area node so the user sees the adopted values. This is done
+            // Returns to the current area node so the user sees the adopted values. This is done
             // only when both checks passed.
             ultraTree1.SelectedNodes.Clear();
-            ultraTree1.Nodes[0].Selected = true;
+            ultraTree1.Nodes[Data.SelectedIdx].Selected = true;
             PaModulflaeche.Visible = true;
             PaPhotoplan.Visible = false;
         }
@@ -862,6 +862,7 @@ namespace QuareTix.PVexpress.MainPages
 
         private void UpdatePage()
         {
+            DisableToolbar(Data.Modulfelder.Count);
             LoadTreeview();
             RefreshData();
             UpdateStatus();

@@ -161,6 +161,29 @@ namespace QuareTix.Tests.Program.Start
             });
         }
 
+        /// <summary>An area copied on the PV module page and picked in the tree can be deleted again
+        /// from its tilt field; the last area then can't be.</summary>
+        [Fact]
+        public void ACopiedAreaCanBeDeletedAndTheLastAreaCannot()
+        {
+            MainWindow(form =>
+            {
+                Button next = (Button)form.PnNavigation.Controls.Find("btnNext", true).Single();
+                next.PerformClick();
+                next.PerformClick();
+                Application.DoEvents();
+                ToolStripItemCollection tools = ((ToolStrip)form.M_CurrentView.Controls.Find("toolStrip4", true).Single()).Items;
+                tools["toolStripButton1"].PerformClick();
+                var tree = (global::Infragistics.Win.UltraWinTree.UltraTree)form.M_CurrentView.Controls.Find("ultraTree1", true).Single();
+                tree.Focus();
+                tree.Nodes[1].Selected = true;
+                form.M_CurrentView.Controls.Find("nUD_Aufstell", true).Single().Focus();
+                tools["tsLoeschen"].PerformClick();
+                Assert.Single(ModelClass.Instance.PVModule.Modulfelder);
+                Assert.False(tools["tsLoeschen"].Enabled);
+            });
+        }
+
         /// <summary>The economy page's button shows the results of the economy calculation; a
         /// cancelled economy input (the engine's dialog) leaves them as they are.</summary>
         [Fact]
