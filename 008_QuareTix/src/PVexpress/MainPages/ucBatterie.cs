@@ -135,7 +135,9 @@ namespace QuareTix.PVexpress.MainPages
             this.BattStraenge.Text = this.AktCluster.AnzahlBattStraenge.ToString();
             // Old bars are removed before new ones are added; otherwise each reload would stack
             // another BarControl in the panel.
+            while (this.panel2.Controls.Count > 0) this.panel2.Controls[0].Dispose();
             this.panel2.Controls.Clear();
+            while (this.panel3.Controls.Count > 0) this.panel3.Controls[0].Dispose();
             this.panel3.Controls.Clear();
 
             this.panel2.Controls.Add(new BarControl(Resources.RS_Batteriespannung + Helfer.IgnoreTranslate("LdWr_Spannung2"),

@@ -176,12 +176,14 @@ namespace QuareTix.PVexpress.MainPages
             // gives a maximum of 48.
             double max_bat_energie = 4.8 * ModulData.GesamtGeneratorleistung;
 
+            while (panel5.Controls.Count > 0) panel5.Controls[0].Dispose();
             panel5.Controls.Clear();
             // The bar shows kWh while the bubble shows the same total in Ah.
             string bubbleText = "" + Data.GesamtBatterieenergieAh + " Ah";
             panel5.Controls.Add(new BarControl(QuareTix.Properties.Resources.RS_Gesamtbatterieenergie + " :", 130, 15, 490, max_bat_energie, false, Data.GesamtBatterieenergieKwh, bubbleText));
             double verbrauchsleistungMax = System.Math.Round(VerbrauchData.VerbrauchsleistungMax, 2);
 
+            while (panel6.Controls.Count > 0) panel6.Controls[0].Dispose();
             panel6.Controls.Clear();
             panel6.Controls.Add(new BarControl(QuareTix.Properties.Resources.RS_Gesamtleistung + " :", 130, 15, 490, verbrauchsleistungMax, false, Data.GesamtLeistung, ""));
 

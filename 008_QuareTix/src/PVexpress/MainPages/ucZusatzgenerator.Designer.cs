@@ -113,6 +113,7 @@ namespace QuareTix.PVexpress.MainPages
             BarControl stromBar = new BarControl(
                 QuareTix.Properties.Resources.RS_Generatorstrom + ":", 87, 15, 500,
                 Presenter.MinStrom, Presenter.MaxStrom, false, this.GeneratorModel.Generatorstrom.Value, 2.0, 2.0);
+            foreach (Control old in this.panel4.Controls.Cast<Control>().ToList()) old.Dispose();
             this.panel4.Controls.Clear();
             this.panel4.Controls.Add(stromBar);
         }
@@ -128,6 +129,7 @@ namespace QuareTix.PVexpress.MainPages
                 Presenter.MinEmpLeistung, Presenter.MaxEmpLeistung,
                 this.GeneratorModel.Dauerleistung_GesamtPhasen, 0.1);
 
+            foreach (Control old in this.panel3.Controls.Cast<Control>().ToList()) old.Dispose();
             this.panel3.Controls.Clear();
             this.panel3.Controls.Add(leistBar);
         }
