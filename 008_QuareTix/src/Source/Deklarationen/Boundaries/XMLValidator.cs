@@ -62,6 +62,7 @@ namespace QuareTix.Source.Deklarationen.Boundaries
                 {
                     fehlertext += "\n\nUnder: " + Understate.Name + " " + Understate.InnerXml + "\nwird erwartet";
                 }
+                MessageBox.Show(fehlertext);
             }
             catch (Exception e)
             {
