@@ -139,6 +139,28 @@ namespace QuareTix.Tests.Program.OffGrid
             }
         }
 
+        /// <summary>The economy lists each battery of the clusters once with the blocks of all its
+        /// clusters: two clusters of the project's battery, then two of another.</summary>
+        [Fact]
+        public void TheEconomyCountsTheBlocksOfEachBatteryOverItsClusters()
+        {
+            OffGridWindow((form, next) =>
+            {
+                ClusterkonfigurationModel clusters = ModelClass.Instance.Clusterkonfiguration;
+                var presenter = new ClustersPresenter(null, clusters);
+                ClusterModel other = presenter.CopyCluster(clusters.Clusters[0]);
+                other.Batterie.Parameter.Name = "OPzS 2";
+                other.AnzahlBatt.Value = 4;
+                clusters.Clusters.Add(presenter.CopyCluster(clusters.Clusters[0]));
+                clusters.Clusters.Add(other);
+                clusters.Clusters.Add(presenter.CopyCluster(other));
+
+                new QuareTix.PVSOL.EconomyOffGridPresenter(null).Buidcomponentenliste();
+                Assert.Equal(new[] { 2 * clusters.Clusters[0].AnzahlBatt.Value, 2 * 4 }, ModelClass.Instance.EconomyOffGridModel.KomponentenListe
+                    .Where(row => row.Komponente == Construction_Devices.Batterie).Select(row => row.InstalledElements));
+            });
+        }
+
         /// <summary>Four battery blocks under cable losses of 100 %: the engine stops the simulation
         /// on the battery's voltage breakdown, and its warning reaches the status bar.</summary>
         [Fact]

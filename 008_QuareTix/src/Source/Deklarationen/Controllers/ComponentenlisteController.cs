@@ -169,7 +169,7 @@ namespace QuareTix.Source.Deklarationen.Controllers
         /// </summary>
         private void GetWRNameIdNumber(out int anzahl, out string[] ElementName, out int[] ElementFrequency, out Guid[] elementId)
         {
-            anzahl = 0; int NrWechselrichter = ModelClass.Instance.InverterData.UsedInverters.Count();
+            anzahl = -1; int NrWechselrichter = ModelClass.Instance.InverterData.UsedInverters.Count();
             ElementName = new string[NrWechselrichter]; ElementFrequency = new int[NrWechselrichter]; elementId = new Guid[NrWechselrichter];
             for (int h = 0; h < NrWechselrichter; h++)
             {
@@ -189,7 +189,7 @@ namespace QuareTix.Source.Deklarationen.Controllers
                     {
                         // Matching is by name only. A later inverter with the same name but a
                         // different ID is counted under the first ID.
-                        if (ModelClass.Instance.InverterData.Verschaltungen[0][h].Inverter.Name == ModelClass.Instance.InverterData.Verschaltungen[0][g].Inverter.Name)
+                        if (ModelClass.Instance.InverterData.Verschaltungen[0][h].Inverter.Name == ElementName[g])
                         {
                             ElementFrequency[g] = ElementFrequency[g] + ModelClass.Instance.InverterData.Verschaltungen[0][h].Haeufigkeit;
                             exist = true;
@@ -233,7 +233,7 @@ namespace QuareTix.Source.Deklarationen.Controllers
 
                     for (int g = 0; g < i; g++)
                     {
-                        if (ModelClass.Instance.Clusterkonfiguration.Clusters[i].Batterie.Parameter.Name == ModelClass.Instance.Clusterkonfiguration.Clusters[g].Batterie.Parameter.Name)
+                        if (ModelClass.Instance.Clusterkonfiguration.Clusters[i].Batterie.Parameter.Name == ElementName[g])
                         {
                             ElementFrequency[g] = ElementFrequency[g] + ModelClass.Instance.Clusterkonfiguration.Clusters[i].AnzahlBatt.Value;
                             exist = true;
@@ -276,7 +276,7 @@ namespace QuareTix.Source.Deklarationen.Controllers
 
                     for (int g = 0; g < i; g++)
                     {
-                        if (ModelClass.Instance.Clusterkonfiguration.Clusters[i].BattWechselrichter.Parameter.Name == ModelClass.Instance.Clusterkonfiguration.Clusters[g].BattWechselrichter.Parameter.Name)
+                        if (ModelClass.Instance.Clusterkonfiguration.Clusters[i].BattWechselrichter.Parameter.Name == ElementName[g])
                         {
                             ElementFrequency[g] = ElementFrequency[g] + ModelClass.Instance.Clusterkonfiguration.Clusters[i].AnzahlWR.Value;
                             exist = true;
