@@ -81,10 +81,10 @@ namespace QuareTix.PVSOL
             pvEconomy.Input.Fremdkapital = this.EconomyModel.Fremdkapital.ToInvString();
             pvEconomy.Input.Tilgungsfrist = this.EconomyModel.Tilgungsfrist;
             pvEconomy.Input.Investitionskosten = this.EconomyModel.Investitionskosten.ToInvString();
-            // These two use plain ToString, not ToInvString. Load reads them back with
-            // Convert.ToInt32, so they round-trip only while they stay whole numbers.
+            // This one uses plain ToString, not ToInvString. Load reads it back with
+            // Convert.ToInt32, so it round-trips only while it stays a whole number.
             pvEconomy.Input.Investitionskostenspezifisch = this.EconomyModel.InvestitionskostenSpezifisch.ToString();
-            pvEconomy.Input.Foerderungenspezifisch = this.EconomyModel.FoerderungenSpezifisch.ToString();
+            pvEconomy.Input.Foerderungenspezifisch = this.EconomyModel.FoerderungenSpezifisch.ToInvString();
             pvEconomy.Input.Abschreibungsdauer = this.EconomyModel.Abschreibungsdauer.ToInvString();
             pvEconomy.Input.Kapitalzins = this.EconomyModel.Kapitalzins.ToInvString();
             pvEconomy.Input.Abschreibungsrate = this.EconomyModel.Abschreibungsrate.ToInvString();
@@ -159,7 +159,7 @@ namespace QuareTix.PVSOL
             // Convert.ToInt32 parses with the current culture, matching the culture-specific
             // ToString used in Save.
             this.EconomyModel.InvestitionskostenSpezifisch = Convert.ToInt32(pvEconomy.Input.Investitionskostenspezifisch);
-            this.EconomyModel.FoerderungenSpezifisch = Convert.ToInt32(pvEconomy.Input.Foerderungenspezifisch);
+            this.EconomyModel.FoerderungenSpezifisch = pvEconomy.Input.Foerderungenspezifisch.ToFloat();
             this.EconomyModel.Inbetriebnahme = pvEconomy.Input.Inbetriebnahme.ToFloat();
             this.EconomyModel.Abschreibungsdauer = pvEconomy.Input.Abschreibungsdauer.ToFloat();
             this.EconomyModel.Abschreibungsrate = pvEconomy.Input.Abschreibungsrate.ToFloat();
