@@ -21,9 +21,10 @@ namespace QuareTix.DB
       }
       else if (entityObject.EntityState == EntityState.Modified)
       {
-        ObjectContext context = null;
+        ObjectContext context = GetContext(entityObject);
         ObjectStateEntry stateEntry = null;
-        context.ObjectStateManager.TryGetObjectStateEntry(entityObject, out stateEntry);
+        if (context != null)
+          context.ObjectStateManager.TryGetObjectStateEntry(entityObject, out stateEntry);
         if (stateEntry != null)
         {
           retVal = (T)stateEntry.OriginalValues.GetValue(stateEntry.OriginalValues.GetOrdinal(propertyName));
@@ -40,6 +41,19 @@ namespace QuareTix.DB
       }
 
       return retVal;
+    }
+
+    private static ObjectContext GetContext(EntityObject entityObject)
+    {
+      foreach (IRelatedEnd relatedEnd in ((IEntityWithRelationships)entityObject).RelationshipManager.GetAllRelatedEnds())
+      {
+        ObjectQuery query = relatedEnd.CreateSourceQuery() as ObjectQuery;
+        if (query != null)
+        {
+          return query.Context;
+        }
+      }
+      return null;
     }
   }
 }
