@@ -50,7 +50,7 @@ namespace QuareTix.DB.PV
 
             sqlSelect = string.Format("SELECT * from PVSOL_Hersteller " +
                                         "WHERE (Aenderungsdatum > @newest)" +
-                                        "{0}", includeUserDs);
+                                        "{0}", UserDsFilter(includeUserDs));
 
             OleDbDataAdapter da = new OleDbDataAdapter(sqlSelect, conn);
 
@@ -76,7 +76,7 @@ namespace QuareTix.DB.PV
             // Import CalviVelnectInverter
             sqlSelect = string.Format("SELECT * from PVSOL_Wechselrichter " +
                                         "WHERE (Aenderungsdatum > @newest)" +
-                                        "{0}", includeUserDs);
+                                        "{0}", UserDsFilter(includeUserDs));
 
             // The cut-off is taken per product type, so inverters and modules each resume from
             // their own newest record.
@@ -96,7 +96,7 @@ namespace QuareTix.DB.PV
             // Import PV-Modules
             sqlSelect = string.Format("SELECT * from PVSOL_Module " +
                                         "WHERE (Aenderungsdatum > @newest)" +
-                                        "{0}", includeUserDs);
+                                        "{0}", UserDsFilter(includeUserDs));
             newest = PVEntities.GetNewestProductType<PV_Module>();
 
             da = new OleDbDataAdapter(sqlSelect, conn);
@@ -331,6 +331,17 @@ namespace QuareTix.DB.PV
         private double? ToProzent(double? proz)
         {
             return proz / 100;
+        }
+
+        /// <summary>
+        /// Returns the extra WHERE condition that leaves out user-defined rows unless they are
+        /// requested.
+        /// </summary>
+        private static string UserDsFilter(bool includeUserDs)
+        {
+            return includeUserDs
+                       ? string.Empty
+                       : string.Format(" AND ({0} = False)", PVSOL_DB_20Structure._DB_isUserDatensatz);
         }
 
         /// <summary>
