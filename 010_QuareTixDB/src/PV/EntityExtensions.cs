@@ -13,6 +13,7 @@ namespace QuareTix.DB.PV {
   using System.Xml.Linq;
   using System.Xml.Serialization;
   using System.Globalization;
+  using System.Linq;
   using System.Reflection;
   using System.Runtime.CompilerServices;
 
@@ -100,9 +101,9 @@ namespace QuareTix.DB.PV {
       DataContractSerializer serializer = new DataContractSerializer(typeof(T));
       XmlWriter w = parentXML.CreateWriter();
       using (Stream stream = new MemoryStream()) {
-        // Deserializes straight from the element through its reader; the writer and memory stream
-        // are not used.
-        return (T)serializer.ReadObject(parentXML.CreateReader());
+        // Deserializes straight from the first child, the element EntToXML_2 adds, through its
+        // reader; the writer and memory stream are not used.
+        return (T)serializer.ReadObject(parentXML.Elements().First().CreateReader());
       }
     }   
     #endregion
@@ -116,15 +117,14 @@ namespace QuareTix.DB.PV {
     [MethodImpl(MethodImplOptions.NoInlining)]
     internal static object ConvertTo(this string obj, PropertyInfo pi) {
       object retval = obj;
-      float floatVal;      
+      double floatVal;      
       DateTime dt;
       if (pi.PropertyType.Equals(typeof(Guid)))
         retval = Converter.ChangeType<Guid>(obj);
 
       if (pi.PropertyType.Equals(typeof(double))) {
-        // Parsing goes through float, so doubles lose precision; for example "0.1" comes back as
-        // about 0.100000001490116.
-        bool isNumber = float.TryParse(obj, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out floatVal);
+        // Parsing goes through double with the invariant culture, keeping full precision.
+        bool isNumber = double.TryParse(obj, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out floatVal);
         if (isNumber)
           retval = (double)floatVal;
         else
@@ -133,7 +133,7 @@ namespace QuareTix.DB.PV {
 
       if (pi.PropertyType.Equals(typeof(Nullable<double>))) {
 
-        bool isNumber = float.TryParse(obj, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out floatVal);
+        bool isNumber = double.TryParse(obj, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out floatVal);
         if (isNumber)
           retval = (Nullable<double>)floatVal;
         else
