@@ -57,6 +57,10 @@ namespace QuareTix.DB.PV3
                 Guid guid = new Guid(dr[PVSOL_DB_20Structure._DB_GUID].ToString());
 
                 var pvMod = PVEntities.Products.OfType<Products_PVModule>().FirstOrDefault(prod => prod.ID == guid);
+                if (pvMod == null)
+                {
+                    continue;
+                }
                 // Loads the existing links so the check below can see them. A product that already
                 // carries the certificate gets no second link.
                 pvMod.ProductCertificates.Load();
@@ -83,6 +87,10 @@ namespace QuareTix.DB.PV3
                 Guid guid = new Guid(dr[PVSOL_DB_20Structure._DB_GUID].ToString());
 
                 var pvInv = PVEntities.Products.OfType<Products_PVInvCalviVeln>().FirstOrDefault(prod => prod.ID == guid);
+                if (pvInv == null)
+                {
+                    continue;
+                }
                 pvInv.ProductCertificates.Load();
                 ProductCertificate productCertificate = pvInv.ProductCertificates.FirstOrDefault(pcc => pcc.Certificates.Equals(cert));
                 if (productCertificate == null)
@@ -308,10 +316,11 @@ namespace QuareTix.DB.PV3
                     invCalviVeln.Discontinued = false;
                 }
 
-                // Reads Company.Name and ProductType.ID. These need a company set above or loaded
-                // by the Include, and a product type on the entity.
+                // Reads ProductType.ID, which needs a product type on the entity. Without a
+                // company the name is empty and the ID Guid.Empty.
                 LogUpdate(messageList, global::QuareTix.DB.PV.ProductTypeInfo._InverterType,
-                          invCalviVeln.Company.Name, invCalviVeln.Name, invCalviVeln.Company.ID, invCalviVeln.ProductType.ID, invCalviVeln.ID);
+                          invCalviVeln.Company != null ? invCalviVeln.Company.Name : "", invCalviVeln.Name,
+                          invCalviVeln.Company != null ? invCalviVeln.Company.ID : Guid.Empty, invCalviVeln.ProductType.ID, invCalviVeln.ID);
 
                 //if not  [lieferbar]=Yes then Discontinued = yes !!
                 invCalviVeln.Discontinued = !Convert.ToBoolean(dr[PVSOL_DB_20Structure._DB_lieferbar]);
@@ -349,8 +358,20 @@ namespace QuareTix.DB.PV3
                 invCalviVeln.NominalVoltageDC = Convert.ToDouble(dr[PVSOL_DB_20Structure._DB_Nennspannung_DC]);
 
                 // Builds the efficiency curve as six points. EtaX is the load in percent (5, 10,
-                // 20, 30, 50, 100), and EtaY is the matching source column. Each import adds six
-                // new points, even for an inverter that already exists.
+                // 20, 30, 50, 100), and EtaY is the matching source column. For an inverter that
+                // already exists, its old points and trackers are removed first.
+                if (invCalviVelnects.Count != 0)
+                {
+                    foreach (var oldPoint in PVEntities.InvEfficiencyPointSet.Where(p => p.Products_PVInvCalviVelns.ID == guid).ToList())
+                    {
+                        PVEntities.DeleteObject(oldPoint);
+                    }
+                    invCalviVeln.InvMPP.Load();
+                    foreach (var oldMpp in invCalviVeln.InvMPP.ToList())
+                    {
+                        PVEntities.DeleteObject(oldMpp);
+                    }
+                }
                 var invEffPoint = InvEfficiencyPoint.CreateInvEfficiencyPoint(Guid.NewGuid());
                 invEffPoint.Products_PVInvCalviVelns = invCalviVeln;
                 invEffPoint.EtaX = 5;
@@ -554,7 +575,7 @@ namespace QuareTix.DB.PV3
                     list.Add(guid, pvMod.Name);
 
                     LogUpdate(messageList, global::QuareTix.DB.PV.ProductTypeInfo._PVModuleType,
-                              comp.Name, pvMod.Name, pvMod.Company.ID,
+                              comp != null ? comp.Name : "", pvMod.Name, pvMod.Company != null ? pvMod.Company.ID : Guid.Empty,
                               pvMod.ProductType.ID, pvMod.ID);
 
                     if (dr[PVSOL_DB_20Structure._DB_isUserDatensatz] != DBNull.Value)
