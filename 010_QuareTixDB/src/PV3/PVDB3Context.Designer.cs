@@ -72,9 +72,9 @@ namespace QuareTix.DB.PV3
             dateList.Add(new DateTime(1990, 1, 1));
 
             dateList.Add(
-                (from p in (from q in CompanySet select q.UpdatedAt)
+                (from p in (from q in CompanySet where q.IsUserDefined == false select q.UpdatedAt)
                  orderby p
-                 select p).ToArray().Last());
+                 select p).ToArray().LastOrDefault());
 
 
 

@@ -77,6 +77,21 @@ namespace QuareTix.Tests.DB
             Assert.False(context.HasProduct<Products_PVInvCalviVeln>(inverter.ID));
         }
 
+        /// <summary>The update check sends the date of the newest entry that is not the user's own,
+        /// so a company the user makes leaves it as it was.</summary>
+        [Fact]
+        public void ACompanyTheUserMakesLeavesTheDateOfTheNewestEntry()
+        {
+            PVDB3Context context = Connect(FreshDatabase());
+            DateTime newest = EntitiesAdapter.Instance().GetNewestEntry();
+            CompanyService companies = new CompanyService(new CompanyRepository(context, new TraceManager()));
+            Company company = companies.NewCompany();
+            company.Name = "Own Maker";
+            companies.Addcompany(company);
+
+            Assert.Equal(newest, EntitiesAdapter.Instance().GetNewestEntry());
+        }
+
         [Fact]
         public void ImportTakesOverTheNewerRecordsOfAnotherDatabase()
         {
