@@ -215,9 +215,10 @@ namespace QuareTix.DB.PV3
         {
             get
             {
-                // If Fuels is null, because there is no fuel or it was not loaded, dereferencing
-                // it throws a NullReferenceException.
-                return Fuels.Name;
+                // If Fuels is null, because there is no fuel or it was not loaded, null is
+                // returned.
+                Fuels fuels = Fuels;
+                return fuels == null ? null : fuels.Name;
             }
         }
     }
