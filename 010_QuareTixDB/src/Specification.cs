@@ -43,9 +43,9 @@ namespace QuareTix.DB
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public static bool operator true(Specification<TEntity> specification)
         {
-            // Returning true from operator true makes || never evaluate its right side, so "a ||
-            // b" yields "a" alone instead of an OrSpecification; use "|" to combine.
-            return true;
+            // Returning false from operator true makes the || operator always evaluate and
+            // combine both sides, so "a || b" builds an OrSpecification just like "a | b".
+            return false;
         }
 
         #endregion Overloaded Operators
