@@ -30,12 +30,14 @@ namespace QuareTix.DB
                 IDbCommand destinationCommand = destination.CreateCommand();
 
                 string fields = string.Empty;
+                string values = string.Empty;
 
                 // Add data parameters
                 foreach (DataRow columnRow in sourceSchema.Rows)
                 {
-                    if (fields.Length > 0) fields += ",";
+                    if (fields.Length > 0) { fields += ","; values += ","; }
                     fields = fields + "[" + columnRow["ColumnName"] + "]";
+                    values = values + "@" + columnRow["ColumnName"];
 
                     IDbDataParameter columnParameter = destinationCommand.CreateParameter();
                     columnParameter.ParameterName = "@" + columnRow["ColumnName"];
@@ -48,11 +50,11 @@ namespace QuareTix.DB
                     destinationCommand.Parameters.Add(columnParameter);
                 }
 
-                // The VALUES list reuses the bracketed column list, so it will not match the @name
-                // parameters. Names are taken straight from the schema, so a name with "]" or
+                // The VALUES list names the @name parameters, one per column.
+                // Names are taken straight from the schema, so a name with "]" or
                 // spaces changes the SQL.
                 destinationCommand.CommandText = string.Format(@"INSERT INTO {0} ({1})
-                    VALUES({2})", destinationTableName, fields.Replace("<NULL>", string.Empty), fields);
+                    VALUES({2})", destinationTableName, fields.Replace("<NULL>", string.Empty), values);
 
                 int cnt = 0;
                 int err = 0;
