@@ -9,32 +9,32 @@ namespace QuareTix.PVexpress.Deklarationen
     /// </summary>
     public class EconomyWrapper : IEconomyWrapper
     {
-        private IVisibleText tb;
-        private IVisibleText tc;
-        private IVisibleText td;
-        private IVisibleText te;
-        private IVisibleText tf;
-        private IVisibleText tg;
-        private IVisibleText th;
-        private IVisibleText ti;
-        private IVisibleText tj;
-        private IVisibleText tk;
-        private IVisibleText tl;
-        private IVisibleText tm;
-        private IVisibleText tn;
-        private IVisibleText to;
-        private IVisibleText tq;
-        private Dictionary<string, string> tr;
-        private bool ts;
-        private ICashFlowObject tt;
-        private bool tu;
-        private IVisibleText tv;
-        private List<List<string>> tw;
-        private IVisibleText tx;
-        private Dictionary<string, string> ty;
-        private IVisibleText ua;
-        private IVisibleText ub;
-        private IVisibleText ud;
+        private IVisibleText fStromkostenJaehrlVorInstallationDerAnlage;
+        private IVisibleText fNettoInvestitionskosten;
+        private IVisibleText fBetrachtungszeitraum;
+        private IVisibleText fBetriebskostenJaehrl;
+        private IVisibleText fEnergieertragJaehrl;
+        private IVisibleText fStromkostenJaehrlNachInstallationDerAnlage;
+        private IVisibleText fEinsparungAnStromkosten;
+        private IVisibleText fRentabilitaet;
+        private IVisibleText fAmortisationsdauer;
+        private IVisibleText fKumulierterCashFlow;
+        private IVisibleText fInbetriebnahmeDerAnlage;
+        private IVisibleText fKapitalzins;
+        private IVisibleText fKapitalwert;
+        private IVisibleText fStromgestehungskosten;
+        private IVisibleText fEinspeiseverguetungImErstenJahr;
+        private Dictionary<string, string> fBilder;
+        private bool fCashFlowTableVisible;
+        private ICashFlowObject fCashFlowTable;
+        private bool fCostBreakDownVisible;
+        private IVisibleText fBruttoInvestitionskosten;
+        private List<List<string>> fFoerderungsliste;
+        private IVisibleText fZahlungAnInstallateur;
+        private Dictionary<string, string> fSteuerListe;
+        private IVisibleText fNettokosten;
+        private IVisibleText fKreditaufnahme;
+        private IVisibleText fBarzahlung;
 
         /// <summary>
         /// Every member starts with an empty, hidden value rather than null, so report code can
@@ -78,11 +78,11 @@ namespace QuareTix.PVexpress.Deklarationen
         {
             get
             {
-                return tb;
+                return fStromkostenJaehrlVorInstallationDerAnlage;
             }
             set
             {
-                tb = value;
+                fStromkostenJaehrlVorInstallationDerAnlage = value;
             }
         }
 
@@ -90,11 +90,11 @@ namespace QuareTix.PVexpress.Deklarationen
         {
             get
             {
-                return tc;
+                return fNettoInvestitionskosten;
             }
             set
             {
-                tc = value;
+                fNettoInvestitionskosten = value;
             }
         }
 
@@ -102,11 +102,11 @@ namespace QuareTix.PVexpress.Deklarationen
         {
             get
             {
-                return td;
+                return fBetrachtungszeitraum;
             }
             set
             {
-                td = value;
+                fBetrachtungszeitraum = value;
             }
         }
 
@@ -114,11 +114,11 @@ namespace QuareTix.PVexpress.Deklarationen
         {
             get
             {
-                return te;
+                return fBetriebskostenJaehrl;
             }
             set
             {
-                te = value;
+                fBetriebskostenJaehrl = value;
             }
         }
 
@@ -126,11 +126,11 @@ namespace QuareTix.PVexpress.Deklarationen
         {
             get
             {
-                return tf;
+                return fEnergieertragJaehrl;
             }
             set
             {
-                tf = value;
+                fEnergieertragJaehrl = value;
             }
         }
 
@@ -138,11 +138,11 @@ namespace QuareTix.PVexpress.Deklarationen
         {
             get
             {
-                return tg;
+                return fStromkostenJaehrlNachInstallationDerAnlage;
             }
             set
             {
-                tg = value;
+                fStromkostenJaehrlNachInstallationDerAnlage = value;
             }
         }
 
@@ -150,11 +150,11 @@ namespace QuareTix.PVexpress.Deklarationen
         {
             get
             {
-                return th;
+                return fEinsparungAnStromkosten;
             }
             set
             {
-                th = value;
+                fEinsparungAnStromkosten = value;
             }
         }
 
@@ -162,11 +162,11 @@ namespace QuareTix.PVexpress.Deklarationen
         {
             get
             {
-                return ti;
+                return fRentabilitaet;
             }
             set
             {
-                ti = value;
+                fRentabilitaet = value;
             }
         }
 
@@ -174,11 +174,11 @@ namespace QuareTix.PVexpress.Deklarationen
         {
             get
             {
-                return tj;
+                return fAmortisationsdauer;
             }
             set
             {
-                tj = value;
+                fAmortisationsdauer = value;
             }
         }
 
@@ -186,11 +186,11 @@ namespace QuareTix.PVexpress.Deklarationen
         {
             get
             {
-                return tk;
+                return fKumulierterCashFlow;
             }
             set
             {
-                tk = value;
+                fKumulierterCashFlow = value;
             }
         }
 
@@ -198,11 +198,11 @@ namespace QuareTix.PVexpress.Deklarationen
         {
             get
             {
-                return tl;
+                return fInbetriebnahmeDerAnlage;
             }
             set
             {
-                tl = value;
+                fInbetriebnahmeDerAnlage = value;
             }
         }
 
@@ -210,11 +210,11 @@ namespace QuareTix.PVexpress.Deklarationen
         {
             get
             {
-                return tm;
+                return fKapitalzins;
             }
             set
             {
-                tm = value;
+                fKapitalzins = value;
             }
         }
 
@@ -222,11 +222,11 @@ namespace QuareTix.PVexpress.Deklarationen
         {
             get
             {
-                return tn;
+                return fKapitalwert;
             }
             set
             {
-                tn = value;
+                fKapitalwert = value;
             }
         }
 
@@ -234,11 +234,11 @@ namespace QuareTix.PVexpress.Deklarationen
         {
             get
             {
-                return to;
+                return fStromgestehungskosten;
             }
             set
             {
-                to = value;
+                fStromgestehungskosten = value;
             }
         }
 
@@ -246,11 +246,11 @@ namespace QuareTix.PVexpress.Deklarationen
         {
             get
             {
-                return tq;
+                return fEinspeiseverguetungImErstenJahr;
             }
             set
             {
-                tq = value;
+                fEinspeiseverguetungImErstenJahr = value;
             }
         }
 
@@ -262,11 +262,11 @@ namespace QuareTix.PVexpress.Deklarationen
         {
             get
             {
-                return tr;
+                return fBilder;
             }
             set
             {
-                tr = value;
+                fBilder = value;
             }
         }
 
@@ -274,11 +274,11 @@ namespace QuareTix.PVexpress.Deklarationen
         {
             get
             {
-                return ts;
+                return fCashFlowTableVisible;
             }
             set
             {
-                ts = value;
+                fCashFlowTableVisible = value;
             }
         }
 
@@ -286,11 +286,11 @@ namespace QuareTix.PVexpress.Deklarationen
         {
             get
             {
-                return tt;
+                return fCashFlowTable;
             }
             set
             {
-                tt = value;
+                fCashFlowTable = value;
             }
         }
 
@@ -298,11 +298,11 @@ namespace QuareTix.PVexpress.Deklarationen
         {
             get
             {
-                return tu;
+                return fCostBreakDownVisible;
             }
             set
             {
-                tu = value;
+                fCostBreakDownVisible = value;
             }
         }
 
@@ -310,11 +310,11 @@ namespace QuareTix.PVexpress.Deklarationen
         {
             get
             {
-                return tv;
+                return fBruttoInvestitionskosten;
             }
             set
             {
-                tv = value;
+                fBruttoInvestitionskosten = value;
             }
         }
 
@@ -322,11 +322,11 @@ namespace QuareTix.PVexpress.Deklarationen
         {
             get
             {
-                return tw;
+                return fFoerderungsliste;
             }
             set
             {
-                tw = value;
+                fFoerderungsliste = value;
             }
         }
 
@@ -334,11 +334,11 @@ namespace QuareTix.PVexpress.Deklarationen
         {
             get
             {
-                return tx;
+                return fZahlungAnInstallateur;
             }
             set
             {
-                tx = value;
+                fZahlungAnInstallateur = value;
             }
         }
 
@@ -346,11 +346,11 @@ namespace QuareTix.PVexpress.Deklarationen
         {
             get
             {
-                return ty;
+                return fSteuerListe;
             }
             set
             {
-                ty = value;
+                fSteuerListe = value;
             }
         }
 
@@ -358,11 +358,11 @@ namespace QuareTix.PVexpress.Deklarationen
         {
             get
             {
-                return ua;
+                return fNettokosten;
             }
             set
             {
-                ua = value;
+                fNettokosten = value;
             }
         }
 
@@ -370,11 +370,11 @@ namespace QuareTix.PVexpress.Deklarationen
         {
             get
             {
-                return ub;
+                return fKreditaufnahme;
             }
             set
             {
-                ub = value;
+                fKreditaufnahme = value;
             }
         }
 
@@ -382,11 +382,11 @@ namespace QuareTix.PVexpress.Deklarationen
         {
             get
             {
-                return ud;
+                return fBarzahlung;
             }
             set
             {
-                ud = value;
+                fBarzahlung = value;
             }
         }
     }
@@ -397,7 +397,7 @@ namespace QuareTix.PVexpress.Deklarationen
     internal class VisibleText : IVisibleText
     {
         private string fWert;
-        private bool ue;
+        private bool fVisible;
 
         /// <summary>
         /// Starts empty and hidden. The Wert setter only ever switches Visible on, never off, so
@@ -446,11 +446,11 @@ namespace QuareTix.PVexpress.Deklarationen
         {
             get
             {
-                return ue;
+                return fVisible;
             }
             set
             {
-                ue = value;
+                fVisible = value;
             }
         }
     }
@@ -461,10 +461,10 @@ namespace QuareTix.PVexpress.Deklarationen
     /// </summary>
     public class CashFlowObject : ICashFlowObject
     {
-        private List<QuareTix.TelriLor.Position> uf;
+        private List<QuareTix.TelriLor.Position> fPositionsliste;
 
-        private QuareTix.TelriLor.Position ug;
-        private QuareTix.TelriLor.Position uh;
+        private QuareTix.TelriLor.Position fTotalAnnualCashFlow;
+        private QuareTix.TelriLor.Position fCumulativeCashFlow;
 
         /// <summary>
         /// The two summary rows get their labels from the resource file, so they follow the UI
@@ -483,11 +483,11 @@ namespace QuareTix.PVexpress.Deklarationen
         {
             get
             {
-                return uf;
+                return fPositionsliste;
             }
             set
             {
-                uf = value;
+                fPositionsliste = value;
             }
         }
 
@@ -495,11 +495,11 @@ namespace QuareTix.PVexpress.Deklarationen
         {
             get
             {
-                return ug;
+                return fTotalAnnualCashFlow;
             }
             set
             {
-                ug = value;
+                fTotalAnnualCashFlow = value;
             }
         }
 
@@ -507,11 +507,11 @@ namespace QuareTix.PVexpress.Deklarationen
         {
             get
             {
-                return uh;
+                return fCumulativeCashFlow;
             }
             set
             {
-                uh = value;
+                fCumulativeCashFlow = value;
             }
         }
     }
