@@ -7,7 +7,7 @@ namespace QuareTix.Simulation
 		protected SimulationInfo info;
 		private string name;
 		private string componentsName;
-		private bool ao;
+		private bool logThis;
 		protected ContextType contextType;
 
 		public abstract bool NewValueAvailable { get; }
@@ -23,8 +23,8 @@ namespace QuareTix.Simulation
 
 		public bool LogThis
 		{
-			get { return ao; }
-			set { ao = value; }
+			get { return logThis; }
+			set { logThis = value; }
 		}
 
 		public bool Logging
