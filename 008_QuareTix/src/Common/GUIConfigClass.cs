@@ -28,7 +28,7 @@ namespace QuareTix.Common
         /// Holds the single instance that Instance creates on first access and hands out on every
         /// later access.
         /// </summary>
-        private static GUIConfigClass cc;
+        private static GUIConfigClass instance;
 
         protected GUIConfigClass()
         {
@@ -41,12 +41,12 @@ namespace QuareTix.Common
         {
             get
             {
-                if (cc == null)
+                if (instance == null)
                 {
-                    cc = new GUIConfigClass();
+                    instance = new GUIConfigClass();
                 }
 
-                return cc;
+                return instance;
             }
         }
 
@@ -57,7 +57,7 @@ namespace QuareTix.Common
         {
             get
             {
-                return cc;
+                return instance;
             }
         }
 

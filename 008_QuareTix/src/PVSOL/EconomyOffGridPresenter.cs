@@ -28,11 +28,11 @@ namespace QuareTix.PVSOL
         /// </summary>
         private List<TelriLor.ErrorObj> FehlerList;
 
-        IEconomyOffGridView vl;
+        IEconomyOffGridView view;
         private IEconomyOffGridView View
         {
-            get { return vl; }
-            set { vl = value; }
+            get { return view; }
+            set { view = value; }
         }
 
         /// <summary>

@@ -11,8 +11,8 @@ namespace QuareTix.Report {
         List<string> ftyp;
         List<string> fwert;
         public int idx;
-        private string ble;
-        private bool blf;
+        private string fAbschnitt;
+        private bool fIsVariable;
 
         public ZeilenClass(string abschnitt) {
             this.abschnitt = abschnitt;
@@ -26,8 +26,8 @@ namespace QuareTix.Report {
         }
 
         public string abschnitt {
-            get { return ble; }
-            set { ble = value; }
+            get { return fAbschnitt; }
+            set { fAbschnitt = value; }
         }
 
         /// <summary>
@@ -75,8 +75,8 @@ namespace QuareTix.Report {
         }
 
         public bool IsVariable {
-            get { return blf; }
-            set { blf = value; }
+            get { return fIsVariable; }
+            set { fIsVariable = value; }
         }
 
         /// <summary>

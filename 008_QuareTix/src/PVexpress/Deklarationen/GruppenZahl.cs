@@ -5,7 +5,7 @@ namespace QuareTix.PVexpress.Deklarationen
     /// </summary>
     class GruppenZahl : System.Collections.Generic.List<int>
     {
-        int adh;
+        int maxSum;
 		
 		public GruppenZahl(int aMaxSum)
         {
@@ -21,11 +21,11 @@ namespace QuareTix.PVexpress.Deklarationen
         {
             get
             {
-                return adh;
+                return maxSum;
             }
             set
             {
-                adh = value;
+                maxSum = value;
             }
         }
 

@@ -19,11 +19,11 @@ namespace QuareTix.PVexpress.Deklarationen
         /// <summary>
         /// View subject to perform updates
         /// </summary>
-        IPvFieldView vk;
+        IPvFieldView view;
         private IPvFieldView View
         {
-            get { return vk; }
-            set { vk = value; }
+            get { return view; }
+            set { view = value; }
         }
 
         /// <summary>
@@ -130,7 +130,7 @@ namespace QuareTix.PVexpress.Deklarationen
                 this.GeneratorModel.Modulfeld.CoverageRatio.Value = (double)ModulMax * EnergieAuslegungsFenster / DatenAuslegungsFenster[1, Auslegungsfenster] * 100;
 
                 // The view is refreshed so it shows the changed coverage ratio.
-                vk.RefreshData();
+                view.RefreshData();
 
                 Meldung = String.Format(Resources.RS_SolareDeckungsrateModulanzahlBegrenzung, ModulMax);
             }

@@ -29,12 +29,12 @@ namespace QuareTix.PVexpress.Deklarationen
         /// <summary>
         /// Bilder der Simulation (Titel, Dateiname).
         /// </summary>
-        private Dictionary<string, string> beg;
+        private Dictionary<string, string> simulationsBilder;
 
         /// <summary>
         /// Daten der Wirtschaftlichkeit.
         /// </summary>
-        private EconomyWrapper beh;
+        private EconomyWrapper economyData;
     }
 
     /// <summary>

@@ -22,9 +22,9 @@ namespace QuareTix.PVexpress.Deklarationen
         /// This must hold at least one entry before WriteErgebnisse runs. Only the first entry is
         /// used: its key is the image passed to the report and its value fills the caption.
         /// </summary>
-        public Dictionary<string,string> SimulationsBilder { get { return beg; } set { beg = value; } }
+        public Dictionary<string,string> SimulationsBilder { get { return simulationsBilder; } set { simulationsBilder = value; } }
 
-        public EconomyWrapper EconomyData { get { return beh; } set { beh = value; } }
+        public EconomyWrapper EconomyData { get { return economyData; } set { economyData = value; } }
 
         #endregion
         

@@ -13,7 +13,7 @@ namespace QuareTix.PVexpress.Forms
 
         private bool send = false;
         private string eMail = null;
-        private string all;
+        private string exceptionReport;
        
         #endregion
 
@@ -99,11 +99,11 @@ namespace QuareTix.PVexpress.Forms
         {
             get
             {
-                return this.all;
+                return this.exceptionReport;
             }
             set
             {
-                this.all = value;
+                this.exceptionReport = value;
             }
         }
 

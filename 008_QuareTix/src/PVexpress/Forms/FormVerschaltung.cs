@@ -18,8 +18,8 @@ namespace QuareTix.PVexpress.Forms
     private const int _Modulfeld  = 0;
     private int aFrom, aTo;
     
-    private List<WRObj> bad;
-    private PVSystemObj bae;
+    private List<WRObj> restWRListe;
+    private PVSystemObj verschaltung;
 
     private EventHandler Clickevent;
     private EventHandler DoubleClickEvent;
@@ -76,14 +76,14 @@ namespace QuareTix.PVexpress.Forms
 
     List<WRObj> RestWRListe
     {
-      get { return bad; }
-      set { bad = value; }
+      get { return restWRListe; }
+      set { restWRListe = value; }
     }
     
     public PVSystemObj Verschaltung
     {
-      get { return bae; }
-      set { bae = value; }
+      get { return verschaltung; }
+      set { verschaltung = value; }
     }
 
     public void Reset()

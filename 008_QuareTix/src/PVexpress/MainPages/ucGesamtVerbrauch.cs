@@ -34,11 +34,11 @@ namespace QuareTix.PVexpress.MainPages
         private Infragistics.Win.UltraWinChart.UltraChart uCGesamtVerbrauch1;
 
         #endregion //declarations
-        private IVerbrauchOffGridPresenter alg;
+        private IVerbrauchOffGridPresenter verbrauchOffGridPresenter;
         private IVerbrauchOffGridPresenter IVerbrauchOffGridPresenter
         {
-            get { return alg; }
-            set { alg = value; }
+            get { return verbrauchOffGridPresenter; }
+            set { verbrauchOffGridPresenter = value; }
         }
         #region Konstruktor
         public ucGesamtVerbrauch(IVerbrauchOffGridPresenter Presenter,VerbrauchModel Data)

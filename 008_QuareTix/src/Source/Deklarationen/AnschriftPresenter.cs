@@ -20,12 +20,12 @@ namespace QuareTix.Source.Deklarationen
         private AdressFormate adressFormatListe;
         
         private FormAnschrift View;
-        private Adresse ui;
+        private Adresse data;
 
         public Adresse Data
         {
-            get { return ui; }
-            set { ui = value; }
+            get { return data; }
+            set { data = value; }
         }
 
         public List<ICountry> Countries
