@@ -29,10 +29,10 @@ namespace QuareTix.DB.PV
                 context.Detach(anObj);
 
             bool cancel = true;
-            if (et != null && anObj.UpdatedAt.CompareTo(existing.UpdatedAt) < 0)
+            if (updateConfirmation != null && anObj.UpdatedAt.CompareTo(existing.UpdatedAt) < 0)
             {
                 cancel = false;
-                et(this, new VES_EventArgs(new List<string> {
+                updateConfirmation(this, new VES_EventArgs(new List<string> {
                     string.Format(Resource.RS_DasModulIstInDerDatenbankVorhanden, anObj.Name),
                     Resource.RS_IstInDerDatenbankBereitsVorhanden,
                     Resource.RS_MochchtenSieDieWerteAusDemProjektMitDerDatenbankAbgleichen,

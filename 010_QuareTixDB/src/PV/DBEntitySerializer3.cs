@@ -23,27 +23,27 @@ namespace QuareTix.DB.PV
         /// The context is supplied from outside and must be set before any import or export, which
         /// throw without it.
         /// </summary>
-        private PVDB3Context es;
+        private PVDB3Context pvdb3Context;
         public PVDB3Context context
         {
             get
             {
-                return es;
+                return pvdb3Context;
             }
             set
             {
-                es = value;
+                pvdb3Context = value;
             }
         }
                             
-        private VES_EventHandlerWithConfirmation et = null;
+        private VES_EventHandlerWithConfirmation updateConfirmation = null;
 
         public VES_EventHandlerWithConfirmation UpdateConfirmation
         {
-            get { return et; }
+            get { return updateConfirmation; }
             set
             {
-                et = value;
+                updateConfirmation = value;
             }
         }
 
