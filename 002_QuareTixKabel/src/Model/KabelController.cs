@@ -146,8 +146,7 @@ namespace QuareTix.Kabel.Model
         {
             get
             {
-                string Return = "Gesamt: " + Math.Round(Gesamtverlust,2) + " W";
-                return Return;
+                return "Gesamt: " + Math.Round(Gesamtverlust,2) + " W";
             }
         }
 
