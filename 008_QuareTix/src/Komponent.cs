@@ -29,8 +29,7 @@ public class Komponent
 	{
 		get
 		{
-			Construction_Devices ob = this.komponente;
-			return ob;
+			return this.komponente;
 		}
 		set
 		{
@@ -42,8 +41,7 @@ public class Komponent
 	{
 		get
 		{
-			string ob = this.typ;
-			return ob;
+			return this.typ;
 		}
 		set
 		{
@@ -55,8 +53,7 @@ public class Komponent
 	{
 		get
 		{
-			Guid ob = this.id;
-			return ob;
+			return this.id;
 		}
 		set
 		{
@@ -68,8 +65,7 @@ public class Komponent
 	{
 		get
 		{
-			double ob = this.kosten;
-			return ob;
+			return this.kosten;
 		}
 		set
 		{
@@ -81,8 +77,7 @@ public class Komponent
 	{
 		get
 		{
-			double ob = this.lebensdauer;
-			return ob;
+			return this.lebensdauer;
 		}
 		set
 		{
@@ -94,8 +89,7 @@ public class Komponent
 	{
 		get
 		{
-			int ob = this.installedElements;
-			return ob;
+			return this.installedElements;
 		}
 		set
 		{
@@ -107,8 +101,7 @@ public class Komponent
 	{
 		get
 		{
-			int ob = this.betrachtungszeitraum;
-			return ob;
+			return this.betrachtungszeitraum;
 		}
 		set
 		{

@@ -21,8 +21,7 @@ public class KomponentenPreisAnzahl
 	{
 		get
 		{
-			Construction_Devices ob = this.komponente;
-			return ob;
+			return this.komponente;
 		}
 		set
 		{
@@ -34,8 +33,7 @@ public class KomponentenPreisAnzahl
 	{
 		get
 		{
-			string ob = this.id;
-			return ob;
+			return this.id;
 		}
 		set
 		{
@@ -47,8 +45,7 @@ public class KomponentenPreisAnzahl
 	{
 		get
 		{
-			double ob = this.kosten;
-			return ob;
+			return this.kosten;
 		}
 		set
 		{
@@ -60,8 +57,7 @@ public class KomponentenPreisAnzahl
 	{
 		get
 		{
-			double ob = this.lebensdauer;
-			return ob;
+			return this.lebensdauer;
 		}
 		set
 		{

@@ -69,8 +69,7 @@ namespace QuareTix.Common
         {
             get
             {
-                Font f = new Font("Arial", 8);
-                return f;
+                return new Font("Arial", 8);
             }
         }
 
@@ -78,8 +77,7 @@ namespace QuareTix.Common
         {
             get
             {
-                Font f = new Font("Arial", 8, FontStyle.Bold);
-                return f;
+                return new Font("Arial", 8, FontStyle.Bold);
             }
         }
 
@@ -99,8 +97,7 @@ namespace QuareTix.Common
         {
             get
             {
-                Font f = new Font("Arial", 7);
-                return f;
+                return new Font("Arial", 7);
             }
         }
 
@@ -108,8 +105,7 @@ namespace QuareTix.Common
         {
             get
             {
-                Color c = Properties.Settings.Default.LightGrey;
-                return c;
+                return Properties.Settings.Default.LightGrey;
             }
         }
 
@@ -117,8 +113,7 @@ namespace QuareTix.Common
         {
             get
             {
-                Color c = Properties.Settings.Default.BackColor;
-                return c;
+                return Properties.Settings.Default.BackColor;
             }
         }
 
@@ -126,8 +121,7 @@ namespace QuareTix.Common
         {
             get
             {
-                Color c = ConfigManager.Instance.DarkBlue;
-                return c;
+                return ConfigManager.Instance.DarkBlue;
             }
         }
 
@@ -136,8 +130,7 @@ namespace QuareTix.Common
         {
             get
             {
-                Color c = Color.Red;
-                return c;
+                return Color.Red;
             }
         }
 

@@ -34,8 +34,7 @@ namespace QuareTix.WorkflowManager
         {
             get
             {
-                string xmlF = m_XmlFile;
-                return xmlF;
+                return m_XmlFile;
             }
             set
             {
@@ -50,8 +49,7 @@ namespace QuareTix.WorkflowManager
         {
             get
             {
-                string id = m_Identifier;
-                return id;
+                return m_Identifier;
             }
             set { m_Identifier = value; }
         }
@@ -60,8 +58,7 @@ namespace QuareTix.WorkflowManager
         {
             get
             {
-                string cn = m_ClassName;
-                return cn;
+                return m_ClassName;
             }
             set { m_ClassName = value; }
         }
@@ -70,8 +67,7 @@ namespace QuareTix.WorkflowManager
         {
             get
             {
-                string cn = m_CaptionName;
-                return cn;
+                return m_CaptionName;
             }
             set { m_CaptionName = value; }
         }
@@ -80,8 +76,7 @@ namespace QuareTix.WorkflowManager
         {
             get
             {
-                bool iss = m_BeforeSimulation;
-                return iss;
+                return m_BeforeSimulation;
             }
             set { m_BeforeSimulation = value; }
         }
@@ -90,8 +85,7 @@ namespace QuareTix.WorkflowManager
         {
             get
             {
-                int ic = viewList.Count;
-                return ic;
+                return viewList.Count;
             }
         }
 

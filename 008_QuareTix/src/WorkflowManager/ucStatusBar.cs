@@ -225,8 +225,7 @@ namespace QuareTix.WorkflowManager
         {
             get
             {
-                ISubject isub = m_subject;
-                return isub;
+                return m_subject;
             }
         }
 
@@ -234,8 +233,7 @@ namespace QuareTix.WorkflowManager
         {
             get
             {
-                IObserver iob = m_observer;
-                return iob;
+                return m_observer;
             }
         }
 

@@ -63,8 +63,7 @@ namespace QuareTix.DB.PV
         {
             get
             {
-                var a = _iConstraintManagerItem;
-                return a;
+                return _iConstraintManagerItem;
             }
             set { _iConstraintManagerItem = value; }
         }
@@ -163,8 +162,7 @@ namespace QuareTix.DB.PV
         {
             get
             {
-                var a = _dbProductPresenterConfiguration;
-                return a;
+                return _dbProductPresenterConfiguration;
             }
             set { _dbProductPresenterConfiguration = value; }
         }
@@ -218,8 +216,7 @@ namespace QuareTix.DB.PV
         {
             get
             {
-                var rd = _readOnly;
-                return rd;
+                return _readOnly;
             }
             set { _readOnly = value; }
         }
@@ -229,8 +226,7 @@ namespace QuareTix.DB.PV
         {
             get
             {
-                var sp = selectedProduct;
-                return sp;
+                return selectedProduct;
             }
         }
 
@@ -238,8 +234,7 @@ namespace QuareTix.DB.PV
         {
             get
             {
-                var se = DBProductPresenterConfiguration.ShowSelection;
-                return se;
+                return DBProductPresenterConfiguration.ShowSelection;
             }
         }
 
@@ -247,8 +242,7 @@ namespace QuareTix.DB.PV
         {
             get
             {
-                var ad = _allVisibleColumnsDict;
-                return ad;
+                return _allVisibleColumnsDict;
             }
         }
 
@@ -256,8 +250,7 @@ namespace QuareTix.DB.PV
         {
             get
             {
-                var cp = ProductTable.Rows.Count > 0;
-                return cp;
+                return ProductTable.Rows.Count > 0;
             }
         }
 
@@ -265,8 +258,7 @@ namespace QuareTix.DB.PV
         {
             get
             {
-                var cs = DBProductPresenterConfiguration.ShowSelection;
-                return cs;
+                return DBProductPresenterConfiguration.ShowSelection;
             }
         }
 
@@ -305,8 +297,7 @@ namespace QuareTix.DB.PV
         {
             get
             {
-                bool r = !selectedProductID.Equals(Guid.Empty) && !iProductRepository.IsProductInFavorites(selectedProductID);
-                return r;
+                return !selectedProductID.Equals(Guid.Empty) && !iProductRepository.IsProductInFavorites(selectedProductID);
             }
         }
 
@@ -383,8 +374,7 @@ namespace QuareTix.DB.PV
         {
             get
             {
-                bool r = !selectedProductID.Equals(Guid.Empty);
-                return r;
+                return !selectedProductID.Equals(Guid.Empty);
             }
         }       
 
@@ -414,8 +404,7 @@ namespace QuareTix.DB.PV
         {
             get
             {
-                bool r = !selectedCompanyID.Equals(Guid.Empty) && iProductRepository.IsCompanyInFavorites(selectedCompanyID);
-                return r;
+                return !selectedCompanyID.Equals(Guid.Empty) && iProductRepository.IsCompanyInFavorites(selectedCompanyID);
             }
         }
 
@@ -459,8 +448,7 @@ namespace QuareTix.DB.PV
         {
             get
             {
-                bool r = !selectedProductID.Equals(Guid.Empty) && iProductRepository.IsProductInFavorites(selectedProductID);
-                return r;
+                return !selectedProductID.Equals(Guid.Empty) && iProductRepository.IsProductInFavorites(selectedProductID);
             }
         }
 
@@ -468,8 +456,7 @@ namespace QuareTix.DB.PV
         {
             get
             {
-                bool c = false;
-                return c;
+                return false;
             }
         }
 
@@ -477,8 +464,7 @@ namespace QuareTix.DB.PV
         {
             get
             {
-                var cp = DBProductTypeInfo.ProductNameForProductType(ProductTypeId);
-                return cp;
+                return DBProductTypeInfo.ProductNameForProductType(ProductTypeId);
             }
         }
 
@@ -487,8 +473,7 @@ namespace QuareTix.DB.PV
         {
             get
             {
-                var pr = iProductView;
-                return pr;
+                return iProductView;
             }
             set { iProductView = value; }
         }
@@ -501,8 +486,7 @@ namespace QuareTix.DB.PV
         {
             get
             {
-                var av = withNotAvailableProducts;
-                return av;
+                return withNotAvailableProducts;
             }
             set
             {
@@ -516,8 +500,7 @@ namespace QuareTix.DB.PV
         {
             get
             {
-                var od = onlyUserDefined;
-                return od;
+                return onlyUserDefined;
             }
             // The company tree is refilled before the product table because both use this filter.
             // Afterwards the previous product and company are selected again in the view.
@@ -539,8 +522,7 @@ namespace QuareTix.DB.PV
         {
             get
             {
-                var r = DBProductPresenterConfiguration.ShowSelection;
-                return r;
+                return DBProductPresenterConfiguration.ShowSelection;
             }
         }
 
@@ -548,8 +530,7 @@ namespace QuareTix.DB.PV
         {
             get
             {
-                var sc = _selectedCategory;
-                return sc;
+                return _selectedCategory;
             }
             set { _selectedCategory = value; }
         }
@@ -559,8 +540,7 @@ namespace QuareTix.DB.PV
         {
             get
             {
-                var sc = selectedCompanyID;
-                return sc;
+                return selectedCompanyID;
             }
             // The product table is refilled for the new company. The selected product is cleared
             // unless it belongs to that company.
@@ -584,8 +564,7 @@ namespace QuareTix.DB.PV
         {
             get
             {
-                var sp = selectedProductID;
-                return sp;
+                return selectedProductID;
             }
             // An empty id leaves selectedProduct as it was; only the id and the button states
             // change. A non-empty id also moves selectedCompanyID directly to the product's
@@ -618,8 +597,7 @@ namespace QuareTix.DB.PV
         {
             get
             {
-                var ss = _showProductSelectionAsNode;
-                return ss;
+                return _showProductSelectionAsNode;
             }
             set { _showProductSelectionAsNode = value; }
         }
@@ -628,8 +606,7 @@ namespace QuareTix.DB.PV
         {
             get
             {
-                var pd = _visibleColumnsDict;
-                return pd;
+                return _visibleColumnsDict;
             }
         }
 
@@ -938,8 +915,7 @@ namespace QuareTix.DB.PV
         {
             get
             {
-                var vm = _dbProductViewModel;
-                return vm;
+                return _dbProductViewModel;
             }
             set { _dbProductViewModel = value; }
         }
@@ -1229,8 +1205,7 @@ namespace QuareTix.DB.PV
         {
             get
             {
-                var oc = onlyCecCertifiedProducts;
-                return oc;
+                return onlyCecCertifiedProducts;
             }
             set
             {

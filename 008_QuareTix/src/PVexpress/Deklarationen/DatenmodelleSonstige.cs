@@ -19,8 +19,7 @@ namespace QuareTix.PVexpress.Deklarationen
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                var result = name;
-                return result;
+                return name;
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
@@ -34,8 +33,7 @@ namespace QuareTix.PVexpress.Deklarationen
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                var result = diagramme;
-                return result;
+                return diagramme;
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
@@ -49,8 +47,7 @@ namespace QuareTix.PVexpress.Deklarationen
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                var result = grid;
-                return result;
+                return grid;
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
@@ -120,8 +117,7 @@ namespace QuareTix.PVexpress.Deklarationen
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                var result = isPartOfReport;
-                return result;
+                return isPartOfReport;
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]

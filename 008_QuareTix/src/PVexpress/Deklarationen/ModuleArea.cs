@@ -70,8 +70,7 @@ namespace QuareTix.PVexpress.Deklarationen
         {
             get
             {
-                ValueClass<double> result = fOwnConsumtion;
-                return result;
+                return fOwnConsumtion;
             }
             set
             {
@@ -87,8 +86,7 @@ namespace QuareTix.PVexpress.Deklarationen
         {
             get
             {
-                ModuleArea.Generatorauslegung result = fIdxGeneratorleistungErmitteln;
-                return result;
+                return fIdxGeneratorleistungErmitteln;
             }
             set
             {
@@ -105,8 +103,7 @@ namespace QuareTix.PVexpress.Deklarationen
         {
             get
             {
-                ValueClass<double> result = fCoverageRatio;
-                return result;
+                return fCoverageRatio;
             }
             set
             {
@@ -120,8 +117,7 @@ namespace QuareTix.PVexpress.Deklarationen
         {
             get
             {
-                string result = fModulflaechenName;
-                return result;
+                return fModulflaechenName;
             }
             set
             {
@@ -135,8 +131,7 @@ namespace QuareTix.PVexpress.Deklarationen
         {
             get
             {
-                ValueClass<int> result = fModulneigung;
-                return result;
+                return fModulneigung;
             }
             set
             {
@@ -150,8 +145,7 @@ namespace QuareTix.PVexpress.Deklarationen
         {
             get
             {
-                ValueClass<int> result = fModulausrichtung;
-                return result;
+                return fModulausrichtung;
             }
             set
             {
@@ -165,8 +159,7 @@ namespace QuareTix.PVexpress.Deklarationen
         {
             get
             {
-                Guid result = fModulfeldID;
-                return result;
+                return fModulfeldID;
             }
             set
             {
@@ -181,8 +174,7 @@ namespace QuareTix.PVexpress.Deklarationen
         {
             get
             {
-                ValueClass<int> result = fEinbausituation;
-                return result;
+                return fEinbausituation;
             }
             set
             {
@@ -205,8 +197,7 @@ namespace QuareTix.PVexpress.Deklarationen
         {
             get
             {
-                bool result = fPhotoPlanActiv;
-                return result;
+                return fPhotoPlanActiv;
             }
             set
             {
@@ -220,8 +211,7 @@ namespace QuareTix.PVexpress.Deklarationen
         {
             get
             {
-                bool result = fIsWarning;
-                return result;
+                return fIsWarning;
             }
             set
             {
@@ -247,8 +237,7 @@ namespace QuareTix.PVexpress.Deklarationen
         {
             get
             {
-                Guid result = fModulId;
-                return result;
+                return fModulId;
             }
             set
             {
@@ -265,8 +254,7 @@ namespace QuareTix.PVexpress.Deklarationen
         {
             get
             {
-                QuareTix.DB.PV3.Products_PVModule result = fModul;
-                return result;
+                return fModul;
             }
             set
             {
@@ -280,8 +268,7 @@ namespace QuareTix.PVexpress.Deklarationen
         {
             get
             {
-                int result = fDachModulanzahl;
-                return result;
+                return fDachModulanzahl;
             }
             set
             {

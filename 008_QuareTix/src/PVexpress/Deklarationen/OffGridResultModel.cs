@@ -11,8 +11,7 @@ namespace QuareTix.PVexpress.Deklarationen
 		{
 			get
 			{
-				SimulationResultsOffGrid ob = this.simulationResults;
-				return ob;
+				return this.simulationResults;
 			}
 			set
 			{

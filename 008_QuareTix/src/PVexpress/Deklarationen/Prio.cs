@@ -61,8 +61,7 @@ namespace QuareTix.PVexpress.Deklarationen
 		{
 			get
 			{
-				ValueClass<string> ob = this.time1;
-				return ob;
+				return this.time1;
 			}
 			set
 			{
@@ -74,8 +73,7 @@ namespace QuareTix.PVexpress.Deklarationen
 		{
 			get
 			{
-				ValueClass<string> ob = this.time2;
-				return ob;
+				return this.time2;
 			}
 			set
 			{
@@ -87,8 +85,7 @@ namespace QuareTix.PVexpress.Deklarationen
 		{
 			get
 			{
-				ValueClass<double> ob = this.soc1;
-				return ob;
+				return this.soc1;
 			}
 			set
 			{
@@ -100,8 +97,7 @@ namespace QuareTix.PVexpress.Deklarationen
 		{
 			get
 			{
-				ValueClass<double> ob = this.soc2;
-				return ob;
+				return this.soc2;
 			}
 			set
 			{
@@ -113,8 +109,7 @@ namespace QuareTix.PVexpress.Deklarationen
 		{
 			get
 			{
-				ValueClass<double> ob = this.soc3;
-				return ob;
+				return this.soc3;
 			}
 			set
 			{
@@ -126,8 +121,7 @@ namespace QuareTix.PVexpress.Deklarationen
 		{
 			get
 			{
-				ValueClass<double> ob = this.soc4;
-				return ob;
+				return this.soc4;
 			}
 			set
 			{
@@ -139,8 +133,7 @@ namespace QuareTix.PVexpress.Deklarationen
 		{
 			get
 			{
-				ValueClass<double> ob = this.startLastschwelle;
-				return ob;
+				return this.startLastschwelle;
 			}
 			set
 			{
@@ -152,8 +145,7 @@ namespace QuareTix.PVexpress.Deklarationen
 		{
 			get
 			{
-				ValueClass<double> ob = this.stoppLastschwelle;
-				return ob;
+				return this.stoppLastschwelle;
 			}
 			set
 			{
@@ -165,8 +157,7 @@ namespace QuareTix.PVexpress.Deklarationen
 		{
 			get
 			{
-				ValueClass<bool> ob = this.lastStart;
-				return ob;
+				return this.lastStart;
 			}
 			set
 			{

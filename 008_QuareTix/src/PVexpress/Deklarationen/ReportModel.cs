@@ -235,8 +235,7 @@ namespace QuareTix.PVexpress.Deklarationen
     {
       get
       {
-        bool check = GetItem(TitelID).Checked;
-        return check;
+        return GetItem(TitelID).Checked;
       }
     }
     /// <summary>
@@ -370,8 +369,7 @@ namespace QuareTix.PVexpress.Deklarationen
     {
       get
       {
-        bool check = GetItem(AufbauAnlageID).Checked;
-        return check;
+        return GetItem(AufbauAnlageID).Checked;
       }
     }
     public bool ReportAvailable

@@ -149,8 +149,7 @@ namespace QuareTix.PVexpress.Deklarationen
         {
             get
             {
-                ReportModel rmodel = ModelClass.Instance.Result.ReportModel;
-                return rmodel;
+                return ModelClass.Instance.Result.ReportModel;
             }
         }
 

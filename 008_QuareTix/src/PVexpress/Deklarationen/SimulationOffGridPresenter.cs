@@ -15,8 +15,7 @@ namespace QuareTix.PVexpress.Deklarationen
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                var result = view;
-                return result;
+                return view;
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]

@@ -20,8 +20,7 @@ namespace QuareTix.PVexpress.Deklarationen
 		{
 			get
 			{
-				Prio ob = this.prio;
-				return ob;
+				return this.prio;
 			}
 			set
 			{
@@ -33,8 +32,7 @@ namespace QuareTix.PVexpress.Deklarationen
 		{
 			get
 			{
-				double[] ob = this.einzelverbraucherPrio;
-				return ob;
+				return this.einzelverbraucherPrio;
 			}
 			set
 			{
@@ -46,8 +44,7 @@ namespace QuareTix.PVexpress.Deklarationen
 		{
 			get
 			{
-				double[] ob = this.lastprofilPrio;
-				return ob;
+				return this.lastprofilPrio;
 			}
 			set
 			{
@@ -62,8 +59,7 @@ namespace QuareTix.PVexpress.Deklarationen
 		{
 			get
 			{
-				double[] ob = this.UserCont.Summe2Arrays(this.EinzelverbraucherPrio, this.LastprofilPrio);
-				return ob;
+				return this.UserCont.Summe2Arrays(this.EinzelverbraucherPrio, this.LastprofilPrio);
 			}
 		}
 
@@ -71,8 +67,7 @@ namespace QuareTix.PVexpress.Deklarationen
 		{
 			get
 			{
-				double ob = this.UserCont.addiere_alle_Elemente(this.Priolast);
-				return ob;
+				return this.UserCont.addiere_alle_Elemente(this.Priolast);
 			}
 		}
 

@@ -31,8 +31,7 @@ namespace QuareTix.PVexpress.Deklarationen
 		{
 			get
 			{
-				ValueClass<int> ob = this.phasenDefinition;
-				return ob;
+				return this.phasenDefinition;
 			}
 			set
 			{
@@ -44,8 +43,7 @@ namespace QuareTix.PVexpress.Deklarationen
 		{
 			get
 			{
-				ValueClass<double> ob = this.kabelverluste;
-				return ob;
+				return this.kabelverluste;
 			}
 			set
 			{
@@ -57,8 +55,7 @@ namespace QuareTix.PVexpress.Deklarationen
 		{
 			get
 			{
-				int ob = this.solarAuslegungszeitraum;
-				return ob;
+				return this.solarAuslegungszeitraum;
 			}
 			set
 			{
@@ -70,8 +67,7 @@ namespace QuareTix.PVexpress.Deklarationen
 		{
 			get
 			{
-				ValueClass<bool> ob = this.lastabwurf;
-				return ob;
+				return this.lastabwurf;
 			}
 			set
 			{
@@ -83,8 +79,7 @@ namespace QuareTix.PVexpress.Deklarationen
 		{
 			get
 			{
-				VerbrauchGruppe ob = this.keinPrio;
-				return ob;
+				return this.keinPrio;
 			}
 			set
 			{
@@ -96,8 +91,7 @@ namespace QuareTix.PVexpress.Deklarationen
 		{
 			get
 			{
-				VerbrauchGruppe ob = this.prio1;
-				return ob;
+				return this.prio1;
 			}
 			set
 			{
@@ -109,8 +103,7 @@ namespace QuareTix.PVexpress.Deklarationen
 		{
 			get
 			{
-				VerbrauchGruppe ob = this.prio2;
-				return ob;
+				return this.prio2;
 			}
 			set
 			{
@@ -165,8 +158,7 @@ namespace QuareTix.PVexpress.Deklarationen
 		{
 			get
 			{
-				double ob = this.UserCont.Spitzenwert(this.Verbrauch, out this.Zahl);
-				return ob;
+				return this.UserCont.Spitzenwert(this.Verbrauch, out this.Zahl);
 			}
 		}
 
@@ -192,8 +184,7 @@ namespace QuareTix.PVexpress.Deklarationen
 		{
 			get
 			{
-				double[] ob = this.UserCont.Summe2Arrays(this.UserCont.Summe2Arrays(this.KeinPrio.Priolast, this.Prio1.Priolast), this.Prio2.Priolast);
-				return ob;
+				return this.UserCont.Summe2Arrays(this.UserCont.Summe2Arrays(this.KeinPrio.Priolast, this.Prio1.Priolast), this.Prio2.Priolast);
 			}
 		}
 
@@ -201,8 +192,7 @@ namespace QuareTix.PVexpress.Deklarationen
 		{
 			get
 			{
-				double ob = this.UserCont.addiere_alle_Elemente(this.Verbrauch);
-				return ob;
+				return this.UserCont.addiere_alle_Elemente(this.Verbrauch);
 			}
 		}
 

@@ -28,8 +28,7 @@ namespace QuareTix.PVexpress.Deklarationen
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                var result = parameter;
-                return result;
+                return parameter;
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
@@ -70,8 +69,7 @@ namespace QuareTix.PVexpress.Deklarationen
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                var result = generatorId;
-                return result;
+                return generatorId;
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
@@ -90,8 +88,7 @@ namespace QuareTix.PVexpress.Deklarationen
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                var result = Parameter.AC_RatedPower * Parameter.NumberOfPhases;
-                return result;
+                return Parameter.AC_RatedPower * Parameter.NumberOfPhases;
             }
         }
 
@@ -113,8 +110,7 @@ namespace QuareTix.PVexpress.Deklarationen
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                var result = generatorstrom;
-                return result;
+                return generatorstrom;
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
@@ -129,8 +125,7 @@ namespace QuareTix.PVexpress.Deklarationen
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                var result = socStart;
-                return result;
+                return socStart;
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]

@@ -496,8 +496,7 @@ namespace QuareTix.PVexpress.Forms
         {
             get
             {
-                IConstraintManager manager = constraintManager;
-                return manager;
+                return constraintManager;
             }
             set
             {

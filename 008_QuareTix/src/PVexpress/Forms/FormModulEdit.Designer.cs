@@ -2528,8 +2528,7 @@ namespace QuareTix.PVexpress.Forms
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
             {
-                QuareTix.TelriLor.Ves_ShowHelp ResultValue = _OnShowHelp;
-                return ResultValue;
+                return _OnShowHelp;
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set

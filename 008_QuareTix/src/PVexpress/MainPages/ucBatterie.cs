@@ -115,8 +115,7 @@ namespace QuareTix.PVexpress.MainPages
         {
             get
             {
-                var value = this.Data.Clusters[this.SelectedCluster];
-                return value;
+                return this.Data.Clusters[this.SelectedCluster];
             }
         }
 
@@ -124,8 +123,7 @@ namespace QuareTix.PVexpress.MainPages
         {
             get
             {
-                var value = this.AktCluster.BattWechselrichter.Parameter;
-                return value;
+                return this.AktCluster.BattWechselrichter.Parameter;
             }
         }
 

@@ -14,8 +14,7 @@ namespace QuareTix.Source.Deklarationen
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                var result = grid;
-                return result;
+                return grid;
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
