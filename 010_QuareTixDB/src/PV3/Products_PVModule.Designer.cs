@@ -38,8 +38,7 @@ namespace QuareTix.DB.PV3
         {
             get
             {
-                int result = this.PV_CellType == null ? this.pv_CellTypeID : this.PV_CellType.ID;
-                return result;
+                return this.PV_CellType == null ? this.pv_CellTypeID : this.PV_CellType.ID;
             }
             set
             {
