@@ -46,8 +46,7 @@ namespace QuareTix.Common.Forms
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                double customMaximum = this.customMaximum;
-                return customMaximum;
+                return this.customMaximum;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
@@ -67,8 +66,7 @@ namespace QuareTix.Common.Forms
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                double customMinimum = this.customMinimum;
-                return customMinimum;
+                return this.customMinimum;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
