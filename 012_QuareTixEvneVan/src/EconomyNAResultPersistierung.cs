@@ -13,9 +13,7 @@ public class EconomyNAResultPersistierung
     {
         get
         {
-            EconomyNAResultModel result;
-            result = this.economyNAResultModelField;
-            return result;
+            return this.economyNAResultModelField;
         }
         set
         {
