@@ -114,8 +114,7 @@ public class Komponent
 		get
 		{
 			// Cost of one full installation: installed count times unit price.
-			double ob = this.InstalledElements * this.Kosten;
-			return ob;
+			return this.InstalledElements * this.Kosten;
 		}
 	}
 
@@ -125,8 +124,7 @@ public class Komponent
 		{
 			// Units bought over the evaluation period, rounded up per lifetime. Example: 2
 			// installed, 25-year period, 10-year lifetime gives 2 * ceil(2.5) = 6.
-			int ob = Convert.ToInt32(this.InstalledElements * Math.Ceiling((double)this.Betrachtungszeitraum / this.Lebensdauer));
-			return ob;
+			return Convert.ToInt32(this.InstalledElements * Math.Ceiling((double)this.Betrachtungszeitraum / this.Lebensdauer));
 		}
 	}
 
@@ -136,8 +134,7 @@ public class Komponent
 		{
 			// Multiplies unit price by all units bought, so it covers the first installation and
 			// every replacement.
-			double ob = this.Kosten * (double)this.Anzahl;
-			return ob;
+			return this.Kosten * this.Anzahl;
 		}
 	}
 

@@ -103,14 +103,12 @@ namespace QuareTix.WorkflowManager
         /// </summary>
         public ViewItemClass Last()
         {
-            ViewItemClass vic = viewList[viewList.Count - 1];
-            return vic;
+            return viewList[viewList.Count - 1];
         }
 
         public ViewItemClass First()
         {
-            ViewItemClass vic = viewList[0];
-            return vic;
+            return viewList[0];
         }
 
         /// <summary>

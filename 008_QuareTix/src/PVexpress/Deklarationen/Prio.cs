@@ -38,8 +38,7 @@ namespace QuareTix.PVexpress.Deklarationen
 			{
 				DateTime now = Convert.ToDateTime(this.Time1.Value);
 				int length = now.Hour * 3600 + now.Minute * 60;
-				string ob = length.ToString();
-				return ob;
+				return length.ToString();
 			}
 		}
 
@@ -52,8 +51,7 @@ namespace QuareTix.PVexpress.Deklarationen
 			{
 				DateTime now = Convert.ToDateTime(this.Time2.Value);
 				int length = now.Hour * 3600 + now.Minute * 60;
-				string ob = length.ToString();
-				return ob;
+				return length.ToString();
 			}
 		}
 

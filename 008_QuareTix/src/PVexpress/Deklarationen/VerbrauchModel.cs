@@ -128,8 +128,7 @@ namespace QuareTix.PVexpress.Deklarationen
 				{
 					flag = false;
 				}
-				bool ob = flag;
-				return ob;
+				return flag;
 			}
 		}
 
@@ -146,8 +145,7 @@ namespace QuareTix.PVexpress.Deklarationen
 				{
 					flag = false;
 				}
-				bool ob = flag;
-				return ob;
+				return flag;
 			}
 		}
 
@@ -171,8 +169,7 @@ namespace QuareTix.PVexpress.Deklarationen
 			{
 				int num;
 				this.UserCont.Spitzenwert(this.Verbrauch, out num);
-				double ob = (double)num;
-				return ob;
+				return num;
 			}
 		}
 
