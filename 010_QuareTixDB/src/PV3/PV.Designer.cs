@@ -223,8 +223,7 @@ namespace QuareTix.DB.PV3
 
         public object GetObject()
         {
-            object obj = this;
-            return obj;
+            return this;
         }
         #endregion
 
