@@ -113,8 +113,7 @@ namespace QuareTix.Common.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         private string MakeToolTipText()
         {
-            string ttt = eAQYnlhIjY87xrwQGH.StringTable.eA4Xld6gd(0x162) + this.CustomMaximum.ToString() + eAQYnlhIjY87xrwQGH.StringTable.eA4Xld6gd(0x19a) + this.CustomMinimum.ToString();
-            return ttt;
+            return eAQYnlhIjY87xrwQGH.StringTable.eA4Xld6gd(0x162) + this.CustomMaximum.ToString() + eAQYnlhIjY87xrwQGH.StringTable.eA4Xld6gd(0x19a) + this.CustomMinimum.ToString();
         }
     }
 }
