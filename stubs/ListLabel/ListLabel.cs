@@ -1,7 +1,7 @@
 // Stand-in for combit List & Label 13 (report renderer). It renders nothing: a print job writes
 // the variables, the tables and the records of fields it is handed, as plain text, to the file
 // where the preview or the export would go. Preview files take the name the program sets as
-// preview file name (option 46) in the preview temp path, with the extension ".realy"; an export
+// preview file name (option 46) in the preview temp path, with the extension ".ll"; an export
 // goes to the file named by its "Filename" parameter, in the folder its "Format" parameter names.
 using System;
 using System.Collections.Generic;
@@ -40,7 +40,7 @@ namespace combit.ListLabel13
 
     public class ListLabel : IDisposable
     {
-        public const string PreviewExtension = ".realy";
+        public const string PreviewExtension = ".ll";
 
         public ListLabel()
         {

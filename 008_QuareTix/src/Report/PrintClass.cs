@@ -292,9 +292,9 @@ namespace QuareTix.Report
         private string GetLLFile()
         {
             // With Dir "C:\Temp\" and template "Bericht.lst" this gives
-            // "C:\Temp\Bericht_lb.realy". If an existing file cannot be removed, a "1" is put in
+            // "C:\Temp\Bericht_lb.ll". If an existing file cannot be removed, a "1" is put in
             // front of the name and the check runs again.
-            string LLFile = Dir + Path.GetFileNameWithoutExtension(m_DesignTemplate) + "_lb.realy";
+            string LLFile = Dir + Path.GetFileNameWithoutExtension(m_DesignTemplate) + "_lb.ll";
             while (File.Exists(LLFile))
             {
                 File.Delete(LLFile);

@@ -30,7 +30,7 @@ namespace QuareTix.Tests.Program
 
                 string file = print.PreviewPrint();
 
-                Assert.Equal(Path.Combine(dir, "Projektbericht_lb.realy"), file);
+                Assert.Equal(Path.Combine(dir, "Projektbericht_lb.ll"), file);
                 string text = File.ReadAllText(file);
                 Assert.Contains("Tables: Anlage, Kunde", text);
                 // The variable reaches the report's variables, not its records.
