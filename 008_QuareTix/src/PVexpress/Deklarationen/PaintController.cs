@@ -192,8 +192,8 @@ namespace QuareTix.PVexpress.Deklarationen
             this.Graph.Clear(Color.White);
             // Outline and fill cover the same rectangle from StartGraph to EndGraph at y 25 to 35.
             // If EndGraph is less than StartGraph, the width is negative.
-            this.Graph.DrawRectangle(this.p, this.StartGraph, _StartY, this.EndGraph - this.StartGraph, 10);
-            this.Graph.FillRectangle(this.brOrange, this.StartGraph, _StartY, this.EndGraph - this.StartGraph, 10);
+            this.Graph.DrawRectangle(this.p, this.StartGraph, _StartY, this.EndGraph - this.StartGraph, _WidthY);
+            this.Graph.FillRectangle(this.brOrange, this.StartGraph, _StartY, this.EndGraph - this.StartGraph, _WidthY);
         }
 
         /// <summary>

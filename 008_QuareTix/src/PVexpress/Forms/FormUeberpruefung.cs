@@ -152,9 +152,9 @@ namespace QuareTix.PVexpress.Forms
                 graph.Clear(Color.White);
 
                 // der rote Balken, der für die Darstellung von min-max reicht
-                graph.DrawRectangle(this.PaintControl.p5,this.PaintControl.StartGraph, 25, this.PaintControl.EndGraph - this.PaintControl.StartGraph, 10);
+                graph.DrawRectangle(this.PaintControl.p5,this.PaintControl.StartGraph, PaintController._StartY, this.PaintControl.EndGraph - this.PaintControl.StartGraph, PaintController._WidthY);
                 // einfärben des Balkens
-                graph.FillRectangle(this.PaintControl.brRed,this.PaintControl.StartGraph , 25, this.PaintControl.EndGraph - this.PaintControl.StartGraph, 10);
+                graph.FillRectangle(this.PaintControl.brRed,this.PaintControl.StartGraph , PaintController._StartY, this.PaintControl.EndGraph - this.PaintControl.StartGraph, PaintController._WidthY);
 
                 this.PaintControl.step = this.PaintControl.EndGraph / dbu.DiffSpannung();
                 this.PaintControl.startW = this.GetGanzZahl(dbu.GetMin());
@@ -163,9 +163,9 @@ namespace QuareTix.PVexpress.Forms
                 // stellen der Stelle an der Spannung max plus Toleranz überschritten wurde, der echte Balken für min max
                 int calcX = Convert.ToInt32(dbu.GetDiffMinMax() * this.PaintControl.step) - this.PaintControl.StartGraph;
                 int calcY = 35;
-                graph.DrawRectangle(this.PaintControl.p4, this.PaintControl.StartGraph , 25, calcX, 10);
+                graph.DrawRectangle(this.PaintControl.p4, this.PaintControl.StartGraph , PaintController._StartY, calcX, PaintController._WidthY);
                 // einfärben des Balkens
-                graph.FillRectangle(this.PaintControl.brGreen, this.PaintControl.StartGraph , 25, calcX, 10);
+                graph.FillRectangle(this.PaintControl.brGreen, this.PaintControl.StartGraph , PaintController._StartY, calcX, PaintController._WidthY);
 
                 // jetzt der Eintrag für Uoc max
                 int x = Convert.ToInt32(dbu.GetDiffMax() * this.PaintControl.step);
@@ -292,9 +292,9 @@ namespace QuareTix.PVexpress.Forms
                 // stellen der Stelle an der der Eingangsstrom überschritten wurde, der echte Balken für max eingangsstrom
                 int calcX = Convert.ToInt32(i.GetDiffRelMax() * this.PaintControl.step) - this.PaintControl.StartGraph;
                 int calcY = 35;
-                graph.DrawRectangle(this.PaintControl.p4, this.PaintControl.StartGraph , 25, calcX, 10);
+                graph.DrawRectangle(this.PaintControl.p4, this.PaintControl.StartGraph , PaintController._StartY, calcX, PaintController._WidthY);
                 // einfärben des Balkens
-                graph.FillRectangle(this.PaintControl.brGreen, this.PaintControl.StartGraph , 25, calcX, 10);
+                graph.FillRectangle(this.PaintControl.brGreen, this.PaintControl.StartGraph , PaintController._StartY, calcX, PaintController._WidthY);
 
                 // Schreiben des Grenzwerts
                 int x = Convert.ToInt32(i.GetDiffGrenze() * this.PaintControl.step);
@@ -337,9 +337,9 @@ namespace QuareTix.PVexpress.Forms
                 // StartGraph.
                 int calcS = Convert.ToInt32(dbd.GetDiffRelMin() * this.PaintControl.step);
                 int calcY = 35;
-                graph.DrawRectangle(this.PaintControl.p4, calcS, 25, calcX, 10);
+                graph.DrawRectangle(this.PaintControl.p4, calcS, PaintController._StartY, calcX, PaintController._WidthY);
                 // einfärben des Balkens
-                graph.FillRectangle(this.PaintControl.brGreen, calcS, 25, calcX, 10);
+                graph.FillRectangle(this.PaintControl.brGreen, calcS, PaintController._StartY, calcX, PaintController._WidthY);
                 int x;
                 string s;
                 float fl;
