@@ -1,6 +1,6 @@
 /*
  * Stand-in for the two ini-file calls of the Windows system library "kernel32" that
- * QuareTix.PVexpress.Deklarationen.MeteoSynWrapper (008_QuareTix/src/PVexpress/Deklarationen/
+ * QuareTix.PVexpress.Deklarationen.MeteoSynWrapper (projects/QuareTix/PVexpress/Deklarationen/
  * MeteoSynWrapper.cs) P/Invokes: GetPrivateProfileString and WritePrivateProfileString. Mono has
  * no kernel32; these two read and write the ini file the caller names, as the callers use them:
  *

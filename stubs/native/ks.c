@@ -1,6 +1,6 @@
 /*
  * Stand-in for the licence library ".\dll\ks.dll" that QuareTix.Common.KS_wrapper
- * (008_QuareTix/src/Common/KS_wrapper.cs) calls. The real library cannot be had here.
+ * (projects/QuareTix/Common/KS_wrapper.cs) calls. The real library cannot be had here.
  *
  * It always refuses: nothing is registered, no option and no module is unlocked, and there is
  * no registration data. The registration dialog shows nothing and changes nothing. No key,

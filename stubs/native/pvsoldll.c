@@ -1,6 +1,6 @@
 /*
  * Stand-in for the native engine and dialog library ".\DLL\Pvsoldll.dll" that
- * QuareTix.PVSOL.PVSOL_DllWrapper (009_QuareTixPVSOL/src/PVSOLWrapper.cs) calls. The real
+ * QuareTix.PVSOL.PVSOL_DllWrapper (projects/QuareTix.PVSOL/PVSOLWrapper.cs) calls. The real
  * library cannot be had here; this one has its 20 entry points and does plainly:
  *
  * - the dialogs (consumers, load profile, economy, roof, meteo) show nothing and return

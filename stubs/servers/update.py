@@ -8,7 +8,7 @@ that Ves_Updater reads: Update when the version sent is older than the release o
 DBNew when the database date sent is older than the database offered, with their addresses, the
 version number and a message saying what is offered. The database offered is the product
 database package it builds at start: a database file of the program's format, made from the
-default database's schema script (010_QuareTixDB/src/PV3/PVDB3.sql) with the manufacturer and PV
+default database's schema script (projects/QuareTix.DB/PV3/PVDB3.sql) with the manufacturer and PV
 modules below dated DB_DATE, which the program's import (EntitiesAdapter.Import of an .sdf file)
 takes over. GET /db/<name> serves it, /info a line on what is offered. No release installer is
 served. Bound to 127.0.0.1:18084.
@@ -23,7 +23,7 @@ from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
 from urllib.parse import urlparse, parse_qs
 
 PORT = 18084
-SCHEMA = os.path.join(os.path.dirname(os.path.abspath(__file__)), "..", "..", "010_QuareTixDB", "src", "PV3", "PVDB3.sql")
+SCHEMA = os.path.join(os.path.dirname(os.path.abspath(__file__)), "..", "..", "projects", "QuareTix.DB", "PV3", "PVDB3.sql")
 
 PROGRAM = "QuareTix"  # the download= name of the program (CustomizationItem.ProgrammServerUpdateName)
 RELEASE = "1.0.0.0"   # the release offered

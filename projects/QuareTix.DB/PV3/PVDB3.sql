@@ -1,5 +1,5 @@
 -- The default user database of QuareTix: the tables of the product model PVDB3Context
--- (010_QuareTixDB/src/PV3/PVDB3.ssdl) and the rows the program expects in a new database.
+-- (projects/QuareTix.DB/PV3/PVDB3.ssdl) and the rows the program expects in a new database.
 -- GUIDs are stored as the 16 bytes of Guid.ToByteArray, as the program writes them.
 
 CREATE TABLE [BatterieCapacityCurrentPoints] (
