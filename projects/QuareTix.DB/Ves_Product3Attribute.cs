@@ -1343,7 +1343,7 @@ public partial class Ves_Product3Attribute : Attribute
             UnitID = 3, ProductID = 4,
             FieldDescription = Resource.KurzschlussstromBeiTeillast,
             FieldDefault = "4",
-            FieldUnit = SUnit_V,
+            FieldUnit = SUnit_A,
             FieldMax = float.MaxValue.ToString(),
             FieldMin = "0",
             FieldMask = "NNNNN,NN",

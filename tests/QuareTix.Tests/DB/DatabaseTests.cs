@@ -135,5 +135,16 @@ namespace QuareTix.Tests.DB
             Connect(FreshDatabase());
             Assert.ThrowsAny<Exception>(() => EntitiesAdapter.Instance().Import(other, false, null, checker));
         }
+
+        [Fact]
+        public void TheModulesPartLoadValuesCarryTheUnitsOfTheirQuantities()
+        {
+            // The module editor and the report's data sheet print each value with these units.
+            var fields = new Ves_Product3Attribute(Ves_Product3Attribute.Guid_PVMod).GetFieldInfo();
+            Func<string, string> unit = name => fields.Single(f => f.FieldName == name).FieldUnit;
+
+            Assert.Equal("V", unit("Uoc2"));
+            Assert.Equal("A", unit("Isc2"));
+        }
     }
 }
