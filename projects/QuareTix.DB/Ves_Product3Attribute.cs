@@ -1358,7 +1358,7 @@ public partial class Ves_Product3Attribute : Attribute
             UnitID = 4, ProductID = 4,
             FieldDescription = Resource.RS_SpannungImMPPBeiTeillast,
             FieldDefault = "25",
-            FieldUnit = SUnit_A,
+            FieldUnit = SUnit_V,
             FieldMax = float.MaxValue.ToString(),
             FieldMin = "0",
             FieldMask = "NNNNN,NN",
