@@ -1373,7 +1373,7 @@ public partial class Ves_Product3Attribute : Attribute
             UnitID = 2, ProductID = 4,
             FieldDescription = Resource.RS_StromImMPPBeiTeillast,
             FieldDefault = "3",
-            FieldUnit = SUnit_V,
+            FieldUnit = SUnit_A,
             FieldMax = float.MaxValue.ToString(),
             FieldMin = "0",
             FieldMask = "NNNNN,NN",

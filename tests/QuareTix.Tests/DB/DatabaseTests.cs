@@ -146,6 +146,7 @@ namespace QuareTix.Tests.DB
             Assert.Equal("V", unit("Uoc2"));
             Assert.Equal("A", unit("Isc2"));
             Assert.Equal("V", unit("Umpp2"));
+            Assert.Equal("A", unit("Impp2"));
         }
     }
 }
