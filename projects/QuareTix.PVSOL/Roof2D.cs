@@ -297,6 +297,10 @@ namespace QuareTix.PVSOL
 
             this.PolygonRoof2D.ProjektdatenRoof2D.AzimutDach = roof.Projektdaten.Azimut_Dach.ToFloat();
             this.PolygonRoof2D.ProjektdatenRoof2D.DachNeigung = roof.Projektdaten.DachNeigung.ToFloat();
+            this.PolygonRoof2D.ProjektdatenRoof2D.AnlagenArt = roof.Projektdaten.AnlagenArt.ToInt();
+            this.PolygonRoof2D.ProjektdatenRoof2D.AufstellwinkelPVModul = roof.Projektdaten.AufstellwinkelPVModul.ToFloat();
+            this.PolygonRoof2D.ProjektdatenRoof2D.HoehenWinkel = roof.Projektdaten.HoehenWinkel.ToFloat();
+            this.PolygonRoof2D.ProjektdatenRoof2D.DatumHoehenWinkel = Convert.ToDateTime(roof.Projektdaten.Datum, System.Globalization.CultureInfo.InvariantCulture);
 
             this.PolygonRoof2D.ResticedAreaList.Clear();
             this.PolygonRoof2D.RoofItem.Polygon.Clear();
@@ -333,6 +337,22 @@ namespace QuareTix.PVSOL
                         LoadRoofItemType(roofItem2D, allocationFieldItems.RoofItem);
                     }
                 }
+            }
+
+            if (roof.ReferencePVModule != null)
+            {
+                this.ReferencePVModule = new ReferencePVModule();
+                this.ReferencePVModule.AbstandModuleX = roof.ReferencePVModule.AbstandModuleX.ToFloat();
+                this.ReferencePVModule.AbstandModuleY = roof.ReferencePVModule.AbstandModuleY.ToFloat();
+                this.ReferencePVModule.Azimut = roof.ReferencePVModule.Azimut.ToFloat();
+                this.ReferencePVModule.Neigung = roof.ReferencePVModule.Neigung.ToFloat();
+                this.ReferencePVModule.Laengengrad = roof.ReferencePVModule.Laengengrad.ToFloat();
+                this.ReferencePVModule.Breitengrad = roof.ReferencePVModule.Breitengrad.ToFloat();
+                this.ReferencePVModule.ID = roof.ReferencePVModule.ID;
+                this.ReferencePVModule.PV_Power = roof.ReferencePVModule.PV_Power.ToFloat();
+                this.ReferencePVModule.PVModuleDescription = roof.ReferencePVModule.PVModuleDescription;
+                this.ReferencePVModule.FeldItemWidth = roof.ReferencePVModule.Width.ToFloat();
+                this.ReferencePVModule.FeldItemHeight = roof.ReferencePVModule.Height.ToFloat();
             }
         }
     }

@@ -118,5 +118,32 @@ namespace QuareTix.Tests.PVSOL
             Assert.True(area.IsBlocked);
             Assert.Equal(3f, Assert.Single(area.Polygon).Y);
         }
+
+        [Fact]
+        public void RoofsProjectValuesAndReferenceModuleAreReadBackAsSaved()
+        {
+            var roof = new PolygonRoof2D();
+            roof.ProjektdatenRoof2D.Gamma = 30f;
+            roof.ProjektdatenRoof2D.HoehenWinkel = 16.5f;
+            roof.ProjektdatenRoof2D.DatumHoehenWinkel = new DateTime(2001, 12, 21, 12, 0, 0);
+            roof.ProjektdatenRoof2D.AnlagenArt = 2;
+            var module = new ReferencePVModule { ID = Guid.NewGuid(), PVModuleDescription = "SW 250", PV_Power = 0.25f, FeldItemWidth = 1f, FeldItemHeight = 1.65f, Azimut = 180f, Neigung = 30f, Breitengrad = 52.5f };
+            string file = Path.GetTempFileName();
+            new Roof2DPersistierung(roof, module).Save(file);
+
+            var loaded = new PolygonRoof2D();
+            var persistence = new Roof2DPersistierung(loaded, null);
+            persistence.Load(file);
+            File.Delete(file);
+
+            Assert.Equal(30f, loaded.ProjektdatenRoof2D.Gamma);
+            Assert.Equal(16.5f, loaded.ProjektdatenRoof2D.HoehenWinkel);
+            Assert.Equal(new DateTime(2001, 12, 21, 12, 0, 0), loaded.ProjektdatenRoof2D.DatumHoehenWinkel);
+            Assert.Equal(2, loaded.ProjektdatenRoof2D.AnlagenArt);
+            Assert.Equal(module.ID, persistence.ReferencePVModule.ID);
+            Assert.Equal("SW 250", persistence.ReferencePVModule.PVModuleDescription);
+            Assert.Equal(1.65f, persistence.ReferencePVModule.FeldItemHeight);
+            Assert.Equal(52.5f, persistence.ReferencePVModule.Breitengrad);
+        }
     }
 }
