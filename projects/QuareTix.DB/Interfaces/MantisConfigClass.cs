@@ -41,8 +41,9 @@ namespace QuareTix.Interfaces
             };
 
 
-            // No transport or message security, so requests and credentials travel as plain HTTP.
-            binding.Security.Mode = BasicHttpSecurityMode.None;
+            // An https address gets transport security (TLS with the certificate and host checked);
+            // only an http address, such as the local replacement's, travels as plain HTTP.
+            binding.Security.Mode = URL.Uri.Scheme == Uri.UriSchemeHttps ? BasicHttpSecurityMode.Transport : BasicHttpSecurityMode.None;
             return binding;
         }
 
