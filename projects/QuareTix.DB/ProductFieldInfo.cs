@@ -242,7 +242,8 @@ public class ProductFieldInfo : IProductFieldInfo
     }
 
     /// <summary>
-    /// Same steps as ValueGUI with the same calls, so both directions run the identical conversion.
+    /// Converts a value shown in the GUI back to the stored unit: the unit ValueGUI shows in (the
+    /// pinned one, else the one of the current system) is converted back to the basic unit.
     /// </summary>
     public String ValueBasic(string vGUI)
     {
@@ -253,8 +254,8 @@ public class ProductFieldInfo : IProductFieldInfo
         Guid g;
         Guid unitGuid = Guid.Empty;
         if (UnitDictionary.TryGetValue(UnitExtension.Instance.CurrentSystem, out g))
-            return UnitExtension.Instance.ValueFIX(f, vKomma[vKomma.Length - 1].ToString().Length, UnitGroupID, g).ToString();
-        else
-            return UnitExtension.Instance.Value(f, vKomma[vKomma.Length - 1].ToString().Length, UnitGroupID, ref unitGuid).ToString();
+            return Math.Round(UnitExtension.Instance.GetBasicValue(f, g), vKomma[vKomma.Length - 1].ToString().Length).ToString();
+        UnitExtension.Instance.Value(f, 0, UnitGroupID, ref unitGuid);
+        return Math.Round(UnitExtension.Instance.GetBasicValue(f, unitGuid), vKomma[vKomma.Length - 1].ToString().Length).ToString();
     }
 }

@@ -135,5 +135,15 @@ namespace QuareTix.Tests.DB
             Connect(FreshDatabase());
             Assert.ThrowsAny<Exception>(() => EntitiesAdapter.Instance().Import(other, false, null, checker));
         }
+
+        /// <summary>A value edited in the unit shown (kW) is stored in the field's basic unit (W).</summary>
+        [Fact]
+        public void AFieldValueEditedInTheUnitShownIsStoredInItsBasicUnit()
+        {
+            ProductFieldInfo field = new ProductFieldInfo { UnitGroupID = VES_UnitGroups.Leistung };
+
+            Assert.Equal("5", field.ValueGUI("5000"));
+            Assert.Equal("5000", field.ValueBasic("5"));
+        }
     }
 }
