@@ -73,7 +73,7 @@ namespace QuareTix.DB
         throw new ArgumentNullException("entityKey");
       }
 
-      ObjectContext context = null;
+      ObjectContext context = PV3.EntitiesAdapter.Instance().Context;
       T retEntity;
 
       // -- Try to get from local context first--

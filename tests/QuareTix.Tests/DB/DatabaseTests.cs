@@ -1,5 +1,6 @@
 using System;
 using System.Data.Entity;
+using System.Data.Entity.Core;
 using System.Data.SqlServerCe;
 using System.IO;
 using System.Linq;
@@ -134,6 +135,31 @@ namespace QuareTix.Tests.DB
             Assert.False(checker.DBHasAllowedVersion(other));
             Connect(FreshDatabase());
             Assert.ThrowsAny<Exception>(() => EntitiesAdapter.Instance().Import(other, false, null, checker));
+        }
+
+        /// <summary>A new product whose reference names a stored row by its key only gets that row.</summary>
+        [Fact]
+        public void AnAddedProductLoadsAReferenceGivenByItsKey()
+        {
+            PVDB3Context shared = EntitiesAdapter.Instance().Context;
+            PVDB3Context context = PVDB3Context.NewInstance(FreshDatabase());
+            EntitiesAdapter.Instance().Context = context;
+            Products_Generator generator = new Products_Generator { ID = Guid.NewGuid() };
+            context.Products.AddObject(generator);
+            generator.FuelsReference.EntityKey = new EntityKey("PVDB3Context.Fuels", "ID", DBProductTypeInfo.DieselID);
+
+            // The later tests go on with the shared context as it was.
+            try
+            {
+                typeof(EntitiesAdapter).Assembly.GetType("QuareTix.DB.EntityReferenceExtensions").GetMethod("EnsureLoaded")
+                    .MakeGenericMethod(typeof(Fuels)).Invoke(null, new object[] { generator.FuelsReference, generator });
+            }
+            finally
+            {
+                EntitiesAdapter.Instance().Context = shared;
+            }
+
+            Assert.Equal("Diesel", generator.Fuels.Name);
         }
 
         /// <summary>A value edited in the unit shown (kW) is stored in the field's basic unit (W).</summary>
