@@ -115,7 +115,12 @@ namespace QuareTix.DB.PV {
         {
           string containerName = typeof(PVEntities).Name;
           List<T> entListRetVal = new List<T>();
-          string commandText = String.Format("SELECT VALUE entity FROM {0}.{1} AS entity WHERE entity.UpdatedAt > @Datum", containerName, aEntityType.Name);
+          // The entity set holds the type's root class (Products holds modules and inverters);
+          // OFTYPE keeps the entities of the type asked for.
+          Type rootType = aEntityType;
+          while (rootType.BaseType != typeof(EntityObject))
+            rootType = rootType.BaseType;
+          string commandText = String.Format("SELECT VALUE entity FROM OFTYPE({0}.{1}, {2}) AS entity WHERE entity.UpdatedAt > @Datum", containerName, EntityFrameworkExtensionMethods.GetEntitySetName(rootType.Name, this), aEntityType.FullName);
           ObjectQuery<T> entList = CreateQuery<T>(commandText, new ObjectParameter("Datum", dt));
           foreach (T e in entList)
           {

@@ -1,12 +1,14 @@
 using System;
 using System.Data.Entity;
 using System.Data.Entity.Core;
+using System.Data.Entity.Core.EntityClient;
 using System.Data.SqlServerCe;
 using System.IO;
 using System.Linq;
 using QuareTix.Common;
 using QuareTix.DB;
 using DBVersionChecker = QuareTix.DB.PV.DBVersionChecker;
+using PVEntities = QuareTix.DB.PV.PVEntities;
 using QuareTix.DB.PV3;
 using Xunit;
 
@@ -160,6 +162,28 @@ namespace QuareTix.Tests.DB
             }
 
             Assert.Equal("Diesel", generator.Fuels.Name);
+        }
+
+        /// <summary>The old product model lists the companies changed since a date.</summary>
+        [Fact]
+        public void TheOldModelListsTheCompaniesChangedSinceADate()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "QuareTix-" + Guid.NewGuid().ToString("N") + ".sdf");
+            using (PVEntities old = new PVEntities(new EntityConnectionStringBuilder
+            {
+                Provider = "System.Data.SQLite",
+                Metadata = "res://*/PVEntities.csdl|res://*/PVEntities.ssdl|res://*/PVEntities.msl",
+                ProviderConnectionString = "data source=" + file
+            }.ToString()))
+            {
+                old.ExecuteStoreCommand("CREATE TABLE Companies (ID uniqueidentifier NOT NULL PRIMARY KEY, IsUserDefined bit, Version int, Name nvarchar NOT NULL, Description nvarchar, UpdatedAt datetime NOT NULL, ShortName nvarchar, Webseite nvarchar, CreatedAt datetime NOT NULL, UpdatedBy nvarchar, CreatedBy nvarchar NOT NULL)");
+                QuareTix.DB.PV.Company company = old.NewCompany(Guid.NewGuid());
+                company.Name = "Maker";
+                old.AddToCompanies(company);
+                old.SaveChanges();
+
+                Assert.Equal("Maker", old.GetEntitiesByDateTime<QuareTix.DB.PV.Company>(DateTime.Now.AddDays(-1), typeof(QuareTix.DB.PV.Company)).Single().Name);
+            }
         }
 
         /// <summary>A value edited in the unit shown (kW) is stored in the field's basic unit (W).</summary>
