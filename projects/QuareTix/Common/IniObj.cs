@@ -1074,10 +1074,10 @@ namespace QuareTix.Common
                     if (xAttr.Name == "Bildpfad")
                     {
                         this.Bildpfad = xAttr.Value.ToString();
-                    }
-                    if (IsDefault)
-                    {
-                        this.Bildpfad = ConfigManager.Instance.AlternativeImages + this.Bildpfad;
+                        if (IsDefault)
+                        {
+                            this.Bildpfad = ConfigManager.Instance.AlternativeImages + this.Bildpfad;
+                        }
                     }
                 }
             }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Xml.Linq;
 using QuareTix.Common;
 using QuareTix.PVexpress.Deklarationen;
 using Xunit;
@@ -51,6 +52,16 @@ namespace QuareTix.Tests.Program
                 Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", oldHome);
                 Directory.Delete(home, true);
             }
+        }
+
+        /// <summary>The default ini's logo path is relative to the program's image folder.</summary>
+        [Fact]
+        public void TheDefaultLogoPathIsPrefixedWithTheImageFolderOnce()
+        {
+            var user = new IniObj.Benutzerdaten();
+            user.Load(new XElement("Benutzer", new XAttribute("Unternehmen", "Sonne"), new XAttribute("Bildpfad", "Logo.png"), new XAttribute("Land", "DE")), true);
+
+            Assert.Equal(ConfigManager.Instance.AlternativeImages + "Logo.png", user.Bildpfad);
         }
     }
 }
