@@ -366,9 +366,8 @@ namespace QuareTix.PVexpress.Deklarationen
 				fileName = value;
 
 				// The recent-projects list is touched only when the name is non-null, non-empty
-				// and does not end with the project extension; every other value just sets the
-				// field.
-				if ((fileName != null) && (fileName != "") && (!fileName.EndsWith(Common.PVStartupDirectories.Instance.ProjectExtension)))
+				// and ends with the project extension; every other value just sets the field.
+				if ((fileName != null) && (fileName != "") && (fileName.EndsWith(Common.PVStartupDirectories.Instance.ProjectExtension)))
 				{
 					List<string> l = IniObj.Instance.RecentProjects;
 					// Removing before inserting keeps each path at most once, so reopening a

@@ -4,6 +4,7 @@ using System.Data.SqlServerCe;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using QuareTix.Common;
 using DBQuareTixDefaults = QuareTix.DB.PV.DBQuareTixDefaults;
 using QuareTix.DB.PV3;
 using QuareTix.PVexpress.Deklarationen;
@@ -198,6 +199,21 @@ namespace QuareTix.Tests.Program
 
             Assert.Equal(36, ModelClass.Instance.PVModule.Modulfelder.Single().Modulanzahl.Value);
             Assert.False(Directory.Exists(Path.Combine(photos, "Ansicht")));
+        }
+
+        /// <summary>A project file the model is named after, as on saving or opening it, comes
+        /// first in the recent projects of the welcome page.</summary>
+        [Fact]
+        public void AProjectFileTheModelIsNamedAfterComesFirstInTheRecentProjects()
+        {
+            ProgramDatabase.Connect();
+            string file = Path.Combine(Path.GetTempPath(), "QuareTix-" + Guid.NewGuid().ToString("N") + ".pvprj");
+
+            ModelClass.Instance.FileName = file;
+            string first = IniObj.Instance.RecentProjects.FirstOrDefault();
+            ModelClass.Instance.FileName = null;
+
+            Assert.Equal(file, first);
         }
 
         /// <summary>Of two wirings alike but for their efficiency loss, the automatic wiring's
