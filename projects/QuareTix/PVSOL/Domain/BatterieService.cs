@@ -157,10 +157,7 @@ namespace QuareTix.PVSOL.Domain
             //umrechnen die Maße in Millimeter
             dto.Width = dto.Width * 1000;
             dto.Height = dto.Height * 1000;
-            // Length is scaled to millimetres only when it is 1 or more; a stored length below 1
-            // is shown unchanged, while the save path always divides by 1000, so such a value does
-            // not survive a load and save unchanged.
-            dto.Length = dto.Length < 1 ? dto.Length : dto.Length * 1000;
+            dto.Length = dto.Length * 1000;
 
             //Umwandeln die Faktoren in Prozent
             dto.Selfdischarge = dto.Selfdischarge * 100;

@@ -191,6 +191,18 @@ namespace QuareTix.Tests.Program.Library
             Assert.Contains(generator.SelectedFuelID, generator.AvailableFuels.Keys);
         }
 
+        /// <summary>The battery edit's view model shows the sizes, stored in metres, in millimetres,
+        /// as its save divides them by 1000.</summary>
+        [Fact]
+        public void TheBatteryEditShowsTheSizesInMillimetres()
+        {
+            var service = new QuareTix.PVSOL.Domain.BatterieService(EntitiesAdapter.Instance().Context);
+
+            DBBatterieViewModel battery = service.GetBatterieViewModel(DBQuareTixDefaults.Bat);
+
+            Assert.Equal(new[] { 380.0, 205, 385 }, new[] { battery.Length, battery.Width, battery.Height }.Select(v => Math.Round(v, 6)));
+        }
+
         [Fact]
         public void NewIsRefusedWhileTheProgramIsNotRegistered()
         {
