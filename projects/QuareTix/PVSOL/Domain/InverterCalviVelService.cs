@@ -149,9 +149,9 @@ namespace QuareTix.PVSOL.Domain
         }
 
         /// <summary>
-        /// Replaces every tracker after index 0 with a copy of tracker 0, keeping only Postion
-        /// equal to its list index. A list with one entry is left unchanged, and an empty list
-        /// throws.
+        /// Replaces every tracker after index 0 with a copy of tracker 0, keeping only its own ID
+        /// and Postion equal to its list index. A list with one entry is left unchanged, and an
+        /// empty list throws.
         /// </summary>
         public void EqualizeAllMppTrackerValues(DB.PV.DbInverterCalviVelViewModel dbBatterieViewModel)
         {
@@ -162,6 +162,7 @@ namespace QuareTix.PVSOL.Domain
             for (var i = 1; i < dbBatterieViewModel.MppTracker.Count; i++)
             {
                 QuareTix.DB.PV.DBMppTracker mppTracker = AutoMapper.Mapper.Map<DB.PV.DBMppTracker, DB.PV.DBMppTracker>(master);
+                mppTracker.ID = dbBatterieViewModel.MppTracker[i].ID;
                 mppTracker.Postion = i;
                 dbBatterieViewModel.MppTracker[i] = mppTracker;
             }

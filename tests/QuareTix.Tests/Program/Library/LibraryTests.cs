@@ -203,6 +203,21 @@ namespace QuareTix.Tests.Program.Library
             Assert.Equal(new[] { 380.0, 205, 385 }, new[] { battery.Length, battery.Width, battery.Height }.Select(v => Math.Round(v, 6)));
         }
 
+        /// <summary>The inverter edit's equalizing of its MPP trackers, as its button runs it: the
+        /// trackers take the first one's values and keep ids of their own, the keys of their rows.</summary>
+        [Fact]
+        public void EqualizedMppTrackersKeepIdsOfTheirOwn()
+        {
+            var service = new QuareTix.PVSOL.Domain.InverterCalviVelService(EntitiesAdapter.Instance().Context);
+            DbInverterCalviVelViewModel inverter = service.GetInverterCalviVelViewModel(DBQuareTixDefaults.InvCalviVel);
+            inverter.NumberOfMppTracker = 3;
+            service.SetNumberOfMPPTRacker(inverter);
+
+            service.EqualizeAllMppTrackerValues(inverter);
+
+            Assert.Equal(3, inverter.MppTracker.Select(m => m.ID).Distinct().Count());
+        }
+
         [Fact]
         public void NewIsRefusedWhileTheProgramIsNotRegistered()
         {
