@@ -91,7 +91,7 @@ namespace QuareTix.PVexpress.Deklarationen
                 // missing from the database and was replaced by a default product. In that case
                 // the import still completes.
                 retVal = -1;
-                p = EntitiesAdapter.Instance().Context.Products.OfType<Products_PVModule>().First(u => u.ID.Equals("DefaultModul"));
+                p = EntitiesAdapter.Instance().Context.Products.OfType<Products_PVModule>().First(u => u.ID.Equals(DBQuareTixDefaults.PvModule));
                 xml.PVModule[0].ModulID = p.ID.ToString();
                 MeteoIDList.Add(p.ID);
             }
