@@ -110,7 +110,7 @@ namespace QuareTix.PVexpress.Deklarationen
                     {
                         retVal = -1;
                         k = EntitiesAdapter.Instance().Context.Products.OfType<Products_PVInvCalviVeln>().
-                            First(x => x.ID.Equals(DBProductTypeInfo.InvCalviVelID));
+                            First(x => x.ID.Equals(DBQuareTixDefaults.InvCalviVel));
                         u.InverterID = k.ID.ToString();
                     }
                     // Keeps only as many MPP entries as the resolved inverter has trackers. For
