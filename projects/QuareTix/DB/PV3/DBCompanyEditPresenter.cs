@@ -191,11 +191,11 @@ namespace QuareTix.DB.PV3
 		{
 			//create a new Company object
 			ICompany new_Company = IProductRepository.NewCompany();
-            // Selecting the new company before the tables are rebuilt means PV_Company points at
-            // it when the view refreshes.
-            SelectedCompanyID = new_Company.ID;
             //Add the new Company in Favorites
             IProductRepository.AddCompanyToFavorites(new_Company.ID);
+            // Selecting the new company, once it is a favourite, before the tables are rebuilt
+            // means PV_Company points at it when the view refreshes.
+            SelectedCompanyID = new_Company.ID;
 			FillCompanyTable();
 			_IDBCompanyEditView.CompanyName = new_Company.Name;
 			_IDBCompanyEditView.SelectCompany(new_Company.ID);
@@ -218,11 +218,11 @@ namespace QuareTix.DB.PV3
             
             //copy the new Company
             ICompany new_Company = IProductRepository.CopyCompany(PV_Company);
-            //Choose the new Company
-            SelectedCompanyID = new_Company.ID;
-
             //Add the new Company in Favorites
             IProductRepository.AddCompanyToFavorites(new_Company.ID);
+
+            //Choose the new Company
+            SelectedCompanyID = new_Company.ID;
 			
 			//Refresh the Company Table
 			FillCompanyTable();

@@ -155,6 +155,25 @@ namespace QuareTix.Tests.Program.Library
             Assert.False(EntitiesAdapter.Instance().Context.CompanySet.Any(c => c.ID == made));
         }
 
+        /// <summary>A company copied in the company dialog while it lists the favourites only is
+        /// the one the dialog then shows.</summary>
+        [Fact]
+        public void ACompanyCopiedWhileOnlyFavouritesAreListedIsTheOneShown()
+        {
+            var presenter = new DBCompanyEditPresenter(modules);
+            using (var dialog = new FormCompanyEdit(presenter))
+            {
+                presenter.IDBCompanyEditView = dialog;
+                presenter.Initialize();
+                presenter.OnlyFavorites = true;
+
+                presenter.CopyCompany();
+
+                Assert.Equal(modules.GetCompanyFromID(presenter.SelectedCompanyID).Name, Find<TextBox>(dialog).Text);
+                Assert.True(presenter.CanEditCompany);
+            }
+        }
+
         /// <summary>The module edit's calculation of the efficiency from the MPP values and the size,
         /// on the presenter and form as LoadPVModuleEditView joins them: shown in percent,
         /// stored as a fraction like the database's modules.</summary>
