@@ -91,7 +91,7 @@ namespace QuareTix.PVexpress.Deklarationen
                 // missing from the database and was replaced by a default product. In that case
                 // the import still completes.
                 retVal = -1;
-                p = EntitiesAdapter.Instance().Context.Products.OfType<Products_PVModule>().First(u => u.ID.Equals("DefaultModul"));
+                p = EntitiesAdapter.Instance().Context.Products.OfType<Products_PVModule>().First(u => u.ID.Equals(DBQuareTixDefaults.PvModule));
                 xml.PVModule[0].ModulID = p.ID.ToString();
                 MeteoIDList.Add(p.ID);
             }
@@ -110,7 +110,7 @@ namespace QuareTix.PVexpress.Deklarationen
                     {
                         retVal = -1;
                         k = EntitiesAdapter.Instance().Context.Products.OfType<Products_PVInvCalviVeln>().
-                            First(x => x.ID.Equals(DBProductTypeInfo.InvCalviVelID));
+                            First(x => x.ID.Equals(DBQuareTixDefaults.InvCalviVel));
                         u.InverterID = k.ID.ToString();
                     }
                     // Keeps only as many MPP entries as the resolved inverter has trackers. For

@@ -155,6 +155,25 @@ namespace QuareTix.Tests.Program.Library
             Assert.False(EntitiesAdapter.Instance().Context.CompanySet.Any(c => c.ID == made));
         }
 
+        /// <summary>A company copied in the company dialog while it lists the favourites only is
+        /// the one the dialog then shows.</summary>
+        [Fact]
+        public void ACompanyCopiedWhileOnlyFavouritesAreListedIsTheOneShown()
+        {
+            var presenter = new DBCompanyEditPresenter(modules);
+            using (var dialog = new FormCompanyEdit(presenter))
+            {
+                presenter.IDBCompanyEditView = dialog;
+                presenter.Initialize();
+                presenter.OnlyFavorites = true;
+
+                presenter.CopyCompany();
+
+                Assert.Equal(modules.GetCompanyFromID(presenter.SelectedCompanyID).Name, Find<TextBox>(dialog).Text);
+                Assert.True(presenter.CanEditCompany);
+            }
+        }
+
         /// <summary>The module edit's calculation of the efficiency from the MPP values and the size,
         /// on the presenter and form as LoadPVModuleEditView joins them: shown in percent,
         /// stored as a fraction like the database's modules.</summary>
@@ -189,6 +208,33 @@ namespace QuareTix.Tests.Program.Library
             DBGeneratorViewModel generator = service.GetGeneratorViewModel(DBQuareTixDefaults.Generator);
 
             Assert.Contains(generator.SelectedFuelID, generator.AvailableFuels.Keys);
+        }
+
+        /// <summary>The battery edit's view model shows the sizes, stored in metres, in millimetres,
+        /// as its save divides them by 1000.</summary>
+        [Fact]
+        public void TheBatteryEditShowsTheSizesInMillimetres()
+        {
+            var service = new QuareTix.PVSOL.Domain.BatterieService(EntitiesAdapter.Instance().Context);
+
+            DBBatterieViewModel battery = service.GetBatterieViewModel(DBQuareTixDefaults.Bat);
+
+            Assert.Equal(new[] { 380.0, 205, 385 }, new[] { battery.Length, battery.Width, battery.Height }.Select(v => Math.Round(v, 6)));
+        }
+
+        /// <summary>The inverter edit's equalizing of its MPP trackers, as its button runs it: the
+        /// trackers take the first one's values and keep ids of their own, the keys of their rows.</summary>
+        [Fact]
+        public void EqualizedMppTrackersKeepIdsOfTheirOwn()
+        {
+            var service = new QuareTix.PVSOL.Domain.InverterCalviVelService(EntitiesAdapter.Instance().Context);
+            DbInverterCalviVelViewModel inverter = service.GetInverterCalviVelViewModel(DBQuareTixDefaults.InvCalviVel);
+            inverter.NumberOfMppTracker = 3;
+            service.SetNumberOfMPPTRacker(inverter);
+
+            service.EqualizeAllMppTrackerValues(inverter);
+
+            Assert.Equal(3, inverter.MppTracker.Select(m => m.ID).Distinct().Count());
         }
 
         [Fact]
