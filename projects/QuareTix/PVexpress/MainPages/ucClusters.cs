@@ -430,11 +430,12 @@ namespace QuareTix.PVexpress.MainPages
 
         private void ValidateUserControl()
         {
-            // The editor is reloaded only when it is not already shown.
+            // The editor is reloaded for the selected cluster; it is put in the panel only when it
+            // is not already shown.
+            EditBatterie.Load(SelectedCluster);
             if (!(split.Panel2.Controls.Contains(EditBatterie)))
             {
                 split.Panel2.Controls.Clear();
-                EditBatterie.Load(SelectedCluster);
                 split.Panel2.Controls.Add(EditBatterie);
             }
         }

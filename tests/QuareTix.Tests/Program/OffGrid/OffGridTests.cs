@@ -161,6 +161,32 @@ namespace QuareTix.Tests.Program.OffGrid
             });
         }
 
+        /// <summary>A second cluster of four blocks, one string: the battery editor, shown for the
+        /// first cluster, shows the second's string once its node is selected.</summary>
+        [Fact]
+        public void TheBatteryEditorShowsTheClusterSelectedNext()
+        {
+            OffGridWindow((form, next) =>
+            {
+                ClusterkonfigurationModel clusters = ModelClass.Instance.Clusterkonfiguration;
+                ClusterModel other = new ClustersPresenter(null, clusters).CopyCluster(clusters.Clusters[0]);
+                other.AnzahlBatt.Value = 4;
+                clusters.Clusters.Add(other);
+                ((Button)form.PnNavigation.Controls.Find("btnBack", true).Single()).PerformClick();
+                Application.DoEvents();
+                var page = Assert.IsType<ucClusters>(form.M_CurrentView);
+                typeof(ucClusters).GetMethod("LoadTreeview", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, null);
+                var tree = (global::Infragistics.Win.UltraWinTree.UltraTree)page.Controls.Find("ultraTreeClusters", true).Single();
+                tree.Nodes[0].Nodes[0].Selected = true;
+                Control strings = page.Controls.Find("BattStraenge", true).Single();
+                Assert.Equal(clusters.Clusters[0].AnzahlBattStraenge.ToString(), strings.Text);
+                Assert.NotEqual("1", strings.Text);
+                tree.Nodes[0].Nodes[1].Selected = true;
+                Assert.Equal("1", strings.Text);
+                clusters.Clusters.Remove(other);
+            });
+        }
+
         /// <summary>Four battery blocks under cable losses of 100 %: the engine stops the simulation
         /// on the battery's voltage breakdown, and its warning reaches the status bar.</summary>
         [Fact]
