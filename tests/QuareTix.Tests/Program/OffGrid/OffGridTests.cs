@@ -226,6 +226,17 @@ namespace QuareTix.Tests.Program.OffGrid
             });
         }
 
+        /// <summary>A cluster of the automatic wiring with four blocks in series and two strings
+        /// in parallel shows them as 2P4S, eight in all.</summary>
+        [Fact]
+        public void AnAutomaticWiringClusterShowsItsParallelAndSeriesBlocks()
+        {
+            var cluster = new QuareTix.Source.Deklarationen.Entities.Cluster(1, new QuareTix.PVSOL.Entities.BatterieInvDb2Calc(), 4, 2,
+                new QuareTix.PVSOL.Entities.BatterieDb2Calc(), 1, 1);
+            using (var wiring = new QuareTix.Source.GarroTix.GUI_Elements.Verschaltung.BidiInvClusterWiring(cluster))
+                Assert.Equal("2P4S(8)", wiring.Controls.Find("BatteryNumber", true).Single().Text);
+        }
+
         /// <summary>A database whose battery inverters all take 230 V, three phases and ten times
         /// the default loads: the automatic wiring offers three equal clusters, and OK puts them in
         /// place of the project's cluster, each under its own name.</summary>

@@ -19,9 +19,9 @@ namespace QuareTix.Source.GarroTix.GUI_Elements.Verschaltung {
 
             BidiWRNumber.Text = Bidicluster.AnzahlWR.ToString();
             BidiWRType.Text = Bidicluster.WRType.Name;
-            // Shows Battnumber_Serie, "P", Battnumber_Parallel, "S" and their product, e.g. 2 and
-            // 5 give "2P5S(10)".
-            BatteryNumber.Text = Bidicluster.Battnumber_Serie + @"P" + Bidicluster.Battnumber_Parallel + "S(" + Bidicluster.Battnumber_Serie*Bidicluster.Battnumber_Parallel + ")";
+            // Shows Battnumber_Parallel, "P", Battnumber_Serie, "S" and their product, e.g. 5 in
+            // series and 2 parallel give "2P5S(10)".
+            BatteryNumber.Text = Bidicluster.Battnumber_Parallel + @"P" + Bidicluster.Battnumber_Serie + "S(" + Bidicluster.Battnumber_Serie*Bidicluster.Battnumber_Parallel + ")";
             BatteryType.Text = Bidicluster.BattType.Name;
             Clusteranzahl.Text = Bidicluster.Haeufigkeit + "x";
         }
