@@ -112,6 +112,11 @@ namespace QuareTix.Simulation {
                     }
                     timeStepReduction = SimulateTimeStep();
                 }
+                if (this.componentStopsSimulation) {
+                    // A stop in the step repeated with a smaller size ends the simulation as well
+                    this.Logging();
+                    return;
+                }
                 // Approve Above simulation and go forward
                 foreach (Connection connection in simulatedPlant.Connections) {
                     // Every connection must have a fresh value before time moves on; otherwise a
