@@ -361,6 +361,7 @@ namespace QuareTix.SimulationElectricalSystems
             {
                 Ur = Ri * Ibatt;
                 Uc = 0;
+                nextReqStepsize = info.LogInterval;
                 RequestTimeStepReduction = false;
             }
             Ubatt = U0 - Ur - Uc;

@@ -31,6 +31,14 @@ namespace QuareTix.Tests.Simulation
             public List<IStateVariable> StateVariableInterfaces { get; } = new List<IStateVariable>();
         }
 
+        class Var : IStateVariable
+        {
+            public Var(string name, string value) { Name = name; InitialValueString = value; }
+            public string Name { get; }
+            public string InitialValueString { get; }
+            public bool Logging => false;
+        }
+
         class Comp : IComponent
         {
             public Comp(string name, string type, params Par[] parameters)
@@ -193,6 +201,34 @@ namespace QuareTix.Tests.Simulation
             Assert.NotEmpty(SimulationFrameworkManager.ComponentsInfo(typeof(SimulationFrameworkManager).Assembly));
         }
 
+        // A 48 V bank of the default database's 12 V lead acid block, without the dynamic voltage
+        // model, feeds a 100 W consumer for a day. It asks for no step below the log interval: after
+        // the first step, cut to the minimum of a minute at start-up, one step reaches the start and
+        // 24 steps of an hour the day's end, not 1500 steps of a minute.
+        [Fact]
+        public void ABatteryWithoutDynamicsLetsADayRunInHourlySteps()
+        {
+            Comp batterie = new Comp("Batterie", "Batterie_U", new Par("Dynamisch", "False"), new Par("ReihenBatterien", "4"),
+                new Par("ParallelBatterien", "1"), new Par("Bauart", "2"), new Par("Gitterbauart", "1"), new Par("Technologie", "1"),
+                new Par("Norm", "1"), new Par("LadeWK", "0.8"), new Par("EntladeWK", "0.9"), new Par("Selbstentladung", "0.01"),
+                new Par("I_x", "0.16;0.5;5;10;100;1000"), new Par("C_y", "20.7;41.5;93;105.3;139;143.5"), new Par("ReihenZellen", "6"),
+                new Par("ParallelZellen", "2"), new Par("U0_nenn", "2"), new Par("Ri_nenn", "0.0028"), new Par("m", "74.7"),
+                new Par("Hoehe", "0.385"), new Par("Laenge", "0.38"), new Par("Breite", "0.205"), new Par("Zyklen", "1000"));
+            batterie.StateVariableInterfaces.AddRange(new IStateVariable[] { new Var("SOC", "0.8"), new Var("SOH", "1"), new Var("T", "20") });
+            PlantDesc plant = new PlantDesc();
+            plant.ComponentInterfaces.Add(batterie);
+            plant.ComponentInterfaces.Add(new Comp("Last", "VerbraucherZeitreiheP", new Par("zeitReihe", "0"), new Par("verbrauch", "100")));
+            plant.ConnectionInterfaces.Add(new Con("Batterie", "Inn", "Last", "InU"));
+            plant.ConnectionInterfaces.Add(new Con("Last", "OutI", "Batterie", "I"));
+            SimulationFrameworkManager manager = new SimulationFrameworkManager();
+            manager.LoadSystem(plant, new Infos());
+            int steps = 0;
+            manager.OnSimStep = percent => steps++;
+
+            manager.StartSimulation();
+
+            Assert.Equal(1 + 1 + 24, steps);
+        }
 
         [Fact]
         public void UnknownComponentTypeFailsToLoad()
