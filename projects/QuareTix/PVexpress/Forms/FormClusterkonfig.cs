@@ -589,9 +589,10 @@ namespace QuareTix.PVexpress.Forms
         /// </summary>
         private void SetlanzahlBattText()
         {
-            // Rebuilds the filtered ID list only when its size differs from the stored last
-            // selection. It keeps those stored IDs that the current battery filter still returns.
-            if (DatabaseWrapper.Instance.FilteredList.Count != IniObj.Instance.LastBatIDs.Count)
+            // Rebuilds the filtered ID list when it differs from the stored last selection (the
+            // wiring dialog leaves its inverters in it). It keeps those stored IDs that the current
+            // battery filter still returns.
+            if (!DatabaseWrapper.Instance.FilteredList.SequenceEqual(IniObj.Instance.LastBatIDs))
             {
                 var repository = ProductRepositoryFactory.GetRepositoryForProductType<Products_PVBattery>();
                 repository.EnhancedConstraints = DatabaseWrapper.Instance.GetFilter(true);

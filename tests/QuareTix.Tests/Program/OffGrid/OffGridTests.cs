@@ -215,6 +215,9 @@ namespace QuareTix.Tests.Program.OffGrid
                 // user's choice of batteries to search with.
                 System.IO.File.Copy(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PVDB3.sdf"), ConfigManager.Instance.GetUserDatabase(), true);
                 IniObj.Instance.LastBatIDs = new List<Guid> { ModelClass.Instance.Clusterkonfiguration.Clusters[0].Batterie.BatterieID };
+                // The wiring dialog leaves the inverters it searched with in the shared filter list.
+                Type wrapper = typeof(FormMain).Assembly.GetType("QuareTix.PVexpress.Deklarationen.DatabaseWrapper");
+                wrapper.GetProperty("FilteredList").SetValue(wrapper.GetProperty("Instance").GetValue(null), new List<Guid> { DBQuareTixDefaults.InvCalviVel });
                 int offered = 0;
                 FormsTests.ShowAndAct<FormClusterkonfig>(() => { ((Button)form.Controls.Find("bKonfiguration", true).Single()).PerformClick(); return true; }, dialog =>
                 {
