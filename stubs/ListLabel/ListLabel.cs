@@ -2,7 +2,7 @@
 // the variables, the tables and the records of fields it is handed, as plain text, to the file
 // where the preview or the export would go. Preview files take the name the program sets as
 // preview file name (option 46) in the preview temp path, with the extension ".ll"; an export
-// goes to the file named by its "Filename" parameter, in the folder its "Format" parameter names.
+// goes to the file named by its "Filename" parameter, in the folder its "Path" parameter names.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -174,7 +174,7 @@ namespace combit.ListLabel13
             else
             {
                 string folder;
-                exportParameters.TryGetValue("Format", out folder);
+                exportParameters.TryGetValue("Path", out folder);
                 file = Path.Combine(folder ?? "", exportParameters["Filename"]);
                 output.Insert(0, "Export: " + exportFormat + Environment.NewLine);
             }

@@ -346,7 +346,7 @@ namespace QuareTix.Report
 
             ListLabelObj.IncrementalPreview = true;
 
-            ListLabelObj.Core.LlXSetParameter(LlExtensionType.Export, "Format", "Format", Dir);
+            ListLabelObj.Core.LlXSetParameter(LlExtensionType.Export, "Path", "Path", Dir);
             ListLabelObj.Core.LlXSetParameter(LlExtensionType.Export, "Filename", "Filename", RTFFilename);
             ListLabelObj.Core.LlXSetParameter(LlExtensionType.Export, "OutputType", "OutputType", "Both");
             ListLabelObj.Core.LlXSetParameter(LlExtensionType.Export, "TargetDpi", "TargetDpi", "200");
