@@ -41,11 +41,10 @@ namespace QuareTix.PVexpress.Deklarationen
                               where c.ProductID == EnergieProdukt.ElektrischeEigenschaften
                               select c);
 
-            // Only the first match is used, for the IAM row. Its unit may be KWP, VOLT, BOOL or
-            // YES_NO, depending on list order.
+            // The IAM row. The angle correction factor carries no unit or section entry, so it is
+            // found by its field name.
             var parameterSTC = (from c in ProductFieldInfoList
-                                where c.UnitID == Unit.KWP || c.UnitID == Unit.VOLT || c.UnitID == Unit.BOOL || c.UnitID == Unit.YES_NO
-                                where c.ProductID == EnergieProdukt.Parameterbestimmung
+                                where c.FieldName == Ves_Product3Attribute.INCCorrectionFactor
                                 select c);
 
             var voltageDC = (from c in ProductFieldInfoList
@@ -74,16 +73,15 @@ namespace QuareTix.PVexpress.Deklarationen
                               where c.ProductID == EnergieProdukt.Kennlinienberechnung
                               select c);
 
-            // This has the same filter as epsilonEmission, so both rows take their description and
-            // unit from the same first entry.
             var alphaAbsorption = (from c in ProductFieldInfoList
                                    where c.UnitID == Unit.PERCENT
                                    where c.ProductID == EnergieProdukt.Kennlinienberechnung
                                    select c);
 
+            // The emission coefficient carries no unit or section entry, so it is found by its field
+            // name.
             var epsilonEmission = (from c in ProductFieldInfoList
-                                   where c.UnitID == Unit.PERCENT
-                                   where c.ProductID == EnergieProdukt.Kennlinienberechnung
+                                   where c.FieldName == Ves_Product3Attribute.NOCTEmissionCoefficient
                                    select c);
 
             var modCap = (from c in ProductFieldInfoList
@@ -91,9 +89,6 @@ namespace QuareTix.PVexpress.Deklarationen
                           where c.ProductID == EnergieProdukt.Kennlinienberechnung
                           select c);
 
-            // optiCorr, powerDepend, neuToleranz, posToleranz and anstBetriebstemp share this
-            // exact filter. ElementAt(0) therefore gives each of them the same first PERCENT entry
-            // of Optimierung.
             var optiCorr = (from c in ProductFieldInfoList
                             where c.UnitID == Unit.PERCENT
                             where c.ProductID == EnergieProdukt.Optimierung
@@ -120,24 +115,22 @@ namespace QuareTix.PVexpress.Deklarationen
                            where c.ProductID == EnergieProdukt.Optimierung
                            select c);
 
+            // The irradiance, the tolerances and the voltage increase carry no unit or section
+            // entry either, so they are found by their field names.
             var powerDepend = (from c in ProductFieldInfoList
-                               where c.UnitID == Unit.PERCENT
-                               where c.ProductID == EnergieProdukt.Optimierung
+                               where c.FieldName == Ves_Product3Attribute.Name_Insolation
                                select c);
 
             var neuToleranz = (from c in ProductFieldInfoList
-                               where c.UnitID == Unit.PERCENT
-                               where c.ProductID == EnergieProdukt.Optimierung
+                               where c.FieldName == Ves_Product3Attribute.Name_PVLeistungToleranzMinus
                                select c);
 
             var posToleranz = (from c in ProductFieldInfoList
-                               where c.UnitID == Unit.PERCENT
-                               where c.ProductID == EnergieProdukt.Optimierung
+                               where c.FieldName == Ves_Product3Attribute.Name_PVLeistungToleranzPlus
                                select c);
 
             var anstBetriebstemp = (from c in ProductFieldInfoList
-                                    where c.UnitID == Unit.PERCENT
-                                    where c.ProductID == EnergieProdukt.Optimierung
+                                    where c.FieldName == Ves_Product3Attribute.Name_NOCTSpgErhht
                                     select c);
 
             Felder.Add
