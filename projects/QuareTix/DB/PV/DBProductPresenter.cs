@@ -1137,7 +1137,7 @@ namespace QuareTix.DB.PV
         /// </summary>
         private void RemoveProducts(List<IProduct> list)
         {
-            if (SelectedCategory.Equals("unternehmen"))
+            if (SelectedCategory.Equals("SelectionID"))
             {
                 list.RemoveAll(p => !DBProductPresenterConfiguration.SelectionList.Exists(pr => pr.Equals(p.ID)));
             }

@@ -132,6 +132,29 @@ namespace QuareTix.Tests.Program.Library
             Assert.Equal(alpha.ID, newID);
         }
 
+        /// <summary>The inverter choice of the wiring dialog, with one of two inverters chosen: its
+        /// selection node lists the chosen one only.</summary>
+        [Fact]
+        public void TheSelectionNodeListsTheChosenInvertersOnly()
+        {
+            PVDB3Context context = EntitiesAdapter.Instance().Context;
+            Products_PVInvCalviVeln chosen = context.NewPV_InvCalviVelnFromTemplate(Guid.NewGuid());
+            context.SaveChanges();
+            List<Guid> listed = null;
+            WhenOpen(IsFilledLibrary, library =>
+            {
+                UltraTree tree = Find<UltraTree>(library);
+                tree.Nodes.Cast<UltraTreeNode>().Single(n => n.Text == QuareTix.Properties.Resources.RS_Auswahl).Selected = true;
+                listed = Listed(library);
+                library.Close();
+            });
+
+            new PVDBViewLoader().LoadCalviVelsWithSelectionList(new List<Guid> { chosen.ID }, null);
+
+            Assert.Null(failure);
+            Assert.Equal(new[] { chosen.ID }, listed);
+        }
+
         /// <summary>The company dialog, which the product edit opens behind the licence gate: a
         /// company made there is deleted there, and its row leaves the user database.</summary>
         [Fact]
