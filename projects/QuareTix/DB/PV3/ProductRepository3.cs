@@ -651,9 +651,10 @@ namespace QuareTix.DB.PV3
 			{
 				DeleteEntityAndCommit(ip);
 			}
-			// Accepts pending changes on the main context after the separate deletes; any other
-			// unsaved edits in it are marked unchanged without being saved.
-			Context.AcceptAllChanges();
+			// Accepts the pending changes of the deleted products on the main context after the
+			// separate deletes, so that no later save writes to their rows; its other unsaved
+			// edits stay pending.
+			objectList.ForEach(o => Context.ObjectStateManager.GetObjectStateEntry(o).AcceptChanges());
 		}
 
 		#endregion

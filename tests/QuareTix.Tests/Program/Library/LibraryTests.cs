@@ -155,6 +155,22 @@ namespace QuareTix.Tests.Program.Library
             Assert.Equal(new[] { chosen.ID }, listed);
         }
 
+        /// <summary>A module renamed, not yet saved, while another is deleted: the next save keeps
+        /// the new name.</summary>
+        [Fact]
+        public void AnEditPendingWhileOtherModulesAreDeletedIsSavedAfterwards()
+        {
+            Products_PVModule kept = NewModule("Epsilon");
+            Products_PVModule deleted = NewModule("Zeta");
+            kept.Name = "Renamed";
+
+            modules.DeleteProductsAndCommit(new List<object> { deleted });
+            modules.SaveAllChanges();
+
+            modules.Refresh(kept.ID);
+            Assert.Equal("Renamed", kept.Name);
+        }
+
         /// <summary>The company dialog, which the product edit opens behind the licence gate: a
         /// company made there is deleted there, and its row leaves the user database.</summary>
         [Fact]
