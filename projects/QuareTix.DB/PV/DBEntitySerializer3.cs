@@ -179,6 +179,31 @@ namespace QuareTix.DB.PV
         }
 
         /// <summary>
+        /// Serializes a Products.PVInvBidirectional object from an XML structure.
+        /// </summary>
+        /// <param name="parentXML">The XML element that contains the ProductBase and Product objects.</param>
+        public void Products_PVInvBidirectionalFromXML(XElement parentXML)
+        {
+            if (context == null)
+                throw new System.Exception("No connection to the database!");
+
+            //check for Product object
+            XElement objectXML = parentXML.Elements().FirstOrDefault(x => x.Name.LocalName.Equals("Products_PVInvBidirectional"));
+            Products_PVInvBidirectional anObj = SerializeEntitiyObjectFromXML<Products_PVInvBidirectional>(objectXML);
+
+            // Load optional values
+            foreach (XElement obj in parentXML.Elements().Where(x => x.Name.LocalName.Equals("InvBiDirectEfficiencyPoints")))
+            {
+                anObj.InvBiDirectEfficiencyPoints.Add(SerializeEntitiyObjectFromXML<InvBiDirectEfficiencyPoints>(obj));
+            }
+
+            // Set product base values
+            ProductFromXML(anObj, parentXML);
+
+            AddProductToContext<Products_PVInvBidirectional>(anObj);
+        }
+
+        /// <summary>
         /// Serializes a Products.PVInvCalviVeln object from an XML structure.
         /// </summary>
         /// <param name="parentXML">The XML element that contains the ProductBase and Product objects.</param>

@@ -638,7 +638,8 @@ namespace QuareTix.PVexpress.Deklarationen
 
                 XElement node = XElement.Load(fileName);
                 // Products are imported in this order: modules, grid inverters, batteries,
-                // generators. They are all stored in one SaveChanges call at the end.
+                // battery inverters, generators. They are all stored in one SaveChanges call at the
+                // end.
                 foreach (XElement el in node.Elements().Where(x => x.Name.LocalName.Equals("Products_PVModule")).Select(x => x))
                 {
                     serializer.Products_PVModuleFromXML(el);
@@ -650,6 +651,10 @@ namespace QuareTix.PVexpress.Deklarationen
                 foreach (XElement el in node.Elements().Where(x => x.Name.LocalName.Equals("Products_PVBattery")).Select(x => x))
                 {
                     serializer.Products_PVBatterieFromXML(el);
+                }
+                foreach (XElement el in node.Elements().Where(x => x.Name.LocalName.Equals("Products_PVInvBidirectional")).Select(x => x))
+                {
+                    serializer.Products_PVInvBidirectionalFromXML(el);
                 }
                 foreach (XElement el in node.Elements().Where(x => x.Name.LocalName.Equals("Products_Generator")).Select(x => x))
                 {
@@ -1165,8 +1170,6 @@ namespace QuareTix.PVexpress.Deklarationen
 
                 foreach (var invId in ModelClass.Instance.Clusterkonfiguration.AllBatterieInverters.Select(p => p.ID).Distinct())
                 {
-                    // The loader reads no Products_PVInvBidirectional elements, so these records
-                    // are written but not imported by LoadDB.
                     XElement PVInvBidirectionalTag = new XElement("Products_PVInvBidirectional");
                     Wurzel.Add(PVInvBidirectionalTag);
                     var a = serializer.context.Products.OfType<QuareTix.DB.PV3.Products_PVInvBidirectional>().

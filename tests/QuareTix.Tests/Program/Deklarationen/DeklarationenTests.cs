@@ -182,6 +182,40 @@ namespace QuareTix.Tests.Program
             Assert.Equal(12.5, model.KabelData.Kabelliste[0].KabellaengeAC.Value);
         }
 
+        /// <summary>A project of a battery inverter of its own, opened where the database lacks it:
+        /// the inverter comes with the project.</summary>
+        [Fact]
+        public void ABatteryInverterMissingFromTheDatabaseIsImportedWithTheProject()
+        {
+            ProgramDatabase.Connect();
+            Anlage(25, -15, 2, 9, 2);
+            PVDB3Context context = EntitiesAdapter.Instance().Context;
+            Guid id = Guid.NewGuid();
+            Products_PVInvBidirectional inverter = context.NewProducts_PVInvBidirectionalFromTemplate(id);
+            context.SaveChanges();
+            var cluster = ModelClass.Instance.Clusterkonfiguration.Clusters[0].BattWechselrichter;
+            var before = cluster.Parameter;
+            cluster.Parameter = new QuareTix.PVSOL.Domain.BatterieInvService(context).GetBatterieInvForCalculation(id);
+            string file = Path.Combine(Path.GetTempPath(), "QuareTix-" + Guid.NewGuid().ToString("N") + ".pvprj");
+            try
+            {
+                PersistierungsObj.SaveAll(file);
+                inverter.InvBiDirectEfficiencyPoints.ToList().ForEach(context.DeleteObject);
+                context.DeleteObject(inverter);
+                context.SaveChanges();
+
+                PersistierungsObj.LoadAll(file);
+
+                Products_PVInvBidirectional imported = context.Products.OfType<Products_PVInvBidirectional>().Single(p => p.ID == id);
+                imported.InvBiDirectEfficiencyPoints.Load();
+                Assert.Equal(7, imported.InvBiDirectEfficiencyPoints.Count);
+            }
+            finally
+            {
+                cluster.Parameter = before;
+            }
+        }
+
         /// <summary>A project whose photo plan folder holds a subfolder: loading it clears the
         /// folder with the subfolder, and the project loads.</summary>
         [Fact]
