@@ -508,8 +508,8 @@ namespace QuareTix.DB.PV3
         }
 
         /// <summary>
-        /// Imports PV modules row by row. Each row is wrapped in its own try, so a row that throws
-        /// is skipped and the loop moves on to the next one.
+        /// Imports PV modules row by row. A row that throws ends the import with its exception, so
+        /// no module of the table is saved, the row's partly set module neither.
         /// </summary>
         private void ImportPVModule(DataTable dataTable)
         {
@@ -567,8 +567,8 @@ namespace QuareTix.DB.PV3
                     }
 
                     // When the cell type column is null, the module is looked up under cell type
-                    // ID 0. First() throws if no cell type has that ID, and the catch below then
-                    // drops the row.
+                    // ID 0. First() throws if no cell type has that ID, and the catch below passes
+                    // the exception on.
                     var pCell = PVEntities.PV_CellTypeSet.Where(ct => ct.ID == idCt).Select(a => a);
                     pvMod.PV_CellType = pCell.Select(a => a).First();
 
@@ -697,6 +697,7 @@ namespace QuareTix.DB.PV3
                 }
                 catch (Exception )
                 {
+                    throw;
                 }
                 
             }
