@@ -132,6 +132,45 @@ namespace QuareTix.Tests.Program.Library
             Assert.Equal(alpha.ID, newID);
         }
 
+        /// <summary>The inverter choice of the wiring dialog, with one of two inverters chosen: its
+        /// selection node lists the chosen one only.</summary>
+        [Fact]
+        public void TheSelectionNodeListsTheChosenInvertersOnly()
+        {
+            PVDB3Context context = EntitiesAdapter.Instance().Context;
+            Products_PVInvCalviVeln chosen = context.NewPV_InvCalviVelnFromTemplate(Guid.NewGuid());
+            context.SaveChanges();
+            List<Guid> listed = null;
+            WhenOpen(IsFilledLibrary, library =>
+            {
+                UltraTree tree = Find<UltraTree>(library);
+                tree.Nodes.Cast<UltraTreeNode>().Single(n => n.Text == QuareTix.Properties.Resources.RS_Auswahl).Selected = true;
+                listed = Listed(library);
+                library.Close();
+            });
+
+            new PVDBViewLoader().LoadCalviVelsWithSelectionList(new List<Guid> { chosen.ID }, null);
+
+            Assert.Null(failure);
+            Assert.Equal(new[] { chosen.ID }, listed);
+        }
+
+        /// <summary>A module renamed, not yet saved, while another is deleted: the next save keeps
+        /// the new name.</summary>
+        [Fact]
+        public void AnEditPendingWhileOtherModulesAreDeletedIsSavedAfterwards()
+        {
+            Products_PVModule kept = NewModule("Epsilon");
+            Products_PVModule deleted = NewModule("Zeta");
+            kept.Name = "Renamed";
+
+            modules.DeleteProductsAndCommit(new List<object> { deleted });
+            modules.SaveAllChanges();
+
+            modules.Refresh(kept.ID);
+            Assert.Equal("Renamed", kept.Name);
+        }
+
         /// <summary>The company dialog, which the product edit opens behind the licence gate: a
         /// company made there is deleted there, and its row leaves the user database.</summary>
         [Fact]
