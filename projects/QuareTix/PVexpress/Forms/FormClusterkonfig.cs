@@ -354,9 +354,10 @@ namespace QuareTix.PVexpress.Forms
         /// <param name="e">The <see cref="System.EventArgs"/> instance containing the event data.</param>
         private void btnOk_Click(object sender, EventArgs e)
         {
-            // Hands nothing back when there is no selection or no result. The button's
-            // DialogResult is set to OK in the designer, so the dialog closes either way.
-            if ((SelItem != 0) && (Wirings.Count != 0))
+            // Hands nothing back when there is no selection or no result, also before the first
+            // search. The button's DialogResult is set to OK in the designer, so the dialog closes
+            // either way.
+            if ((SelItem != 0) && (Wirings != null) && (Wirings.Count != 0))
             {
                 try
                 {

@@ -229,6 +229,25 @@ namespace QuareTix.Tests.Program.OffGrid
             });
         }
 
+        /// <summary>The cluster dialog's down arrow before any search, then OK: nothing is handed
+        /// back, and the project keeps its cluster.</summary>
+        [Fact]
+        public void OkAfterTheDownArrowBeforeAnySearchKeepsTheClusters()
+        {
+            OffGridWindow((form, next) =>
+            {
+                ((Button)form.PnNavigation.Controls.Find("btnBack", true).Single()).PerformClick();
+                Application.DoEvents();
+                ClusterModel cluster = ModelClass.Instance.Clusterkonfiguration.Clusters.Single();
+                FormsTests.ShowAndAct<FormClusterkonfig>(() => { ((Button)form.Controls.Find("bKonfiguration", true).Single()).PerformClick(); return true; }, dialog =>
+                {
+                    typeof(Control).GetMethod("OnKeyUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dialog, new object[] { new KeyEventArgs(Keys.Down) });
+                    ((Button)dialog.Controls.Find("btnOk", true).Single()).PerformClick();
+                });
+                Assert.Same(cluster, ModelClass.Instance.Clusterkonfiguration.Clusters.Single());
+            });
+        }
+
         /// <summary>A cluster of the automatic wiring with four blocks in series and two strings
         /// in parallel shows them as 2P4S, eight in all.</summary>
         [Fact]
