@@ -52,8 +52,8 @@ namespace QuareTix.PVexpress.Forms
         private int aTo = 0;
         private int aFrom = 0;
         /// <summary>
-        /// Entries per page. The pager, the keyboard bounds and the page arithmetic all divide by
-        /// this value, so it must stay above zero.
+        /// Entries per page. The pager and the page arithmetic divide by this value, so it must
+        /// stay above zero.
         /// </summary>
         private int VS_ProSeite = 10;
         private int WiringCount = 0;
@@ -295,6 +295,8 @@ namespace QuareTix.PVexpress.Forms
         private void LoadNumbers(int Num)
         {
             ClustersPresenter.InitNumbers(Num, VS_ProSeite, WiringCount, out aTo, out aFrom);
+            // A selection below the last row of a shorter page moves up to that row.
+            SelItem = Math.Min(SelItem, aTo - aFrom + 1);
             LoadTable();
         }
 
@@ -332,9 +334,9 @@ namespace QuareTix.PVexpress.Forms
         {
             if (e.KeyCode == Keys.Down)
             {
-                // Moves the selection within 1..VS_ProSeite and scrolls it into view. The page
-                // does not change.
-                if (SelItem != VS_ProSeite)
+                // Moves the selection within the rows of the current page (1..aTo - aFrom + 1)
+                // and scrolls it into view. The page does not change.
+                if (SelItem < aTo - aFrom + 1)
                     SelItem++;
                 SelectItem();
             }

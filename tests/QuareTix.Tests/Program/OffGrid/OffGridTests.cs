@@ -248,6 +248,31 @@ namespace QuareTix.Tests.Program.OffGrid
             });
         }
 
+        /// <summary>The automatic wiring's offers fill less than a page: the down arrow pressed once
+        /// for each offer stops at the last, and OK puts its clusters in place of the project's.</summary>
+        [Fact]
+        public void OkAfterTheDownArrowPastTheLastOfferTakesTheLastOffer()
+        {
+            OffGridWindow((form, next) =>
+            {
+                ((Button)form.PnNavigation.Controls.Find("btnBack", true).Single()).PerformClick();
+                Application.DoEvents();
+                System.IO.File.Copy(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PVDB3.sdf"), ConfigManager.Instance.GetUserDatabase(), true);
+                IniObj.Instance.LastBatIDs = new List<Guid> { ModelClass.Instance.Clusterkonfiguration.Clusters[0].Batterie.BatterieID };
+                int offered = 0;
+                FormsTests.ShowAndAct<FormClusterkonfig>(() => { ((Button)form.Controls.Find("bKonfiguration", true).Single()).PerformClick(); return true; }, dialog =>
+                {
+                    ((Button)dialog.Controls.Find("Btn_AutomaticVerschaltung", true).Single()).PerformClick();
+                    offered = dialog.Controls.Find("myPanel", true).Length;
+                    for (int i = 0; i < offered; i++)
+                        typeof(Control).GetMethod("OnKeyUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dialog, new object[] { new KeyEventArgs(Keys.Down) });
+                    ((Button)dialog.Controls.Find("btnOk", true).Single()).PerformClick();
+                });
+                Assert.InRange(offered, 1, 9);
+                Assert.NotEmpty(ModelClass.Instance.Clusterkonfiguration.Clusters);
+            });
+        }
+
         /// <summary>A cluster of the automatic wiring with four blocks in series and two strings
         /// in parallel shows them as 2P4S, eight in all.</summary>
         [Fact]
