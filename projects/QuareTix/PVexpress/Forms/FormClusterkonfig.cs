@@ -265,7 +265,7 @@ namespace QuareTix.PVexpress.Forms
                         }
                         else
                         {
-                            return true;
+                            continue;
                         }
                     }
 

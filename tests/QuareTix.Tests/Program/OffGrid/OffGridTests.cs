@@ -315,5 +315,29 @@ namespace QuareTix.Tests.Program.OffGrid
                 Assert.Equal(3, clusters.Select(c => c.ClusterName).Distinct().Count());
             });
         }
+
+        /// <summary>Three phases and an offer of two clusters, the first of 5000 W inverters, the
+        /// second of 2000 W: the automatic wiring's check refuses it, as it refuses any offer of
+        /// several clusters with an inverter below 5000 W.</summary>
+        [Fact]
+        public void TheWiringCheckRefusesAnOfferWhoseSecondClusterHasInvertersBelow5000W()
+        {
+            OffGridWindow((form, next) =>
+            {
+                ModelClass.Instance.VerbrauchData.PhasenDefinition.Value = 3;
+                var battery = new QuareTix.PVSOL.Entities.BatterieDb2Calc();
+                var offer = new List<QuareTix.Source.Deklarationen.Entities.Cluster>
+                {
+                    new QuareTix.Source.Deklarationen.Entities.Cluster(3, new QuareTix.PVSOL.Entities.BatterieInvDb2Calc { AC_RatedPower_25C = 5000 }, 4, 1, battery, 1, 1),
+                    new QuareTix.Source.Deklarationen.Entities.Cluster(3, new QuareTix.PVSOL.Entities.BatterieInvDb2Calc { AC_RatedPower_25C = 2000 }, 4, 1, battery, 1, 1)
+                };
+                ClusterkonfigurationModel clusters = ModelClass.Instance.Clusterkonfiguration;
+                using (var dialog = new FormClusterkonfig(new ClustersPresenter(null, clusters), clusters))
+                {
+                    object[] args = { new List<List<QuareTix.Source.Deklarationen.Entities.Cluster>> { offer }, "" };
+                    Assert.False((bool)typeof(FormClusterkonfig).GetMethod("isgoodwiring", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dialog, args));
+                }
+            });
+        }
     }
 }
