@@ -229,6 +229,50 @@ namespace QuareTix.Tests.Program.OffGrid
             });
         }
 
+        /// <summary>The cluster dialog's down arrow before any search, then OK: nothing is handed
+        /// back, and the project keeps its cluster.</summary>
+        [Fact]
+        public void OkAfterTheDownArrowBeforeAnySearchKeepsTheClusters()
+        {
+            OffGridWindow((form, next) =>
+            {
+                ((Button)form.PnNavigation.Controls.Find("btnBack", true).Single()).PerformClick();
+                Application.DoEvents();
+                ClusterModel cluster = ModelClass.Instance.Clusterkonfiguration.Clusters.Single();
+                FormsTests.ShowAndAct<FormClusterkonfig>(() => { ((Button)form.Controls.Find("bKonfiguration", true).Single()).PerformClick(); return true; }, dialog =>
+                {
+                    typeof(Control).GetMethod("OnKeyUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dialog, new object[] { new KeyEventArgs(Keys.Down) });
+                    ((Button)dialog.Controls.Find("btnOk", true).Single()).PerformClick();
+                });
+                Assert.Same(cluster, ModelClass.Instance.Clusterkonfiguration.Clusters.Single());
+            });
+        }
+
+        /// <summary>The automatic wiring's offers fill less than a page: the down arrow pressed once
+        /// for each offer stops at the last, and OK puts its clusters in place of the project's.</summary>
+        [Fact]
+        public void OkAfterTheDownArrowPastTheLastOfferTakesTheLastOffer()
+        {
+            OffGridWindow((form, next) =>
+            {
+                ((Button)form.PnNavigation.Controls.Find("btnBack", true).Single()).PerformClick();
+                Application.DoEvents();
+                System.IO.File.Copy(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PVDB3.sdf"), ConfigManager.Instance.GetUserDatabase(), true);
+                IniObj.Instance.LastBatIDs = new List<Guid> { ModelClass.Instance.Clusterkonfiguration.Clusters[0].Batterie.BatterieID };
+                int offered = 0;
+                FormsTests.ShowAndAct<FormClusterkonfig>(() => { ((Button)form.Controls.Find("bKonfiguration", true).Single()).PerformClick(); return true; }, dialog =>
+                {
+                    ((Button)dialog.Controls.Find("Btn_AutomaticVerschaltung", true).Single()).PerformClick();
+                    offered = dialog.Controls.Find("myPanel", true).Length;
+                    for (int i = 0; i < offered; i++)
+                        typeof(Control).GetMethod("OnKeyUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dialog, new object[] { new KeyEventArgs(Keys.Down) });
+                    ((Button)dialog.Controls.Find("btnOk", true).Single()).PerformClick();
+                });
+                Assert.InRange(offered, 1, 9);
+                Assert.NotEmpty(ModelClass.Instance.Clusterkonfiguration.Clusters);
+            });
+        }
+
         /// <summary>A cluster of the automatic wiring with four blocks in series and two strings
         /// in parallel shows them as 2P4S, eight in all.</summary>
         [Fact]
@@ -269,6 +313,30 @@ namespace QuareTix.Tests.Program.OffGrid
                 var clusters = ModelClass.Instance.Clusterkonfiguration.Clusters;
                 Assert.Equal(3, clusters.Count);
                 Assert.Equal(3, clusters.Select(c => c.ClusterName).Distinct().Count());
+            });
+        }
+
+        /// <summary>Three phases and an offer of two clusters, the first of 5000 W inverters, the
+        /// second of 2000 W: the automatic wiring's check refuses it, as it refuses any offer of
+        /// several clusters with an inverter below 5000 W.</summary>
+        [Fact]
+        public void TheWiringCheckRefusesAnOfferWhoseSecondClusterHasInvertersBelow5000W()
+        {
+            OffGridWindow((form, next) =>
+            {
+                ModelClass.Instance.VerbrauchData.PhasenDefinition.Value = 3;
+                var battery = new QuareTix.PVSOL.Entities.BatterieDb2Calc();
+                var offer = new List<QuareTix.Source.Deklarationen.Entities.Cluster>
+                {
+                    new QuareTix.Source.Deklarationen.Entities.Cluster(3, new QuareTix.PVSOL.Entities.BatterieInvDb2Calc { AC_RatedPower_25C = 5000 }, 4, 1, battery, 1, 1),
+                    new QuareTix.Source.Deklarationen.Entities.Cluster(3, new QuareTix.PVSOL.Entities.BatterieInvDb2Calc { AC_RatedPower_25C = 2000 }, 4, 1, battery, 1, 1)
+                };
+                ClusterkonfigurationModel clusters = ModelClass.Instance.Clusterkonfiguration;
+                using (var dialog = new FormClusterkonfig(new ClustersPresenter(null, clusters), clusters))
+                {
+                    object[] args = { new List<List<QuareTix.Source.Deklarationen.Entities.Cluster>> { offer }, "" };
+                    Assert.False((bool)typeof(FormClusterkonfig).GetMethod("isgoodwiring", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dialog, args));
+                }
             });
         }
     }
