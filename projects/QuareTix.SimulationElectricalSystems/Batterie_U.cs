@@ -196,13 +196,13 @@ namespace QuareTix.SimulationElectricalSystems
             if (Bauart.Value == 3)
             {
                 // Self-discharge doubles every 10 K above 20 °C and is scaled by SOC and capacity;
-                // 2678400 is the number of seconds in 31 days.
-                Iv = Selbstentladung.Value * System.Math.Pow(2, (T.Value - 20) / 10.0) * SOC.Value * Cbatt / 2678400;
+                // 744 is the number of hours in 31 days, so the capacity in Ah gives a current in A.
+                Iv = Selbstentladung.Value * System.Math.Pow(2, (T.Value - 20) / 10.0) * SOC.Value * Cbatt / 744;
             }
             else
             {
                 // For other designs ageing raises self-discharge: factor 1 at SOH 1, 3 at SOH 0.
-                Iv = Selbstentladung.Value * (3 - (2 * SOH.Value)) * System.Math.Pow(2, (T.Value - 20) / 10.0) * SOC.Value * Cbatt / 2678400;
+                Iv = Selbstentladung.Value * (3 - (2 * SOH.Value)) * System.Math.Pow(2, (T.Value - 20) / 10.0) * SOC.Value * Cbatt / 744;
             }
 
             //SOC fuer Folgeschritt berechnen

@@ -201,14 +201,11 @@ namespace QuareTix.Tests.Simulation
             Assert.NotEmpty(SimulationFrameworkManager.ComponentsInfo(typeof(SimulationFrameworkManager).Assembly));
         }
 
-        // A 48 V bank of the default database's 12 V lead acid block, without the dynamic voltage
-        // model, feeds a 100 W consumer for a day. It asks for no step below the log interval: after
-        // the first step, cut to the minimum of a minute at start-up, one step reaches the start and
-        // 24 steps of an hour the day's end, not 1500 steps of a minute.
-        [Fact]
-        public void ABatteryWithoutDynamicsLetsADayRunInHourlySteps()
+        // A 48 V bank of the default database's 12 V lead acid block (self-discharge 1 % a month),
+        // with or without the dynamic voltage model, at SOC 0.8, feeding a consumer.
+        static PlantDesc BatteryWithConsumer(string dynamisch, string watts)
         {
-            Comp batterie = new Comp("Batterie", "Batterie_U", new Par("Dynamisch", "False"), new Par("ReihenBatterien", "4"),
+            Comp batterie = new Comp("Batterie", "Batterie_U", new Par("Dynamisch", dynamisch), new Par("ReihenBatterien", "4"),
                 new Par("ParallelBatterien", "1"), new Par("Bauart", "2"), new Par("Gitterbauart", "1"), new Par("Technologie", "1"),
                 new Par("Norm", "1"), new Par("LadeWK", "0.8"), new Par("EntladeWK", "0.9"), new Par("Selbstentladung", "0.01"),
                 new Par("I_x", "0.16;0.5;5;10;100;1000"), new Par("C_y", "20.7;41.5;93;105.3;139;143.5"), new Par("ReihenZellen", "6"),
@@ -217,17 +214,41 @@ namespace QuareTix.Tests.Simulation
             batterie.StateVariableInterfaces.AddRange(new IStateVariable[] { new Var("SOC", "0.8"), new Var("SOH", "1"), new Var("T", "20") });
             PlantDesc plant = new PlantDesc();
             plant.ComponentInterfaces.Add(batterie);
-            plant.ComponentInterfaces.Add(new Comp("Last", "VerbraucherZeitreiheP", new Par("zeitReihe", "0"), new Par("verbrauch", "100")));
+            plant.ComponentInterfaces.Add(new Comp("Last", "VerbraucherZeitreiheP", new Par("zeitReihe", "0"), new Par("verbrauch", watts)));
             plant.ConnectionInterfaces.Add(new Con("Batterie", "Inn", "Last", "InU"));
             plant.ConnectionInterfaces.Add(new Con("Last", "OutI", "Batterie", "I"));
+            return plant;
+        }
+
+        // Without the dynamic voltage model, feeding 100 W for a day, the battery asks for no step
+        // below the log interval: after the first step, cut to the minimum of a minute at start-up,
+        // one step reaches the start and 24 steps of an hour the day's end, not 1500 steps of a minute.
+        [Fact]
+        public void ABatteryWithoutDynamicsLetsADayRunInHourlySteps()
+        {
             SimulationFrameworkManager manager = new SimulationFrameworkManager();
-            manager.LoadSystem(plant, new Infos());
+            manager.LoadSystem(BatteryWithConsumer("False", "100"), new Infos());
             int steps = 0;
             manager.OnSimStep = percent => steps++;
 
             manager.StartSimulation();
 
             Assert.Equal(1 + 1 + 24, steps);
+        }
+
+        // Left standing for 31 days, the battery loses its self-discharge of 1 % a month: from the
+        // first hour's log to the last, its SOC falls by 1 %.
+        [Fact]
+        public void AnIdleBatteryLosesItsMonthlySelfDischargeInAMonth()
+        {
+            SimulationFrameworkManager manager = new SimulationFrameworkManager();
+            manager.LoadSystem(BatteryWithConsumer("False", "0"), new Infos { stopTime = 31 * 86400 });
+            manager.SetLogging("Batterie", "SOC");
+
+            manager.StartSimulation();
+
+            manager.ReturnResult("Batterie", "SOC", out double[] soc, out string unit);
+            Assert.Equal(0.99, soc.Last() / soc.First(), 3);
         }
 
         [Fact]
