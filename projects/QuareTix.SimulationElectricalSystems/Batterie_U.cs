@@ -339,10 +339,10 @@ namespace QuareTix.SimulationElectricalSystems
             if (Dynamisch.Value)
             {
                 CalculateUdyn();
-                // Relative change of the total overvoltage against its previous value; Uc_alt is
-                // zero on the first dynamic step and whenever both RC voltages are zero, which
-                // makes this ratio non-finite.
-                if (System.Math.Abs((Uc_alt - Uc) / Uc_alt) < tol_schritt)
+                // Relative change of the total overvoltage against its previous value; an
+                // unchanged overvoltage counts as settled even when it is zero, where the ratio
+                // would not be finite, while one rising from zero counts as a large change.
+                if (Uc == Uc_alt || System.Math.Abs((Uc_alt - Uc) / Uc_alt) < tol_schritt)
                 {
                     // The next step may grow back to the log interval once the overvoltage settles
                     // within tol_schritt.

@@ -56,11 +56,11 @@ namespace QuareTix.Tests.Simulation
 
         class Con : IConnection
         {
-            public Con(string c1, string p1, string c2, string p2)
+            public Con(string c1, string p1, string c2, string p2, string initialValue = null)
             {
-                Components = new List<string> { c1, c2 }; Ports = new List<string> { p1, p2 };
+                Components = new List<string> { c1, c2 }; Ports = new List<string> { p1, p2 }; InitialValue = initialValue;
             }
-            public string InitialValue => null;
+            public string InitialValue { get; }
             public List<string> Components { get; }
             public List<string> Ports { get; }
         }
@@ -234,6 +234,24 @@ namespace QuareTix.Tests.Simulation
             manager.StartSimulation();
 
             Assert.Equal(1 + 1 + 24, steps);
+        }
+
+        // With the dynamic voltage model, no current at the start and a consumer that draws nothing,
+        // the overvoltage stays zero and unchanged, so this battery too lets the day run in hourly
+        // steps: the start's step and 24 of an hour, not 1500 steps of a minute.
+        [Fact]
+        public void AnIdleBatteryWithDynamicsLetsADayRunInHourlySteps()
+        {
+            PlantDesc plant = BatteryWithConsumer("True", "0");
+            plant.ConnectionInterfaces[1] = new Con("Last", "OutI", "Batterie", "I", "0");
+            SimulationFrameworkManager manager = new SimulationFrameworkManager();
+            manager.LoadSystem(plant, new Infos());
+            int steps = 0;
+            manager.OnSimStep = percent => steps++;
+
+            manager.StartSimulation();
+
+            Assert.Equal(1 + 24, steps);
         }
 
         // Left standing for 31 days, the battery loses its self-discharge of 1 % a month: from the
