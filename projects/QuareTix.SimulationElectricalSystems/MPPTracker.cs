@@ -215,7 +215,7 @@ namespace QuareTix.SimulationElectricalSystems
                             // efficiencies, as all of them use Ia_begr.
                             CheckMaxStrom(); // PVModul > WR
 
-                            Ea.NewValue = Ua * Ia_begr / 3.6E6;
+                            Ea.NewValue = Ua * Ia_begr * info.StepSize;
 
                             CalculateLosses();
 
@@ -224,9 +224,8 @@ namespace QuareTix.SimulationElectricalSystems
 
                             CalculateI();
 
-                            // Dividing by 3.6E6 turns W times the unit step into kWh only if the
-                            // step size is in seconds.
-                            Eb.NewValue = Ub * Ib / 3.6E6;
+                            // Power times the step size in seconds, in Ws as Ea and Ever.
+                            Eb.NewValue = Ub * Ib * info.StepSize;
                             this.I.NewValue = Ib;
 
                             loop = 0;

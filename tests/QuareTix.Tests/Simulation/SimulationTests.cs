@@ -171,6 +171,40 @@ namespace QuareTix.Tests.Simulation
             Assert.True(time.Last() < 365 * 86400);
         }
 
+        // An MPP tracker without losses between a source of 100 W (a consumer's time series, whose
+        // current the tracker takes in) and the 230 V grid: in a day the energy in, the energy out
+        // and the grid's energy are 100 W for 24 h in Ws.
+        [Fact]
+        public void AnMPPTrackerCountsItsEnergiesInWsAsTheGrid()
+        {
+            PlantDesc plant = new PlantDesc();
+            plant.ComponentInterfaces.Add(new Comp("Netz", "Netz", new Par("Unetz", "230"), new Par("Gesamtverluste", "0")));
+            plant.ComponentInterfaces.Add(new Comp("Tracker", "MPPTracker", new Par("WRcheck", "False"), new Par("Uwr_min", "0"),
+                new Par("Uwr_max", "1000"), new Par("WK_Kenn", "1"), new Par("AbweichungNennwirkungsgrad", "0"), new Par("ETA_Mpp_20", "1"),
+                new Par("ETA_Mpp_100", "1"), new Par("P_DC_Nenn", "1"), new Par("U_DC_Nenn", "230"), new Par("I_DC_max", "100"), new Par("Rs", "0")));
+            plant.ComponentInterfaces.Add(new Comp("Quelle", "VerbraucherZeitreiheP", new Par("zeitReihe", "0"), new Par("verbrauch", "100")));
+            Con netz = new Con("Netz", "OutUnetz", "Tracker", "InUmpp");
+            netz.Components.Add("Tracker");
+            netz.Ports.Add("U");
+            plant.ConnectionInterfaces.Add(netz);
+            plant.ConnectionInterfaces.Add(new Con("Tracker", "I", "Netz", "InInetz"));
+            plant.ConnectionInterfaces.Add(new Con("Tracker", "OutUgen", "Quelle", "InU"));
+            plant.ConnectionInterfaces.Add(new Con("Quelle", "OutI", "Tracker", "InIgen"));
+            SimulationFrameworkManager manager = new SimulationFrameworkManager();
+            manager.LoadSystem(plant, new Infos());
+            manager.SetLogging("Netz", "E");
+            manager.SetLogging("Tracker", "Ea");
+            manager.SetLogging("Tracker", "Eb");
+
+            manager.StartSimulation();
+
+            manager.ReturnResult("Tracker", "Ea", out double[] ea, out string unit);
+            manager.ReturnResult("Tracker", "Eb", out double[] eb, out unit);
+            Assert.Equal(100 * 86400.0, ea.Sum(), 3);
+            Assert.Equal(100 * 86400.0, eb.Sum(), 3);
+            Assert.Equal(100 * 86400.0, GridEnergy(manager), 3);
+        }
+
         // The plant written as XML loads again (checked against DesignSchema.xsd) and gives the same result.
         [Fact]
         public void PlantXmlLoadsBack()
