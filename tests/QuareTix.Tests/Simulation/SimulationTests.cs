@@ -56,11 +56,11 @@ namespace QuareTix.Tests.Simulation
 
         class Con : IConnection
         {
-            public Con(string c1, string p1, string c2, string p2)
+            public Con(string c1, string p1, string c2, string p2, string initialValue = null)
             {
-                Components = new List<string> { c1, c2 }; Ports = new List<string> { p1, p2 };
+                Components = new List<string> { c1, c2 }; Ports = new List<string> { p1, p2 }; InitialValue = initialValue;
             }
-            public string InitialValue => null;
+            public string InitialValue { get; }
             public List<string> Components { get; }
             public List<string> Ports { get; }
         }
@@ -171,6 +171,40 @@ namespace QuareTix.Tests.Simulation
             Assert.True(time.Last() < 365 * 86400);
         }
 
+        // An MPP tracker without losses between a source of 100 W (a consumer's time series, whose
+        // current the tracker takes in) and the 230 V grid: in a day the energy in, the energy out
+        // and the grid's energy are 100 W for 24 h in Ws.
+        [Fact]
+        public void AnMPPTrackerCountsItsEnergiesInWsAsTheGrid()
+        {
+            PlantDesc plant = new PlantDesc();
+            plant.ComponentInterfaces.Add(new Comp("Netz", "Netz", new Par("Unetz", "230"), new Par("Gesamtverluste", "0")));
+            plant.ComponentInterfaces.Add(new Comp("Tracker", "MPPTracker", new Par("WRcheck", "False"), new Par("Uwr_min", "0"),
+                new Par("Uwr_max", "1000"), new Par("WK_Kenn", "1"), new Par("AbweichungNennwirkungsgrad", "0"), new Par("ETA_Mpp_20", "1"),
+                new Par("ETA_Mpp_100", "1"), new Par("P_DC_Nenn", "1"), new Par("U_DC_Nenn", "230"), new Par("I_DC_max", "100"), new Par("Rs", "0")));
+            plant.ComponentInterfaces.Add(new Comp("Quelle", "VerbraucherZeitreiheP", new Par("zeitReihe", "0"), new Par("verbrauch", "100")));
+            Con netz = new Con("Netz", "OutUnetz", "Tracker", "InUmpp");
+            netz.Components.Add("Tracker");
+            netz.Ports.Add("U");
+            plant.ConnectionInterfaces.Add(netz);
+            plant.ConnectionInterfaces.Add(new Con("Tracker", "I", "Netz", "InInetz"));
+            plant.ConnectionInterfaces.Add(new Con("Tracker", "OutUgen", "Quelle", "InU"));
+            plant.ConnectionInterfaces.Add(new Con("Quelle", "OutI", "Tracker", "InIgen"));
+            SimulationFrameworkManager manager = new SimulationFrameworkManager();
+            manager.LoadSystem(plant, new Infos());
+            manager.SetLogging("Netz", "E");
+            manager.SetLogging("Tracker", "Ea");
+            manager.SetLogging("Tracker", "Eb");
+
+            manager.StartSimulation();
+
+            manager.ReturnResult("Tracker", "Ea", out double[] ea, out string unit);
+            manager.ReturnResult("Tracker", "Eb", out double[] eb, out unit);
+            Assert.Equal(100 * 86400.0, ea.Sum(), 3);
+            Assert.Equal(100 * 86400.0, eb.Sum(), 3);
+            Assert.Equal(100 * 86400.0, GridEnergy(manager), 3);
+        }
+
         // The plant written as XML loads again (checked against DesignSchema.xsd) and gives the same result.
         [Fact]
         public void PlantXmlLoadsBack()
@@ -201,14 +235,11 @@ namespace QuareTix.Tests.Simulation
             Assert.NotEmpty(SimulationFrameworkManager.ComponentsInfo(typeof(SimulationFrameworkManager).Assembly));
         }
 
-        // A 48 V bank of the default database's 12 V lead acid block, without the dynamic voltage
-        // model, feeds a 100 W consumer for a day. It asks for no step below the log interval: after
-        // the first step, cut to the minimum of a minute at start-up, one step reaches the start and
-        // 24 steps of an hour the day's end, not 1500 steps of a minute.
-        [Fact]
-        public void ABatteryWithoutDynamicsLetsADayRunInHourlySteps()
+        // A 48 V bank of the default database's 12 V lead acid block (self-discharge 1 % a month),
+        // with or without the dynamic voltage model, at SOC 0.8, feeding a consumer.
+        static PlantDesc BatteryWithConsumer(string dynamisch, string watts)
         {
-            Comp batterie = new Comp("Batterie", "Batterie_U", new Par("Dynamisch", "False"), new Par("ReihenBatterien", "4"),
+            Comp batterie = new Comp("Batterie", "Batterie_U", new Par("Dynamisch", dynamisch), new Par("ReihenBatterien", "4"),
                 new Par("ParallelBatterien", "1"), new Par("Bauart", "2"), new Par("Gitterbauart", "1"), new Par("Technologie", "1"),
                 new Par("Norm", "1"), new Par("LadeWK", "0.8"), new Par("EntladeWK", "0.9"), new Par("Selbstentladung", "0.01"),
                 new Par("I_x", "0.16;0.5;5;10;100;1000"), new Par("C_y", "20.7;41.5;93;105.3;139;143.5"), new Par("ReihenZellen", "6"),
@@ -217,9 +248,36 @@ namespace QuareTix.Tests.Simulation
             batterie.StateVariableInterfaces.AddRange(new IStateVariable[] { new Var("SOC", "0.8"), new Var("SOH", "1"), new Var("T", "20") });
             PlantDesc plant = new PlantDesc();
             plant.ComponentInterfaces.Add(batterie);
-            plant.ComponentInterfaces.Add(new Comp("Last", "VerbraucherZeitreiheP", new Par("zeitReihe", "0"), new Par("verbrauch", "100")));
+            plant.ComponentInterfaces.Add(new Comp("Last", "VerbraucherZeitreiheP", new Par("zeitReihe", "0"), new Par("verbrauch", watts)));
             plant.ConnectionInterfaces.Add(new Con("Batterie", "Inn", "Last", "InU"));
             plant.ConnectionInterfaces.Add(new Con("Last", "OutI", "Batterie", "I"));
+            return plant;
+        }
+
+        // Without the dynamic voltage model, feeding 100 W for a day, the battery asks for no step
+        // below the log interval: after the first step, cut to the minimum of a minute at start-up,
+        // one step reaches the start and 24 steps of an hour the day's end, not 1500 steps of a minute.
+        [Fact]
+        public void ABatteryWithoutDynamicsLetsADayRunInHourlySteps()
+        {
+            SimulationFrameworkManager manager = new SimulationFrameworkManager();
+            manager.LoadSystem(BatteryWithConsumer("False", "100"), new Infos());
+            int steps = 0;
+            manager.OnSimStep = percent => steps++;
+
+            manager.StartSimulation();
+
+            Assert.Equal(1 + 1 + 24, steps);
+        }
+
+        // With the dynamic voltage model, no current at the start and a consumer that draws nothing,
+        // the overvoltage stays zero and unchanged, so this battery too lets the day run in hourly
+        // steps: the start's step and 24 of an hour, not 1500 steps of a minute.
+        [Fact]
+        public void AnIdleBatteryWithDynamicsLetsADayRunInHourlySteps()
+        {
+            PlantDesc plant = BatteryWithConsumer("True", "0");
+            plant.ConnectionInterfaces[1] = new Con("Last", "OutI", "Batterie", "I", "0");
             SimulationFrameworkManager manager = new SimulationFrameworkManager();
             manager.LoadSystem(plant, new Infos());
             int steps = 0;
@@ -227,7 +285,22 @@ namespace QuareTix.Tests.Simulation
 
             manager.StartSimulation();
 
-            Assert.Equal(1 + 1 + 24, steps);
+            Assert.Equal(1 + 24, steps);
+        }
+
+        // Left standing for 31 days, the battery loses its self-discharge of 1 % a month: from the
+        // first hour's log to the last, its SOC falls by 1 %.
+        [Fact]
+        public void AnIdleBatteryLosesItsMonthlySelfDischargeInAMonth()
+        {
+            SimulationFrameworkManager manager = new SimulationFrameworkManager();
+            manager.LoadSystem(BatteryWithConsumer("False", "0"), new Infos { stopTime = 31 * 86400 });
+            manager.SetLogging("Batterie", "SOC");
+
+            manager.StartSimulation();
+
+            manager.ReturnResult("Batterie", "SOC", out double[] soc, out string unit);
+            Assert.Equal(0.99, soc.Last() / soc.First(), 3);
         }
 
         [Fact]
